@@ -1,0 +1,665 @@
+using Jallador.Application;
+using Jallador.Base;
+using Jallador.UI;
+using FSharp.Data.Adaptive;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+
+namespace Velvilio.Volumes.Api;
+
+public static partial class OrbitController
+{
+    internal static Stopwatch sw => Importer.Comparison.et.lb;
+    public static OrbitState initial => Importer.Comparison.et.lc;
+
+
+
+    internal static OrbitState setTarget(OrbitState model, OrbitMessage msg, Microsoft.FSharp.Core.Unit unitVar)
+    {
+        OrbitMessage.SetTarget _ = (OrbitMessage.SetTarget)msg;
+        double _theta = _._theta;
+        double _radius = _._radius;
+        double _phi = _._phi;
+        V3d _center = _._center;
+        double phi = _phi % 6.283185307179586;
+        MicroTime now = new MicroTime(sw.Elapsed);
+        Animation<V3d> center;
+        AnimationKind item2 = AnimationKind.Exp;
+        V3d currentCenter = model.he;
+        AnimationKind item = item2;
+        MicroTime item3 = now;
+        MicroTime microTime = new MicroTime(1000000000L);
+        center = new Animation<V3d>(item, item3, now + microTime, currentCenter, _center);
+        item2 = AnimationKind.Linear;
+        Animation<V2d> phi2;
+        V2d currentPhi = model.hi;
+        V2d zero = V2d.Zero;
+        AnimationKind item4 = item2;
+        MicroTime item5 = now;
+        microTime = new MicroTime(1000000000L);
+        phi2 = new Animation<V2d>(item4, item5, now + microTime, currentPhi, zero);
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center2 = Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center);
+        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi3 = Microsoft.FSharp.Core.FSharpOption<Animation<V2d>>.Some(phi2);
+        Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = null;
+        return OrbitStateModule.withView(new OrbitState(
+            model.hd, model.he,
+            model.hf, model.hg, model.hh,
+            V2d.Zero, center2, phi3,
+            phi, _theta, _radius,
+            model.ho, model.hp, model.hq, lastUpdate,
+            model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+    }
+
+    internal static OrbitState retargetPan(
+        OrbitState model, V2d delta,
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue, Microsoft.FSharp.Core.Unit unitVar)
+    {
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue2 = matchValue;
+        Animation<V3d> animation = matchValue2.Value;
+        MicroTime now = new MicroTime(sw.Elapsed);
+        MicroTime t = animation.ha + new MicroTime((long)(120.0 * 1E+06));
+        V3d v = animation.hc + (model.hs.Forward * -(double)delta.Y * 0.5 * model.hw);
+        AnimationKind animKind = AnimationKind.Exp;
+        MicroTime time = now;
+        MicroTime time2 = animation.ha;
+        double num = (time - animation.gz) / (time2 - animation.gz);
+        V3d center =
+        num < 0.0 ? animation.hb :
+        num > 1.0 ? animation.hc :
+                    animation.hb + ((animation.hc - animation.hb) * Animation.getParameter(animation.gy, num));
+
+        animation = new Animation<V3d>(animKind, time, t, center, v);
+        return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.hk, model.hl, model.hm, model.hn, model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+    }
+
+    internal static OrbitState wheelPan(OrbitState model, V2d delta, Microsoft.FSharp.Core.Unit unitVar)
+    {
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = model.hj;
+        {
+            if (matchValue != null)
+            {
+                return OrbitController.retargetPan(model, delta, matchValue, null);
+            }
+            else
+            {
+                MicroTime now = new MicroTime(sw.Elapsed);
+                V3d newCenter = model.he + (model.hs.Forward * -(double)delta.Y * 0.5 * model.hw);
+                var animation = new Animation<V3d>(AnimationKind.Exp, now, now + new MicroTime((long)(120.0 * 1E+06)), model.he, newCenter);
+                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.hk, model.hl, model.hm, model.hn, model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+        }
+    }
+
+
+    internal static OrbitState rotate(OrbitState model, V2i p, int id, V2i start, MouseButtons button, Microsoft.FSharp.Core.Unit unitVar)
+    {
+        V2i A_ = p - start;
+        double num = (double)A_.X * -0.01 * (double)model.hv * 1.0;
+        double num2 = (double)A_.Y * 0.01 * (double)model.hv * 1.0;
+        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.hq.Add(id, new(p, button));
+        return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, (model.hl + num) % 6.283185307179586, OrbitController.clamp(model.hu.X, model.hu.Y, model.hm + num2), model.hn, model.ho, model.hp, queries, model.hr, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+    }
+
+
+    internal static OrbitState pinch(
+        OrbitState model, V2i p, int id,
+        Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue, Microsoft.FSharp.Core.Unit unitVar)
+    {
+        Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue2 = matchValue;
+        V2i item = matchValue2.Value.Item1;
+        MouseButtons mouseButtons = matchValue2.Value.Item2;
+        global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> tuple = global::Microsoft.FSharp.Collections.SeqModule.Find<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>>(new OtherPointer(id), global::Jallador.Base.MapExtModule.ToSeq<int, global::System.Tuple<V2i, MouseButtons>>(model.hq));
+        V2i item2 = tuple.Item2.Item1;
+        double num = (double)(p - item2).Length / (double)(item - item2).Length;
+        double newTargetRadius = OrbitController.clamp(model.ht.X, model.ht.Y, model.hn / num);
+        V2i A_ = p - item;
+        V2d V_ = 0.5 * new V2d(A_);
+        double num2 = V_.X * -0.01 * (double)model.hv * 1.0;
+        double num3 = V_.Y * 0.01 * (double)model.hv * 1.0;
+        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.hq.Add(id, new global::System.Tuple<V2i, MouseButtons>(p, mouseButtons));
+        return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, (model.hl + num2) % 6.283185307179586, OrbitController.clamp(model.hu.X, model.hu.Y, model.hm + num3), newTargetRadius, model.ho, model.hp, queries, model.hr, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+    }
+
+    internal static OrbitState animate(OrbitState model, Microsoft.FSharp.Core.Unit unitVar)
+    {
+        double num = (model.hl - model.hf) % 6.283185307179586;
+        double phi = (num < -3.141592653589793) ? (6.283185307179586 + num) : ((num > 3.141592653589793) ? (num - 6.283185307179586) : num);
+        num = model.hm - model.hg;
+        double num2 = model.hn - model.hh;
+        MicroTime now = new MicroTime(sw.Elapsed);
+        MicroTime dt;
+        Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = model.hr;
+        Microsoft.FSharp.Core.FSharpOption<MicroTime> fsharpOption;
+        MicroTime value;
+        if (lastUpdate == null)
+        {
+            dt = new MicroTime(0L);
+        }
+        else
+        {
+            fsharpOption = lastUpdate;
+            value = fsharpOption.Value;
+            dt = now - value;
+        }
+        double t = model.hx * ((double)dt.TotalNanoseconds / 1E+09) / 0.05;
+        double t2;
+        value = dt;
+        if ((double)value.TotalNanoseconds / 1E+09 > 0.0)
+        {
+            t2 = OrbitController.clamp(0.0, 1.0, t);
+        }
+        else
+        {
+            t2 = 0.0;
+        }
+        double t3 = t2;
+        OrbitState model2 = new OrbitState(
+            model.hd, model.he,
+            model.hf, model.hg, model.hh,
+            model.hi, model.hj, model.hk,
+            model.hl, model.hm, model.hn,
+            model.ho, model.hp, model.hq,
+            Microsoft.FSharp.Core.FSharpOption<MicroTime>.Some(now), model.hs, model.ht, model.hu, model.hv, model.hw, model.hx);
+        OrbitState model3;
+        if (Math.Abs(phi) > 0.0)
+        {
+            model3 = OrbitController.ke(phi, t3, model2, null);
+        }
+        else
+        {
+            model3 = model2;
+        }
+        OrbitState model4;
+        if (Math.Abs(num) > 0.0)
+        {
+            model4 = OrbitController.kf(num, t3, model3, null);
+        }
+        else
+        {
+            model4 = model3;
+        }
+        OrbitState model5;
+        if (Math.Abs(num2) > 0.0)
+        {
+            model5 = OrbitController.kg(num2, t3, model4, null);
+        }
+        else
+        {
+            model5 = model4;
+        }
+        OrbitState orbitState = model5;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = orbitState.hj;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = orbitState.hk;
+        if (center != null)
+        {
+            if (phi2 == null)
+            {
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = center;
+                Animation<V3d> animation = matchValue.Value;
+                V3d pan = animation.hc - orbitState.he;
+                double length = pan.Length;
+                if (animation.gy.Tag == 4)
+                {
+                    model = OrbitController.kh(t3, orbitState, animation, pan, length, null);
+                }
+                else
+                {
+                    if (length > 0.0)
+                    {
+                        model = OrbitController.ki(now, orbitState, animation, null);
+                    }
+                    else
+                    {
+                        model = new OrbitState(orbitState.hd, orbitState.he, orbitState.hf, orbitState.hg, orbitState.hh, orbitState.hi, null, orbitState.hk, orbitState.hl, orbitState.hm, orbitState.hn, orbitState.ho, orbitState.hp, orbitState.hq, orbitState.hr, orbitState.hs, orbitState.ht, orbitState.hu, orbitState.hv, orbitState.hw, orbitState.hx);
+                    }
+                }
+            }
+            else
+            {
+                Report.Line("pan anim blocked");
+                model = orbitState;
+            }
+        }
+        else
+        {
+            model = orbitState;
+        }
+        OrbitState model6 = model;
+        phi2 = model6.hk;
+        if (phi2 != null)
+        {
+            Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> matchValue = phi2;
+            Animation<V2d> animation2 = matchValue.Value;
+            V2d pan2 = animation2.hc - model6.hi;
+            double length2 = pan2.Length;
+            if (animation2.gy.Tag == 4)
+            {
+                return OrbitController.kj(t3, model6, animation2, pan2, length2, null);
+            }
+            else
+            {
+                if (length2 > 0.0)
+                {
+                    return OrbitController.kk(now, model6, animation2, null);
+                }
+                else
+                {
+                    Report.Line("finished pan animation");
+                    return new OrbitState(model6.hd, model6.he, model6.hf, model6.hg, model6.hh, model6.hi, model6.hj, null, model6.hl, model6.hm, model6.hn, model6.ho, model6.hp, model6.hq, model6.hr, model6.hs, model6.ht, model6.hu, model6.hv, model6.hw, model6.hx);
+                }
+            }
+        }
+        return model6;
+    }
+
+    public static OrbitState update(
+        OrbitState model, OrbitMessage msg)
+    {
+        switch (msg.Tag)
+        {
+            case 0:
+            {
+                OrbitMessage.PointerDown _8 = (OrbitMessage.PointerDown)msg;
+                V2i _pos = _8._pos;
+                int _id = _8._id;
+                MouseButtons _button = _8._button;
+                V3d hd = model.hd;
+                V3d he = model.he;
+                double hf = model.hf;
+                double hg = model.hg;
+                double hh = model.hh;
+                V2d hi = model.hi;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj = model.hj;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk = model.hk;
+                double hl = model.hl;
+                double hm = model.hm;
+                double hn = model.hn;
+                bool ho = true;
+                bool hp = model.hp;
+                var tuple = new global::System.Tuple<V2i, MouseButtons>(_pos, _button);
+                return new OrbitState(hd, he, hf, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp, model.hq.Add(_id, tuple), null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx);
+            }
+            case 1:
+            {
+                OrbitMessage.PointerUp _9 = (OrbitMessage.PointerUp)msg;
+                int id = _9._id;
+                MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries2 = model.hq.Remove(id);
+                return new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, model.hl, model.hm, model.hn, !global::Jallador.Base.MapExtModule.IsEmpty<int, global::System.Tuple<V2i, MouseButtons>>(queries2), model.hp, queries2, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx);
+            }
+            case 2:
+            {
+                OrbitMessage.PointerMove _item4 = (OrbitMessage.PointerMove)msg;
+                V2i pos = _item4.item4;
+                bool isTouch = _item4._isTouch;
+                int id2 = _item4._id;
+                int num3 = model.hq.Count - 1;
+                switch (num3)
+                {
+                    case 0:
+                        {
+                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.hq);
+                            if (matchValue != null)
+                            {
+                                Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue2 = matchValue;
+                                V2i item9 = matchValue2.Value.Item1;
+                                MouseButtons item10 = matchValue2.Value.Item2;
+                                bool leftDown = !(((int)item10 & 1) == 0);
+                                bool midDown = !(((int)item10 & 4) == 0);
+                                bool rightDown = !(((int)item10 & 2) == 0);
+                                if (isTouch || leftDown)
+                                {
+                                    return OrbitController.rotate(model, pos, id2, item9, item10, null);
+                                }
+                                else
+                                {
+                                    return OrbitController.kc(model, pos, id2, item9, item10, midDown, rightDown, null);
+                                }
+                            }
+                            break;
+                        }
+                    case 1:
+                        {
+                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.hq);
+                            if (matchValue != null)
+                            {
+                                return OrbitController.pinch(model, pos, id2, matchValue, null);
+                            }
+                            break;
+                        }
+                }
+                return model;
+            }
+            case 3:
+            {
+                OrbitMessage.Wheel _10 = (OrbitMessage.Wheel)msg;
+                bool shift = _10._shift;
+                V2d delta = _10._delta;
+                if (shift || model.hp)
+                {
+                    V3d hd2 = model.hd;
+                    V3d he2 = model.he;
+                    double hf2 = model.hf;
+                    double hg2 = model.hg;
+                    double hh2 = model.hh;
+                    V2d hi2 = model.hi;
+                    Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj2 = model.hj;
+                    Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk2 = model.hk;
+                    double hl2 = model.hl;
+                    double hm2 = model.hm;
+                    double x = model.ht.X;
+                    double y = model.ht.Y;
+                    double hn2 = model.hn;
+                    double y2 = delta.Y;
+                    double sensitivity = model.hw;
+                    double t = y2 * sensitivity;
+                    return OrbitStateModule.withView(new OrbitState(hd2, he2, hf2, hg2, hh2, hi2, hj2, hk2, hl2, hm2, OrbitController.clamp(x, y, hn2 * global::Jallador.Base.Fun.Power(1.1, t)), model.ho, model.hp, model.hq, model.hr, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                }
+                else
+                {
+                    return OrbitController.wheelPan(model, delta, null);
+                }
+            }
+            case 4:
+                return OrbitController.animate(model, null);
+            case 5:
+            {
+                OrbitMessage.SetTargetCenter _7 = (OrbitMessage.SetTargetCenter)msg;
+                V3d item4 = _7.item2;
+                AnimationKind item5 = _7.item1;
+                MicroTime now = new MicroTime(sw.Elapsed);
+                if (model.hi.IsTiny)
+                {
+                    V3d currentCenter = model.he;
+                    AnimationKind item7 = item5;
+                    MicroTime item8 = now;
+                    MicroTime microTime = new MicroTime(1000000000L);
+                    Animation<V3d> center3 = new Animation<V3d>(item7, item8, now + microTime, currentCenter, item4);
+                    return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center3), model.hk, model.hl, model.hm, model.hn, model.ho, true, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                }
+                return OrbitController.jy(model, item4, item5, now, null);
+            }
+            case 6:
+            {
+                OrbitMessage.SetTargetPhi _6 = (OrbitMessage.SetTargetPhi)msg;
+                double targetPhi = _6.item;
+                double targetPhi2 = targetPhi % 6.283185307179586;
+                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, targetPhi2, model.hm, model.hn, model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+            case 7:
+            {
+                OrbitMessage.SetTargetTheta _2 = (OrbitMessage.SetTargetTheta)msg;
+                double targetTheta = _2.item;
+                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, model.hl, OrbitController.clamp(model.hu.X, model.hu.Y, targetTheta), model.hn, model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+            case 8:
+            {
+                OrbitMessage.SetTargetRadius _item2 = (OrbitMessage.SetTargetRadius)msg;
+                double targetRadius = _item2.item;
+                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, model.hl, model.hm, OrbitController.clamp(model.ht.X, model.ht.Y, targetRadius), model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+            case 9:
+            {
+                OrbitMessage.SetPhi _3 = (OrbitMessage.SetPhi)msg;
+                double item = _3.item;
+                double num = item % 6.283185307179586;
+                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, num, model.hg, model.hh, model.hi, model.hj, model.hk, num, model.hm, model.hn, model.ho, model.hp, model.hq, model.hr, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+            case 10:
+            {
+                OrbitMessage.SetTheta _4 = (OrbitMessage.SetTheta)msg;
+                double theta = _4.item;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.hd, model.he,
+                    model.hf, theta, model.hh,
+                    model.hi, model.hj, model.hk,
+                    model.hl, theta, model.hn,
+                    model.ho, model.hp, model.hq, model.hr,
+                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+            case 11:
+            {
+                OrbitMessage.SetRadius _5 = (OrbitMessage.SetRadius)msg;
+                double radius = _5.item;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.hd, model.he,
+                    model.hf, model.hg, radius,
+                    model.hi, model.hj, model.hk,
+                    model.hl, model.hm, radius,
+                    model.ho, model.hp, model.hq, model.hr,
+                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+            case 12:
+            {
+                OrbitMessage.SetCenter _item = (OrbitMessage.SetCenter)msg;
+                V3d item2 = _item.item;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.hd, item2,
+                    model.hf, model.hg, model.hh,
+                    model.hi, null, model.hk,
+                    model.hl, model.hm, model.hn,
+                    model.ho, model.hp, model.hq, model.hr,
+                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+            case 14:
+                return setTarget(model, msg, null);
+            case 15:
+            {
+                OrbitMessage.UpdateCenter _item3 = (OrbitMessage.UpdateCenter)msg;
+                V3d item3 = _item3.item;
+                V3d location = model.hs.Location;
+                V3d V_ = item3 - location;
+                double num2 = V_.Length;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center2 = null;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.hd, item3,
+                    model.hf, model.hg, num2,
+                    V2d.Zero, center2, model.hk,
+                    model.hl, model.hm, num2,
+                    model.ho, model.hp, model.hq, model.hr,
+                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+            case 16:
+                return model;
+            default:
+            {
+                OrbitMessage.Set _ = (OrbitMessage.Set)msg;
+                double _theta = _._theta;
+                double _radius = _._radius;
+                double _phi = _._phi;
+                V3d _center = _._center;
+                double phi = _phi % 6.283185307179586;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = null;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = null;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.hd, _center,
+                    phi, _theta, _radius,
+                    V2d.Zero, center, phi2,
+                    phi, _theta, _radius,
+                    model.ho, model.hp, model.hq, null,
+                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            }
+        }
+    }
+
+    internal static global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, global::System.Collections.Generic.IEnumerable<msg>> renderedMessages<msg>(
+        global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping, Microsoft.FSharp.Collections.FSharpList<string> args)
+    {
+        return new RenderedMessages<msg>(mapping);
+    }
+
+
+    public static global::Jallador.UI.AttributeMap<msg> getAttributes<msg>(AdaptiveOrbitState model, Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+    {
+        var attributes = new List<global::System.Tuple<string, global::FSharp.Data.Adaptive.IAdaptiveValue<global::Microsoft.FSharp.Core.FSharpOption<Jallador.UI.AttributeValue<msg>>>>>();
+
+        var pointerDown = MissingUIThings.onPointerAbs<global::System.Collections.Generic.IEnumerable<msg>, msg>("onpointerdown", MissingUIThings.CaptureOperation.Set, true, new PointerDownEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.always<msg>(pointerDown.Item1, pointerDown.Item2));
+
+        var pointerUp = MissingUIThings.onPointerAbs<global::System.Collections.Generic.IEnumerable<msg>, msg>("onpointerup", MissingUIThings.CaptureOperation.Release, true, new PointerUpEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.always<msg>(pointerUp.Item1, pointerUp.Item2));
+
+        var pointerMove = MissingUIThings.onPointerAbs<global::System.Collections.Generic.IEnumerable<msg>, msg>("onpointermove", MissingUIThings.CaptureOperation.None, false, new PointerMoveEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.onlyWhen<msg>((global::FSharp.Data.Adaptive.IAdaptiveValue<bool>)model._dragging_, pointerMove.Item1, pointerMove.Item2));
+
+        var contextMenu = Jallador.UI.Events.onContextMenu<msg>(new ContextMenuEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.always<msg>(contextMenu.Item1, contextMenu.Item2));
+
+        Microsoft.FSharp.Collections.FSharpList<string> empty = Microsoft.FSharp.Collections.FSharpList<string>.Empty;
+        Jallador.UI.AttributeValue<msg> rendered = Jallador.UI.AttributeValue<msg>.NewEvent(Jallador.UI.EventModule.ofDynamicArgs<msg>(empty, new RenderedEvent<msg>(mapping)));
+        attributes.Add(Jallador.UI.Events.always<msg>("onrendered", rendered));
+
+        var wheel = Jallador.UI.Events.onWheelPrevent<msg>(false, new WheelEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.always<msg>(wheel.Item1, wheel.Item2));
+
+        return Jallador.UI.AttributeMap.ofSeqCond<msg>(global::Microsoft.FSharp.Collections.SeqModule.ToList(attributes));
+    }
+
+    [global::System.Serializable]
+    internal sealed class OtherPointer : global::Microsoft.FSharp.Core.FSharpFunc<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>, bool>
+    {
+        public int id;
+
+        [DebuggerNonUserCode]
+        internal OtherPointer(int id)
+        {
+            this.id = id;
+        }
+
+        public override bool Invoke(global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> tupledArg)
+        {
+            int item = tupledArg.Item1;
+            return !(item == id);
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class PointerDownEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<MouseEvent, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal PointerDownEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
+        {
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerDown(e.ib, e.ia, false, new V2i(e.hy))));
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class PointerUpEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<MouseEvent, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal PointerUpEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
+        {
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerUp(e.ib, false, new V2i(e.hy))));
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class PointerMoveEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<MouseEvent, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal PointerMoveEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
+        {
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerMove(e.ib, e.ia, false, new V2i(e.hy))));
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class ContextMenuEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, msg>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal ContextMenuEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override msg Invoke(Microsoft.FSharp.Core.Unit unitVar0)
+        {
+            return mapping.Invoke(OrbitMessage.Nothing);
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class RenderedMessages<msg> : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal RenderedMessages(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(Microsoft.FSharp.Core.Unit unitVar1)
+        {
+            global::System.Collections.Generic.IEnumerable<msg> result;
+            try
+            {
+                result = global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.Rendered));
+            }
+            catch (global::System.Exception)
+            {
+                Report.Warn("[Media] onEvent callback faulted");
+                result = global::Microsoft.FSharp.Collections.SeqModule.Empty<msg>();
+            }
+            return result;
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class RenderedEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<string>, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal RenderedEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(Microsoft.FSharp.Collections.FSharpList<string> args)
+        {
+            return global::Microsoft.FSharp.Collections.SeqModule.Delay<msg>(global::Velvilio.Volumes.Api.OrbitController.renderedMessages<msg>(mapping, args));
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class WheelEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<V2d, msg>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal WheelEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override msg Invoke(V2d e)
+        {
+            return mapping.Invoke(OrbitMessage.NewWheel(false, e));
+        }
+    }
+}
