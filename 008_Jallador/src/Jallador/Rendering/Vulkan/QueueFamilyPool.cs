@@ -43,8 +43,8 @@ namespace Jallador.Rendering.Vulkan
 
             // Families whose flags exactly equal the requested ones rank first. After that come
             // higher flag values, then more free queues, then the lower array position.
-            if (l.flags == preferred) return -1;
-            else if (r.flags == preferred) return 1;
+            if (l.flags == preferred && r.flags != preferred) return -1;
+            else if (r.flags == preferred && l.flags != preferred) return 1;
             else if (l.flags > r.flags) return -1;
             else if (l.flags < r.flags) return 1;
             else if (l.count > r.count) return -1;
@@ -84,7 +84,7 @@ namespace Jallador.Rendering.Vulkan
             {
                 var ai = entry.Item1;
                 var family = entry.Item2;
-                if (required > 0)
+                if (required > 0 && family.count > 0)
                 {
                     if (family.count <= required)
                     {

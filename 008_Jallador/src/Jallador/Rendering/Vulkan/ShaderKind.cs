@@ -9,6 +9,7 @@ namespace Jallador.Rendering.Vulkan
 {
     [Serializable]
     [DebuggerDisplay("{__DebugDisplay(),nq}")]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     public class ShaderKind : IEquatable<ShaderKind>, IStructuralEquatable, IComparable<ShaderKind>, IComparable, IStructuralComparable
     {
         [Serializable]
@@ -21,6 +22,7 @@ namespace Jallador.Rendering.Vulkan
             /// their fixed tags.
             /// </summary>
             internal TessControl(TessellationInfo item) : base(1) { Item = item; }
+            [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
             public TessellationInfo Item { get; }
         }
         [Serializable]
@@ -29,6 +31,7 @@ namespace Jallador.Rendering.Vulkan
         public class TessEval : ShaderKind
         {
             internal TessEval(TessellationFlags item) : base(2) { Item = item; }
+            [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
             public TessellationFlags Item { get; }
         }
         [Serializable]
@@ -37,6 +40,7 @@ namespace Jallador.Rendering.Vulkan
         public class Geometry : ShaderKind
         {
             internal Geometry(GeometryInfo item) : base(3) { Item = item; }
+            [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
             public GeometryInfo Item { get; }
         }
         [Serializable]
@@ -45,6 +49,7 @@ namespace Jallador.Rendering.Vulkan
         public class Fragment : ShaderKind
         {
             internal Fragment(FragmentInfo item) : base(4) { Item = item; }
+            [CompilationMapping(SourceConstructFlags.Field, 4, 0)]
             public FragmentInfo Item { get; }
         }
 
@@ -68,11 +73,12 @@ namespace Jallador.Rendering.Vulkan
         /// Cases without data are shared instances. Equality still goes by tag, so another instance
         /// with tag 0 compares equal.
         /// </summary>
-        public static ShaderKind Vertex { get; } = new ShaderKind(0);
-        public static ShaderKind Compute { get; } = new ShaderKind(5);
+        public static ShaderKind Vertex { [CompilationMapping(SourceConstructFlags.UnionCase, 0)] get; } = new ShaderKind(0);
+        public static ShaderKind Compute { [CompilationMapping(SourceConstructFlags.UnionCase, 5)] get; } = new ShaderKind(5);
 
         public bool IsVertex { get { return Tag == 0; } }
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
         public static ShaderKind NewTessControl(TessellationInfo item)
         {
             return new TessControl(item);
@@ -80,6 +86,7 @@ namespace Jallador.Rendering.Vulkan
 
         public bool IsTessControl { get { return Tag == 1; } }
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
         public static ShaderKind NewTessEval(TessellationFlags item)
         {
             return new TessEval(item);
@@ -87,6 +94,7 @@ namespace Jallador.Rendering.Vulkan
 
         public bool IsTessEval { get { return Tag == 2; } }
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 3)]
         public static ShaderKind NewGeometry(GeometryInfo item)
         {
             return new Geometry(item);
@@ -94,6 +102,7 @@ namespace Jallador.Rendering.Vulkan
 
         public bool IsGeometry { get { return Tag == 3; } }
 
+        [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
         public static ShaderKind NewFragment(FragmentInfo item)
         {
             return new Fragment(item);
