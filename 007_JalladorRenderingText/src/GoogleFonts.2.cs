@@ -168,8 +168,8 @@ namespace Jallador.Rendering.Text
             static MonteCarlo()
             {
 
-                global::Downloads.HttpSettings.RetryCount = 0;
-                var _ = global::Downloads.HttpSettings.RetryCount;
+                _regular = new Lazy<Font>(() => MonteCarloRegularLoader.Instance.Invoke(null));
+                initState = 1;
             }
         }
 
@@ -222,8 +222,8 @@ namespace Jallador.Rendering.Text
             static Montez()
             {
 
-                global::Downloads.HttpSettings.RetryCount = 0;
-                var _ = global::Downloads.HttpSettings.RetryCount;
+                _regular = new Lazy<Font>(() => MontezRegularLoader.Instance.Invoke(null));
+                initState = 1;
             }
         }
 
@@ -531,8 +531,25 @@ namespace Jallador.Rendering.Text
             static Montserrat()
             {
 
-                global::Downloads.HttpSettings.RetryCount = 0;
-                var _ = global::Downloads.HttpSettings.RetryCount;
+                _100 = new Lazy<Font>(() => MontserratWeight100Loader.Instance.Invoke(null));
+                _200 = new Lazy<Font>(() => MontserratWeight200Loader.Instance.Invoke(null));
+                _300 = new Lazy<Font>(() => MontserratWeight300Loader.Instance.Invoke(null));
+                _regular = new Lazy<Font>(() => MontserratRegularLoader.Instance.Invoke(null));
+                _500 = new Lazy<Font>(() => MontserratWeight500Loader.Instance.Invoke(null));
+                _600 = new Lazy<Font>(() => MontserratWeight600Loader.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => MontserratWeight700Loader.Instance.Invoke(null));
+                _800 = new Lazy<Font>(() => MontserratWeight800Loader.Instance.Invoke(null));
+                _900 = new Lazy<Font>(() => MontserratWeight900Loader.Instance.Invoke(null));
+                _100italic = new Lazy<Font>(() => MontserratWeight100ItalicLoader.Instance.Invoke(null));
+                _200italic = new Lazy<Font>(() => MontserratWeight200ItalicLoader.Instance.Invoke(null));
+                _300italic = new Lazy<Font>(() => MontserratWeight300ItalicLoader.Instance.Invoke(null));
+                _italic = new Lazy<Font>(() => MontserratItalicLoader.Instance.Invoke(null));
+                _500italic = new Lazy<Font>(() => MontserratWeight500ItalicLoader.Instance.Invoke(null));
+                _600italic = new Lazy<Font>(() => MontserratWeight600ItalicLoader.Instance.Invoke(null));
+                _700italic = new Lazy<Font>(() => MontserratWeight700ItalicLoader.Instance.Invoke(null));
+                _800italic = new Lazy<Font>(() => MontserratWeight800ItalicLoader.Instance.Invoke(null));
+                _900italic = new Lazy<Font>(() => MontserratWeight900ItalicLoader.Instance.Invoke(null));
+                initState = 18;
             }
         }
 

@@ -68,8 +68,16 @@ namespace Jallador.Rendering.Text
 
             static NotoSerifGurmukhi()
             {
-                global::Downloads.HttpSettings.RetryCount = 0;
-                _ = global::Downloads.HttpSettings.RetryCount;
+                Font100 = new Lazy<Font>(() => GurmukhiWeight100Factory.Instance.Invoke(null));
+                Font200 = new Lazy<Font>(() => GurmukhiWeight200Factory.Instance.Invoke(null));
+                Font300 = new Lazy<Font>(() => GurmukhiWeight300Factory.Instance.Invoke(null));
+                _regular = new Lazy<Font>(() => GurmukhiRegularFactory.Instance.Invoke(null));
+                Font500 = new Lazy<Font>(() => GurmukhiWeight500Factory.Instance.Invoke(null));
+                Font600 = new Lazy<Font>(() => GurmukhiWeight600Factory.Instance.Invoke(null));
+                Font700 = new Lazy<Font>(() => GurmukhiWeight700Factory.Instance.Invoke(null));
+                Font800 = new Lazy<Font>(() => GurmukhiWeight800Factory.Instance.Invoke(null));
+                Font900 = new Lazy<Font>(() => GurmukhiWeight900Factory.Instance.Invoke(null));
+                InitStage = 9;
             }
         }
 
@@ -130,8 +138,15 @@ namespace Jallador.Rendering.Text
 
             static NotoSerifHK()
             {
-                global::Downloads.HttpSettings.RetryCount = 0;
-                _ = global::Downloads.HttpSettings.RetryCount;
+                Font200 = new Lazy<Font>(() => HKWeight200Factory.Instance.Invoke(null));
+                Font300 = new Lazy<Font>(() => HKWeight300Factory.Instance.Invoke(null));
+                _regular = new Lazy<Font>(() => HKRegularFactory.Instance.Invoke(null));
+                Font500 = new Lazy<Font>(() => HKWeight500Factory.Instance.Invoke(null));
+                Font600 = new Lazy<Font>(() => HKWeight600Factory.Instance.Invoke(null));
+                Font700 = new Lazy<Font>(() => HKWeight700Factory.Instance.Invoke(null));
+                Font800 = new Lazy<Font>(() => HKWeight800Factory.Instance.Invoke(null));
+                Font900 = new Lazy<Font>(() => HKWeight900Factory.Instance.Invoke(null));
+                InitStage = 8;
             }
         }
 

@@ -125,7 +125,7 @@ namespace Jallador.Rendering.Text {
 
     [AbstractClass]
     [Serializable]
-    [CompilationMapping(SourceConstructFlags.ClosureClass)]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
     [Sealed]
     public static class TradeWinds {
         internal static Lazy<Font> _regular;
@@ -143,8 +143,8 @@ namespace Jallador.Rendering.Text {
         }
         static TradeWinds()
         {
-            Downloads.HttpSettings.RetryCount = 0;
-            _ = Downloads.HttpSettings.RetryCount;
+            _regular = new Lazy<Font>(() => TradeWindsRegular.Instance.Invoke(null));
+            InitLevel = 1;
         }
 
     }
@@ -164,7 +164,7 @@ namespace Jallador.Rendering.Text {
 
     [AbstractClass]
     [Serializable]
-    [CompilationMapping(SourceConstructFlags.ClosureClass)]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
     [Sealed]
     public static class TrainOne {
         internal static Lazy<Font> _regular;
@@ -182,8 +182,8 @@ namespace Jallador.Rendering.Text {
         }
         static TrainOne()
         {
-            Downloads.HttpSettings.RetryCount = 0;
-            _ = Downloads.HttpSettings.RetryCount;
+            _regular = new Lazy<Font>(() => TrainOneRegular.Instance.Invoke(null));
+            InitLevel = 1;
         }
 
     }
@@ -204,7 +204,7 @@ namespace Jallador.Rendering.Text {
 
     [AbstractClass]
     [Serializable]
-    [CompilationMapping(SourceConstructFlags.ClosureClass)]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
     [Sealed]
     public static class Trirong {
         internal static Lazy<Font> _100;
@@ -426,8 +426,25 @@ namespace Jallador.Rendering.Text {
         }
         static Trirong()
         {
-            Downloads.HttpSettings.RetryCount = 0;
-            _ = Downloads.HttpSettings.RetryCount;
+            _100 = new Lazy<Font>(() => TrirongWeight100.Instance.Invoke(null));
+            _100italic = new Lazy<Font>(() => TrirongWeight100Italic.Instance.Invoke(null));
+            _200 = new Lazy<Font>(() => TrirongWeight200.Instance.Invoke(null));
+            _200italic = new Lazy<Font>(() => TrirongWeight200Italic.Instance.Invoke(null));
+            _300 = new Lazy<Font>(() => TrirongWeight300.Instance.Invoke(null));
+            _300italic = new Lazy<Font>(() => TrirongWeight300Italic.Instance.Invoke(null));
+            _regular = new Lazy<Font>(() => TrirongRegular.Instance.Invoke(null));
+            _italic = new Lazy<Font>(() => TrirongItalic.Instance.Invoke(null));
+            _500 = new Lazy<Font>(() => TrirongWeight500.Instance.Invoke(null));
+            _500italic = new Lazy<Font>(() => TrirongWeight500Italic.Instance.Invoke(null));
+            _600 = new Lazy<Font>(() => TrirongWeight600.Instance.Invoke(null));
+            _600italic = new Lazy<Font>(() => TrirongWeight600Italic.Instance.Invoke(null));
+            _700 = new Lazy<Font>(() => TrirongWeight700.Instance.Invoke(null));
+            _700italic = new Lazy<Font>(() => TrirongWeight700Italic.Instance.Invoke(null));
+            _800 = new Lazy<Font>(() => TrirongWeight800.Instance.Invoke(null));
+            _800italic = new Lazy<Font>(() => TrirongWeight800Italic.Instance.Invoke(null));
+            _900 = new Lazy<Font>(() => TrirongWeight900.Instance.Invoke(null));
+            // _900italic stays unset: its loader (TrirongPlaceholder) has no URL, so Weight900italic fails as uninitialised.
+            InitLevel = 17;
         }
 
     }
@@ -656,6 +673,7 @@ namespace Jallador.Rendering.Text {
         internal static readonly GoogleFonts.TrirongWeight900 Instance = new GoogleFonts.TrirongWeight900();
     }
 
+#if TRIRONG_PLACEHOLDER // out of the build: its Invoke, URL and Instance are lost (README)
     [Serializable]
     internal sealed partial class TrirongPlaceholder : FSharpFunc<Unit, Font>
     {
@@ -664,5 +682,6 @@ namespace Jallador.Rendering.Text {
         {
         }
     }
+#endif
   }
 }

@@ -87,8 +87,24 @@ namespace Jallador.Rendering.Text
 
       static Urbanist()
       {
-        Downloads.HttpSettings.RetryCount = 0;
-        _ = Downloads.HttpSettings.RetryCount;
+        _100 = new Lazy<Font>(() => UrbanistWeight100Loader.UrbanistWeight100LoaderInstance.Invoke(null));
+        _200 = new Lazy<Font>(() => UrbanistWeight200Loader.UrbanistWeight200LoaderInstance.Invoke(null));
+        _300 = new Lazy<Font>(() => UrbanistWeight300Loader.UrbanistWeight300LoaderInstance.Invoke(null));
+        _regular = new Lazy<Font>(() => UrbanistRegularLoader.UrbanistRegularLoaderInstance.Invoke(null));
+        _500 = new Lazy<Font>(() => UrbanistWeight500Loader.UrbanistWeight500LoaderInstance.Invoke(null));
+        _600 = new Lazy<Font>(() => UrbanistWeight600Loader.UrbanistWeight600LoaderInstance.Invoke(null));
+        _700 = new Lazy<Font>(() => UrbanistWeight700Loader.UrbanistWeight700LoaderInstance.Invoke(null));
+        _800 = new Lazy<Font>(() => UrbanistWeight800Loader.UrbanistWeight800LoaderInstance.Invoke(null));
+        _900 = new Lazy<Font>(() => UrbanistWeight900Loader.UrbanistWeight900LoaderInstance.Invoke(null));
+        _100italic = new Lazy<Font>(() => UrbanistWeight100ItalicLoader.UrbanistWeight100ItalicLoaderInstance.Invoke(null));
+        _200italic = new Lazy<Font>(() => UrbanistWeight200ItalicLoader.UrbanistWeight200ItalicLoaderInstance.Invoke(null));
+        _300italic = new Lazy<Font>(() => UrbanistWeight300ItalicLoader.UrbanistWeight300ItalicLoaderInstance.Invoke(null));
+        _italic = new Lazy<Font>(() => UrbanistItalicLoader.UrbanistItalicLoaderInstance.Invoke(null));
+        _500italic = new Lazy<Font>(() => UrbanistWeight500ItalicLoader.UrbanistWeight500ItalicLoaderInstance.Invoke(null));
+        _600italic = new Lazy<Font>(() => UrbanistWeight600ItalicLoader.UrbanistWeight600ItalicLoaderInstance.Invoke(null));
+        _700italic = new Lazy<Font>(() => UrbanistWeight700ItalicLoader.UrbanistWeight700ItalicLoaderInstance.Invoke(null));
+        _800italic = new Lazy<Font>(() => UrbanistWeight800ItalicLoader.UrbanistWeight800ItalicLoaderInstance.Invoke(null));
+        _900italic = new Lazy<Font>(() => UrbanistWeight900ItalicLoader.UrbanistWeight900ItalicLoaderInstance.Invoke(null));
       }
     }
     
@@ -357,8 +373,7 @@ namespace Jallador.Rendering.Text
 
       static VT323()
       {
-        Downloads.HttpSettings.RetryCount = 0;
-        _ = Downloads.HttpSettings.RetryCount;
+        _regular = new Lazy<Font>(() => VT323RegularLoader.VT323RegularLoaderInstance.Invoke(null));
       }
     }
     
@@ -389,8 +404,7 @@ namespace Jallador.Rendering.Text
 
       static VampiroOne()
       {
-        Downloads.HttpSettings.RetryCount = 0;
-        _ = Downloads.HttpSettings.RetryCount;
+        _regular = new Lazy<Font>(() => VampiroOneRegularLoader.VampiroOneRegularLoaderInstance.Invoke(null));
       }
     }
     
@@ -421,8 +435,7 @@ namespace Jallador.Rendering.Text
 
       static Varela()
       {
-        Downloads.HttpSettings.RetryCount = 0;
-        _ = Downloads.HttpSettings.RetryCount;
+        _regular = new Lazy<Font>(() => VarelaRegularLoader.VarelaRegularLoaderInstance.Invoke(null));
       }
     }
     
@@ -453,8 +466,7 @@ namespace Jallador.Rendering.Text
 
       static VarelaRound()
       {
-        Downloads.HttpSettings.RetryCount = 0;
-        _ = Downloads.HttpSettings.RetryCount;
+        _regular = new Lazy<Font>(() => VarelaRoundRegularLoader.VarelaRoundRegularLoaderInstance.Invoke(null));
       }
     }
     
@@ -501,8 +513,8 @@ namespace Jallador.Rendering.Text
 
       static Varta()
       {
-        Downloads.HttpSettings.RetryCount = 0;
-        _ = Downloads.HttpSettings.RetryCount;
+        _300 = new Lazy<Font>(() => Varta300Loader.Varta300LoaderInstance.Invoke(null));
+        _regular = new Lazy<Font>(() => VartaRegularLoader.VartaRegularLoaderInstance.Invoke(null));
       }
     }
     
@@ -530,6 +542,8 @@ namespace Jallador.Rendering.Text
       
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Varta", "regular", "http://fonts.gstatic.com/s/varta/v17/Qw3AZQpJHj_6LzHUngWbrFkDH1x9tD4EirE-9PGLfQ.ttf", "Qw3AZQpJHj_6LzHUngWbrFkDH1x9tD4EirE-9PGLfQ.ttf");
+      
+      internal static readonly GoogleFonts.VartaRegularLoader VartaRegularLoaderInstance = new GoogleFonts.VartaRegularLoader();
     }
   }
 }

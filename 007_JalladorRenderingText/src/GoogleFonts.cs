@@ -150,8 +150,9 @@ namespace Jallador.Rendering.Text
 
             static Kadwa()
             {
-                Downloads.HttpSettings.RetryCount = 0;
-                _ = Downloads.HttpSettings.RetryCount;
+                _regular = new Lazy<Font>(() => KadwaRegular.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => Kadwa700.Instance.Invoke(null));
+                InitState = 2;
             }
         }
 
@@ -236,8 +237,10 @@ namespace Jallador.Rendering.Text
 
             static KaiseiDecol()
             {
-                Downloads.HttpSettings.RetryCount = 0;
-                _ = Downloads.HttpSettings.RetryCount;
+                _regular = new Lazy<Font>(() => KaiseiDecolRegular.Instance.Invoke(null));
+                _500 = new Lazy<Font>(() => KaiseiDecol500.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => KaiseiDecol700.Instance.Invoke(null));
+                InitState = 3;
             }
         }
 
@@ -338,8 +341,10 @@ namespace Jallador.Rendering.Text
 
             static KaiseiHarunoUmi()
             {
-                Downloads.HttpSettings.RetryCount = 0;
-                _ = Downloads.HttpSettings.RetryCount;
+                _regular = new Lazy<Font>(() => KaiseiHarunoUmiRegular.Instance.Invoke(null));
+                _500 = new Lazy<Font>(() => KaiseiHarunoUmi500.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => KaiseiHarunoUmi700.Instance.Invoke(null));
+                InitState = 3;
             }
         }
 
@@ -440,8 +445,10 @@ namespace Jallador.Rendering.Text
 
             static KaiseiOpti()
             {
-                Downloads.HttpSettings.RetryCount = 0;
-                _ = Downloads.HttpSettings.RetryCount;
+                _regular = new Lazy<Font>(() => KaiseiOptiRegular.Instance.Invoke(null));
+                _500 = new Lazy<Font>(() => KaiseiOpti500.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => KaiseiOpti700.Instance.Invoke(null));
+                InitState = 3;
             }
         }
 
@@ -555,8 +562,11 @@ namespace Jallador.Rendering.Text
 
             static KaiseiTokumin()
             {
-                Downloads.HttpSettings.RetryCount = 0;
-                _ = Downloads.HttpSettings.RetryCount;
+                _regular = new Lazy<Font>(() => KaiseiTokuminRegular.Instance.Invoke(null));
+                _500 = new Lazy<Font>(() => KaiseiTokumin500.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => KaiseiTokumin700.Instance.Invoke(null));
+                _800 = new Lazy<Font>(() => KaiseiTokumin800.Instance.Invoke(null));
+                InitState = 4;
             }
         }
 
@@ -673,8 +683,10 @@ namespace Jallador.Rendering.Text
 
             static Kalam()
             {
-                Downloads.HttpSettings.RetryCount = 0;
-                _ = Downloads.HttpSettings.RetryCount;
+                _300 = new Lazy<Font>(() => Kalam300.Instance.Invoke(null));
+                _regular = new Lazy<Font>(() => KalamRegular.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => Kalam700.Instance.Invoke(null));
+                InitState = 3;
             }
         }
 
@@ -762,8 +774,9 @@ namespace Jallador.Rendering.Text
 
             static Kameron()
             {
-                Downloads.HttpSettings.RetryCount = 0;
-                _ = Downloads.HttpSettings.RetryCount;
+                _regular = new Lazy<Font>(() => KameronRegular.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => Kameron700.Instance.Invoke(null));
+                InitState = 2;
             }
         }
 

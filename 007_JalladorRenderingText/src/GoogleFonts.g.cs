@@ -110,15 +110,15 @@ namespace Jallador.Rendering.Text
     [AbstractClass, Sealed]
     public static class Gluten
     {
-      internal static Lazy<ft> _100;
-      internal static Lazy<ft> _200;
-      internal static Lazy<ft> _300;
-      internal static Lazy<ft> _regular;
-      internal static Lazy<ft> _500;
-      internal static Lazy<ft> _600;
-      internal static Lazy<ft> _700;
-      internal static Lazy<ft> _800;
-      internal static Lazy<ft> _900;
+      internal static Lazy<ft> _100 = new Lazy<ft>(() => Gluten100Loader.Instance.Invoke(null));
+      internal static Lazy<ft> _200 = new Lazy<ft>(() => Gluten200Loader.Instance.Invoke(null));
+      internal static Lazy<ft> _300 = new Lazy<ft>(() => Gluten300Loader.Instance.Invoke(null));
+      internal static Lazy<ft> _regular = new Lazy<ft>(() => GlutenRegularLoader.Instance.Invoke(null));
+      internal static Lazy<ft> _500 = new Lazy<ft>(() => Gluten500Loader.Instance.Invoke(null));
+      internal static Lazy<ft> _600 = new Lazy<ft>(() => Gluten600Loader.Instance.Invoke(null));
+      internal static Lazy<ft> _700 = new Lazy<ft>(() => Gluten700Loader.Instance.Invoke(null));
+      internal static Lazy<ft> _800 = new Lazy<ft>(() => Gluten800Loader.Instance.Invoke(null));
+      internal static Lazy<ft> _900 = new Lazy<ft>(() => Gluten900Loader.Instance.Invoke(null));
     
       public static ft Weight100 { get { return _100.Value; } }
       public static ft Weight200 { get { return _200.Value; } }
@@ -226,7 +226,7 @@ namespace Jallador.Rendering.Text
     [AbstractClass, Sealed]
     public static class GoblinOne
     {
-      internal static Lazy<ft> _regular;
+      internal static Lazy<ft> _regular = new Lazy<ft>(() => GoblinOneRegularLoader.Instance.Invoke(null));
     
       public static ft Regular { get { return _regular.Value; } }
     }
@@ -246,7 +246,7 @@ namespace Jallador.Rendering.Text
     [AbstractClass, Sealed]
     public static class GochiHand
     {
-      internal static Lazy<ft> _regular;
+      internal static Lazy<ft> _regular = new Lazy<ft>(() => GochiHandRegularLoader.Instance.Invoke(null));
     
       public static ft Regular { get { return _regular.Value; } }
     }
@@ -266,8 +266,8 @@ namespace Jallador.Rendering.Text
     [AbstractClass, Sealed]
     public static class Goldman
     {
-      internal static Lazy<ft> _regular;
-      internal static Lazy<ft> _700;
+      internal static Lazy<ft> _regular = new Lazy<ft>(() => GoldmanRegularLoader.Instance.Invoke(null));
+      internal static Lazy<ft> _700 = new Lazy<ft>(() => Goldman700Loader.Instance.Invoke(null));
     
       public static ft Regular { get { return _regular.Value; } }
       public static ft Weight700 { get { return _700.Value; } }
@@ -298,8 +298,8 @@ namespace Jallador.Rendering.Text
     [AbstractClass, Sealed]
     public static class Gorditas
     {
-      internal static Lazy<ft> _regular;
-      internal static Lazy<ft> _700;
+      internal static Lazy<ft> _regular = new Lazy<ft>(() => GorditasRegularLoader.Instance.Invoke(null));
+      internal static Lazy<ft> _700 = new Lazy<ft>(() => Gorditas700Loader.Instance.Invoke(null));
     
       public static ft Regular { get { return _regular.Value; } }
       public static ft Weight700 { get { return _700.Value; } }
