@@ -124,6 +124,11 @@ namespace FSys
         internal FSharpFunc<ProcessInfo, a> run;
         internal static ProcessInfo emptyInfo;
         internal static int staticInitState;
+        public ProcessInfoBuilder(FSharpFunc<ProcessInfo, a> run)
+        {
+            this.run = run;
+        }
+
         static ProcessInfoBuilder()
         {
             // Defaults are no stdin, stdout or stderr handling, no file, no args, and
@@ -217,9 +222,9 @@ namespace FSys
             }
 
             shellPath = shell;
-            // On non-Windows the command text is passed to sh as its only argument, and earlier
-            // args are likewise discarded.
-            return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, shellPath.Value, FSharpList<string>.Cons(cmd, FSharpList<string>.Empty), info._mode);
+            // On non-Windows the command text is passed to sh after "-c", so sh runs it as a
+            // command line, and earlier args are likewise discarded.
+            return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, shellPath.Value, FSharpList<string>.Cons(@"-c", FSharpList<string>.Cons(cmd, FSharpList<string>.Empty)), info._mode);
         }
 
         [CustomOperation("workdir")]
