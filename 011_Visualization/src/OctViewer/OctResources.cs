@@ -132,14 +132,14 @@ namespace OctViewer
         {
             // All volume paths are relative to the working directory and loaded eagerly at type
             // initialisation. Each load runs before any later field is assigned.
-            GaussOffEntry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume(@"data\volRetouch3"), "Gauss OFF");
-            Gauss1Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume(@"data\volRetouch3_gauss1"), "Gauss 1");
-            Gauss3Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume(@"data\volRetouch3_gauss3"), "Gauss 3");
-            Gauss5Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume(@"data\volRetouch3_gauss5"), "Gauss 5");
-            Gauss7Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume(@"data\volRetouch3_gauss7"), "Gauss 7");
-            FluidTexture = Visualization.OCTTexture.loadVolume(@"data\volRetouch3_fluid");
+            GaussOffEntry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3"), "Gauss OFF");
+            Gauss1Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3_gauss1"), "Gauss 1");
+            Gauss3Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3_gauss3"), "Gauss 3");
+            Gauss5Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3_gauss5"), "Gauss 5");
+            Gauss7Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3_gauss7"), "Gauss 7");
+            FluidTexture = Visualization.OCTTexture.loadVolume("data/volRetouch3_fluid");
             VolumeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.OverlayTexture);
-            LayerTexture = Visualization.OCTTexture.loadVolume(@"data\volRetouch3_layer");
+            LayerTexture = Visualization.OCTTexture.loadVolume("data/volRetouch3_layer");
             LayerMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.BackdropTexture);
             SelectedIndex = 0;
             // Cons prepends, so the list reads head first: volume3DTexture, then gauss 1, 3, 5 and
@@ -153,10 +153,10 @@ namespace OctViewer
             // Mutable reactive cell. Assigning a new texture later propagates to anything that
             // depends on it, while the tuple it started from stays unchanged.
             CurrentTextureRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.ITexture>(Visualization.OCTTexture.SelectedVolume.Item1);
-            // Relative path with a backslash separator, resolved against the process working
+            // Relative path, resolved against the process working
             // directory. The file must exist at start-up, because ReadAllLines throws if it is
             // missing.
-            TransferFunctionLines = global::System.IO.File.ReadAllLines(@"transferfunction\volRetouch3.1dt");
+            TransferFunctionLines = global::System.IO.File.ReadAllLines("transferfunction/volRetouch3.1dt");
             // Int32.Parse throws on an empty or non-numeric first entry, and indexing 0 throws if
             // ColorEntries is empty. Either failure aborts the whole static initialisation.
             TransferFunctionSize = global::System.Int32.Parse(Visualization.OCTTexture.ColorEntries[0]);

@@ -369,7 +369,7 @@ namespace OctViewer
             // The relative path resolves against the working directory, not the program folder. If
             // the file is missing, the static constructor throws, and later use of HtmlAssets
             // fails with TypeInitializationException.
-            HtmlAssets.IndexHtml = System.IO.File.ReadAllText("html\\index.html");
+            HtmlAssets.IndexHtml = System.IO.File.ReadAllText("html/index.html");
             HtmlAssets.CancelSource = new CancellationTokenSource();
         }
     }

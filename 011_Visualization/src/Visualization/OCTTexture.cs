@@ -1,5 +1,6 @@
 using Microsoft.FSharp.Core;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Microsoft.FSharp.Collections;
@@ -120,7 +121,7 @@ namespace Visualization
                 // The state is rebuilt outside the transaction with only the texture index
                 // changed; all other fields are copied from the current state.
                 var s1 = UI.Model.state;
-                UI.Model.state = new UI.Model.State(s1.mt, s1.mu, s1.mv, OCTTexture.currentTexIndex, s1.mx, s1.my, s1.mz, s1.na, s1.nb, s1.nc, s1.nd, s1.ne, s1.nf, s1.ng, s1.nh, s1.ni, s1.nj, s1.nk, s1.nl, s1.nm, s1.nn, s1.no);
+                UI.Model.state = new UI.Model.State(s1.drawFluidTransparent, s1.cutVolume, s1.thresholdValue, OCTTexture.currentTexIndex, s1.arbPlaneNormalX, s1.arbPlaneNormalY, s1.arbPlaneNormalZ, s1.arbPlaneTransX, s1.arbPlaneTransY, s1.arbPlaneTransZ, s1.cutPlaneNormX, s1.cutPlaneNormY, s1.cutPlaneNormZ, s1.arbPlaneSize, s1.arbPlaneOpacity, s1.shaderType, s1.drawFluid, s1.drawShadows, s1.drawSlicePlane, s1.currentLayer, s1.enhTransparency, s1.drawLayer);
                 return null;
             }));
 
@@ -131,13 +132,12 @@ namespace Visualization
                 // Four lookup indices share one table row, and the +1 skips the first line;
                 // indices 0–3 read row 1 and 4–7 read row 2.
                 int row = (int)i / 4 + 1;
-                // Dots become commas so that double.Parse accepts the decimals under a culture
-                // that uses a decimal comma.
-                string line = OCTTexture.ColorEntries[row].Replace(".", ",");
+                // The file writes decimals with a dot, so they are parsed with the invariant culture.
+                string line = OCTTexture.ColorEntries[row];
                 // Each row must hold at least four values separated by single spaces; repeated
                 // spaces produce empty parts that fail to parse.
                 string[] parts = line.Split(new[] { " " }, StringSplitOptions.None);
-                return new C4b(double.Parse(parts[0]), double.Parse(parts[1]), double.Parse(parts[2]), double.Parse(parts[3]));
+                return new C4b(double.Parse(parts[0], CultureInfo.InvariantCulture), double.Parse(parts[1], CultureInfo.InvariantCulture), double.Parse(parts[2], CultureInfo.InvariantCulture), double.Parse(parts[3], CultureInfo.InvariantCulture));
             }
         }
     }

@@ -469,7 +469,7 @@ namespace Visualization
                 // This runs for every key, after the transaction, so the shared state always picks
                 // up the committed threshold.
                 var st = UI.Model.state;
-                UI.Model.state = new UI.Model.State(st.InCutPlanePositiveNorm, st.InCutPlaneNegativeNorm, thresholdValue.Value, st.InIndexFluidLayer, st.InIndexFluidLayerValue, st.InProbeTransformationUp, st.InProbeTransformationDown, st.InProbeTransformationLeft, st.InProbeTransformationRight, st.InViewTransformation, st.InEnhancedEdgesAmount, st.InTransferFunction, st.InTransferFunctionLayerSelect, st.InTransferFunctionLayerPeakHeight, st.InTransferFunctionLayerStart, st.InTransferFunctionLayerWidth, st.InTransferFunctionLayerValue, st.InTransferFunctionLayerWriteTF, st.InTransferFunctionLayerWriteDefaultTF, st.InEnhancedFeaturesAmount, st.InOpacityEnhancement, st.InSceneGraph);
+                UI.Model.state = new UI.Model.State(st.drawFluidTransparent, st.cutVolume, thresholdValue.Value, st.currentTexIndex, st.arbPlaneNormalX, st.arbPlaneNormalY, st.arbPlaneNormalZ, st.arbPlaneTransX, st.arbPlaneTransY, st.arbPlaneTransZ, st.cutPlaneNormX, st.cutPlaneNormY, st.cutPlaneNormZ, st.arbPlaneSize, st.arbPlaneOpacity, st.shaderType, st.drawFluid, st.drawShadows, st.drawSlicePlane, st.currentLayer, st.enhTransparency, st.drawLayer);
                 return null;
             }));
 
@@ -484,7 +484,7 @@ namespace Visualization
                 }));
 
                 var st = UI.Model.state;
-                UI.Model.state = new UI.Model.State(st.InCutPlanePositiveNorm, cutVolume.Value, st.InCutPlaneWidth, st.InIndexFluidLayer, st.InIndexFluidLayerValue, st.InProbeTransformationUp, st.InProbeTransformationDown, st.InProbeTransformationLeft, st.InProbeTransformationRight, st.InViewTransformation, st.InEnhancedEdgesAmount, st.InTransferFunction, st.InTransferFunctionLayerSelect, st.InTransferFunctionLayerPeakHeight, st.InTransferFunctionLayerStart, st.InTransferFunctionLayerWidth, st.InTransferFunctionLayerValue, st.InTransferFunctionLayerWriteTF, st.InTransferFunctionLayerWriteDefaultTF, st.InEnhancedFeaturesAmount, st.InOpacityEnhancement, st.InSceneGraph);
+                UI.Model.state = new UI.Model.State(st.drawFluidTransparent, cutVolume.Value, st.thresholdValue, st.currentTexIndex, st.arbPlaneNormalX, st.arbPlaneNormalY, st.arbPlaneNormalZ, st.arbPlaneTransX, st.arbPlaneTransY, st.arbPlaneTransZ, st.cutPlaneNormX, st.cutPlaneNormY, st.cutPlaneNormZ, st.arbPlaneSize, st.arbPlaneOpacity, st.shaderType, st.drawFluid, st.drawShadows, st.drawSlicePlane, st.currentLayer, st.enhTransparency, st.drawLayer);
                 return null;
             }));
 
@@ -515,7 +515,7 @@ namespace Visualization
                 }));
 
                 var st = UI.Model.state;
-                UI.Model.state = new UI.Model.State(drawFluidTransparent.Value, st.InCutPlaneNegativeNorm, st.InCutPlaneWidth, st.InIndexFluidLayer, st.InIndexFluidLayerValue, st.InProbeTransformationUp, st.InProbeTransformationDown, st.InProbeTransformationLeft, st.InProbeTransformationRight, st.InViewTransformation, st.InEnhancedEdgesAmount, st.InTransferFunction, st.InTransferFunctionLayerSelect, st.InTransferFunctionLayerPeakHeight, st.InTransferFunctionLayerStart, st.InTransferFunctionLayerWidth, st.InTransferFunctionLayerValue, st.InTransferFunctionLayerWriteTF, st.InTransferFunctionLayerWriteDefaultTF, st.InEnhancedFeaturesAmount, st.InOpacityEnhancement, st.InSceneGraph);
+                UI.Model.state = new UI.Model.State(drawFluidTransparent.Value, st.cutVolume, st.thresholdValue, st.currentTexIndex, st.arbPlaneNormalX, st.arbPlaneNormalY, st.arbPlaneNormalZ, st.arbPlaneTransX, st.arbPlaneTransY, st.arbPlaneTransZ, st.cutPlaneNormX, st.cutPlaneNormY, st.cutPlaneNormZ, st.arbPlaneSize, st.arbPlaneOpacity, st.shaderType, st.drawFluid, st.drawShadows, st.drawSlicePlane, st.currentLayer, st.enhTransparency, st.drawLayer);
                 return null;
             }));
 
@@ -525,17 +525,16 @@ namespace Visualization
                 {
                     var enhOpacity = enhTransparency.Value;
 
-                    // 1 lowers and 2 raises the enhancement value by 0.001. The bound is tested
-                    // before stepping, so the value can end up one step outside 0 to 1. For
-                    // example, 0.0005 becomes -0.0005.
+                    // 1 lowers and 2 raises the enhancement value by 0.001, as long as the stepped
+                    // value stays within 0 to 1.
                     if (k == Keys.D1)
                     {
-                        if (enhOpacity > 0.0)
+                        if (enhOpacity - 0.001 >= 0.0)
                             enhTransparency.Value = enhOpacity - 0.001;
                     }
                     else if (k == Keys.D2)
                     {
-                        if (enhOpacity < 1.0)
+                        if (enhOpacity + 0.001 <= 1.0)
                             enhTransparency.Value = enhOpacity + 0.001;
                     }
                     return null;
@@ -545,7 +544,7 @@ namespace Visualization
                 // including keys that leave it unchanged.
                 PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<double, Unit>>(Console.Out, new PrintfFormat<FSharpFunc<double, Unit>, TextWriter, Unit, Unit, double>("%A")).Invoke(enhTransparency.Value);
                 var st = UI.Model.state;
-                UI.Model.state = new UI.Model.State(st.InCutPlanePositiveNorm, st.InCutPlaneNegativeNorm, st.InCutPlaneWidth, st.InIndexFluidLayer, st.InIndexFluidLayerValue, st.InProbeTransformationUp, st.InProbeTransformationDown, st.InProbeTransformationLeft, st.InProbeTransformationRight, st.InViewTransformation, st.InEnhancedEdgesAmount, st.InTransferFunction, st.InTransferFunctionLayerSelect, st.InTransferFunctionLayerPeakHeight, st.InTransferFunctionLayerStart, st.InTransferFunctionLayerWidth, st.InTransferFunctionLayerValue, st.InTransferFunctionLayerWriteTF, st.InTransferFunctionLayerWriteDefaultTF, st.InEnhancedFeaturesAmount, enhTransparency.Value, st.InSceneGraph);
+                UI.Model.state = new UI.Model.State(st.drawFluidTransparent, st.cutVolume, st.thresholdValue, st.currentTexIndex, st.arbPlaneNormalX, st.arbPlaneNormalY, st.arbPlaneNormalZ, st.arbPlaneTransX, st.arbPlaneTransY, st.arbPlaneTransZ, st.cutPlaneNormX, st.cutPlaneNormY, st.cutPlaneNormZ, st.arbPlaneSize, st.arbPlaneOpacity, st.shaderType, st.drawFluid, st.drawShadows, st.drawSlicePlane, st.currentLayer, enhTransparency.Value, st.drawLayer);
                 return null;
             }));
 
@@ -560,7 +559,7 @@ namespace Visualization
                 }));
 
                 var st = UI.Model.state;
-                UI.Model.state = new UI.Model.State(st.InCutPlanePositiveNorm, st.InCutPlaneNegativeNorm, st.InCutPlaneWidth, st.InIndexFluidLayer, st.InIndexFluidLayerValue, st.InProbeTransformationUp, st.InProbeTransformationDown, st.InProbeTransformationLeft, st.InProbeTransformationRight, st.InViewTransformation, st.InEnhancedEdgesAmount, st.InTransferFunction, st.InTransferFunctionLayerSelect, st.InTransferFunctionLayerPeakHeight, st.InTransferFunctionLayerStart, st.InTransferFunctionLayerWidth, st.InTransferFunctionLayerValue, st.InTransferFunctionLayerWriteTF, st.InTransferFunctionLayerWriteDefaultTF, st.InEnhancedFeaturesAmount, st.InOpacityEnhancement, drawLayer.Value);
+                UI.Model.state = new UI.Model.State(st.drawFluidTransparent, st.cutVolume, st.thresholdValue, st.currentTexIndex, st.arbPlaneNormalX, st.arbPlaneNormalY, st.arbPlaneNormalZ, st.arbPlaneTransX, st.arbPlaneTransY, st.arbPlaneTransZ, st.cutPlaneNormX, st.cutPlaneNormY, st.cutPlaneNormZ, st.arbPlaneSize, st.arbPlaneOpacity, st.shaderType, st.drawFluid, st.drawShadows, st.drawSlicePlane, st.currentLayer, st.enhTransparency, drawLayer.Value);
                 return null;
             }));
         }

@@ -1,5 +1,4 @@
 using FShade;
-using FShade.Imperative;
 using Jallador.Base;
 using Jallador.Base.Rendering.Effects;
 using OctViewer;
