@@ -8,7 +8,6 @@ using Microsoft.FSharp.Core;
 using Jallador.Base;
 using Jallador.Base.Incremental;
 using Jallador.SceneGraph;
-using Jallador.Application;
 using Jallador.Application.Slim;
 using Visualization;
 using static Visualization.OCTVolume;
