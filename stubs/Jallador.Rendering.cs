@@ -47,7 +47,6 @@ namespace Jallador.Base
 
     public interface IBackendTexture : ITexture
     {
-        V2i Size { get; }
         /// <summary>Level 0, RGBA per pixel, row by row.</summary>
         float[] Data { get; }
     }
@@ -114,9 +113,8 @@ namespace Jallador.Base
     {
         sealed class Texture : IBackendTexture
         {
-            public V2i Size { get; }
             public float[] Data { get; }
-            public Texture(V2i size) { Size = size; Data = new float[size.X * size.Y * 4]; }
+            public Texture(V2i size) { Data = new float[size.X * size.Y * 4]; }
         }
 
         sealed class Signature : IFramebufferSignature { }
