@@ -130,8 +130,10 @@ namespace Jallador.Volumes
             MBrace.FsPickler.Pickler<double> p = r.Resolve<double>();
             Microsoft.FSharp.Core.FSharpFunc<MBrace.FsPickler.WriteState, Microsoft.FSharp.Core.FSharpFunc<Coord, Microsoft.FSharp.Core.Unit>> writer = new Closures.CoordWriter(p);
             Microsoft.FSharp.Core.FSharpFunc<MBrace.FsPickler.ReadState, Coord> reader = new Closures.CoordReader(p);
-            // The trailing null arguments leave the other pickler options at their defaults.
-            return MBrace.FsPickler.ExtensionMethods.FromPrimitives<Coord>(reader, writer, null, null, null, null);
+            // The trailing null arguments leave the other pickler options at their defaults. The F#
+            // extension's compiled name, Pickler.FromPrimitives.Static, can't be written in C#.
+            return (MBrace.FsPickler.Pickler<Coord>)typeof(MBrace.FsPickler.ExtensionMethods).GetMethod("Pickler.FromPrimitives.Static")
+                .MakeGenericMethod(typeof(Coord)).Invoke(null, new object[] { reader, writer, null, null, null, null });
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -334,7 +334,7 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
                     return result;
                 }
                 // Only reached when both keys are equal.
-                return Importer.Comparison.et.le(this, obj, null);
+                return global::Importer.Comparison.et.le(this, obj, null);
             }
             return 1;
         }
@@ -377,7 +377,7 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
                 if (result > 0) {
                     return result;
                 }
-                return Importer.Comparison.et.lf(this, other, null);
+                return global::Importer.Comparison.et.lf(this, other, null);
             }
             return 1;
         }

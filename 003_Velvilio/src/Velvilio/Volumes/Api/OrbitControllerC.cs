@@ -11,8 +11,8 @@ namespace Velvilio.Volumes.Api;
 
 public static partial class OrbitController
 {
-    internal static Stopwatch sw => Importer.Comparison.et.lb;
-    public static OrbitState initial => Importer.Comparison.et.lc;
+    internal static Stopwatch sw => global::Importer.Comparison.et.lb;
+    public static OrbitState initial => global::Importer.Comparison.et.lc;
 
 
 
@@ -547,7 +547,7 @@ public static partial class OrbitController
 
         public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
         {
-            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerDown(e.ib, e.ia, false, new V2i(e.hy))));
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerDown(e.pointerId, e.button, false, new V2i(e.pixel))));
         }
     }
 
@@ -564,7 +564,7 @@ public static partial class OrbitController
 
         public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
         {
-            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerUp(e.ib, false, new V2i(e.hy))));
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerUp(e.pointerId, false, new V2i(e.pixel))));
         }
     }
 
@@ -581,7 +581,7 @@ public static partial class OrbitController
 
         public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
         {
-            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerMove(e.ib, e.ia, false, new V2i(e.hy))));
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerMove(e.pointerId, e.button, false, new V2i(e.pixel))));
         }
     }
 
