@@ -15,6 +15,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
+using Index = FSharp.Data.Adaptive.Index;
+using static App.Rendering.Adaptive.Bindings.AdaptiveConverters;
 
 namespace VolumeViewer
 {
@@ -194,9 +196,9 @@ namespace VolumeViewer
         /// The initial model is built from dir. Unpersist pairs the conversion into the adaptive
         /// model with the updater that applies later model changes to it.
         /// </summary>
-        public static App<Model, AdaptiveModel, Message> CreateApp(string dir)
+        public static Jallador.UI.App<Model, AdaptiveModel, Message> CreateApp(string dir)
         {
-            return new App<Model, AdaptiveModel, Message>(new Unpersist<Model, AdaptiveModel>(ModelToAdaptive.Instance, AdaptiveUpdater.Instance), initial(dir), ThreadPoolProvider.Instance, ModelUpdater.Instance, ViewBuilder.Instance);
+            return new Jallador.UI.App<Model, AdaptiveModel, Message>(new Adaptify.Unpersist<Model, AdaptiveModel>(ModelToAdaptive.Instance, UpdateAdaptiveModel.Instance), initial(dir), ThreadPoolProvider.Instance, ModelUpdater.Instance, ViewBuilder.Instance);
         }
 
         public static Tuple<AdaptiveModel, IDisposable, FSharpFunc<Message, Unit>> serve(IRuntime runtime, string dir) {

@@ -33,13 +33,13 @@ namespace VolumeViewer
             var attrs = AttributeMap.union<Message>(
                 attributeMap(
                     attr("style", "width: 100%; height: 100%"),
-                    Events.onKeyDown<Message>(FSharpFunc<Keys, Message>.FromConverter(k => Message.NewKeyDown(k)))),
-                OrbitController.getAttributes<Message>(m.camera, FSharpFunc<OrbitMessage, Message>.FromConverter(msg => Message.NewOrbitMessage(msg))));
+                    Events.onKeyDown<Message>(CancelKeyMapper.CancelKeyInstance)),
+                OrbitController.getAttributes<Message>(m.camera, OrbitMessageMapper.OrbitMessageInstance));
 
             var annotationsUi = ViewUI.annotationsUi<Message>(
                 m.annotations,
-                FSharpFunc<FSharpOption<FSharp.Data.Adaptive.Index>, Message>.FromConverter(index => Message.NewSelectAnnotation(index)),
-                FSharpFunc<FSharp.Data.Adaptive.Index, Message>.FromConverter(index => Message.NewClearAnnotations(index)));
+                SelectAnnotationMapper.SelectAnnotationInstance,
+                DeleteAnnotationMapper.DeleteAnnotationInstance);
 
             var viewport = node("div", attrs, nodes(
                 node("div", attributeMap(attr("style", "width: 100%; height: 100%; cursor: none")), nodes())));
@@ -57,12 +57,12 @@ namespace VolumeViewer
             var datasetDropdown = SimplePrimitives.Incremental.dropdown<Message, int>(
                 new SimplePrimitives.DropdownConfig(false, "dataset"),
                 attributeMap(attr("class", "ui inverted selection dropdown")),
-                AMapModule.map<int, string, DomNode<Message>>(FuncConvert.FromFunc<int, string, DomNode<Message>>((_, name) => textNode("span", name)), m.datasetNames),
-                AValModule.map<int, FSharpOption<int>>(FSharpFunc<int, FSharpOption<int>>.FromConverter(index => FSharpOption<int>.Some(index)), m.dataIndex),
-                FSharpFunc<FSharpOption<int>, Message>.FromConverter(index => Message.NewSelectDataset(index)));
+                AMapModule.map<int, string, DomNode<Message>>(ItemNodeFactory.ItemNodeFactoryInstance, m.datasetNames),
+                AValModule.map<int, FSharpOption<int>>(IntToOptionMapper.IntToOptionInstance, m.dataIndex),
+                DatasetMessageMapper.DatasetMessageInstance);
 
             var saveButton = node("button",
-                attributeMap(attr("class", "ui tiny button"), Events.onClick<Message>(FuncConvert.FromFunc<Message>(() => Message.Save))),
+                attributeMap(attr("class", "ui tiny button"), Events.onClick<Message>(SaveMessageMapper.SaveMessageInstance)),
                 nodes(textNode("span", "Save")));
 
             var datasetRow = AListModule.single<DomNode<Message>>(node("tr", attributeMap(), nodes(
@@ -73,7 +73,7 @@ namespace VolumeViewer
                 node("td", attributeMap(), nodes(textNode("span", "Dataset info"))),
                 node("td", AttributeMap<Message>.Empty,
                     AListModule.bind<FSharpOption<VolumeInfo>, DomNode<Message>>(
-                        FSharpFunc<FSharpOption<VolumeInfo>, IAdaptiveIndexList<DomNode<Message>>>.FromConverter(info => datasetInfo(info)),
+                        DataInfoListBuilder.DataInfoListInstance,
                         m.data)))));
 
             var renderingModeRow = AListModule.single<DomNode<Message>>(node("tr", attributeMap(), nodes(
@@ -95,14 +95,14 @@ namespace VolumeViewer
                     Simple.dropDown<Clipping, Message>(
                         ListModule.OfArray(new[] { attr("class", "inverted") }),
                         m.clipping,
-                        FSharpFunc<Clipping, Message>.FromConverter(clipping => Message.NewClippingSelection(clipping)),
+                        FSharpFunc<Clipping, Message>.FromConverter(clipping => Message.NewSetClipping(clipping)),
                         Simple.allValues<Clipping>()),
                     new VoidNode<Message>("br", null, attributeMap()),
                     SimplePrimitives.Incremental.slider<double, Message>(
                         new SimplePrimitives.SliderConfig<double>(0.001, 2.0, 0.0001),
                         attributeMap(attr("class", "ui red slider")),
                         m.clipDistance,
-                        FSharpFunc<double, Message>.FromConverter(distance => Message.NewClippingDistance(distance))))))));
+                        FSharpFunc<double, Message>.FromConverter(distance => Message.NewSetClipdistance(distance))))))));
 
             var eyeSeparationRow = AListModule.single<DomNode<Message>>(node("tr", attributeMap(), nodes(
                 node("td", attributeMap(), nodes(textNode("span", "Eye Separation"))),
@@ -134,6 +134,10 @@ namespace VolumeViewer
                 nodes(
                     node("table", attributeMap(attr("class", "ui inverted striped table"), attr("style", "width: 100%; height: 100%")), rows)));
 
+            var sidebar = node("div",
+                attributeMap(attr("class", "ui vertical inverted sidebar menu " + tfId)),
+                AListModule.ofList<DomNode<Message>>(SeqModule.ToList(new SidebarSequence(m, 0, null))));
+
             var pusher = node("div",
                 attributeMap(attr("class", "pusher"), attr("style", "background: rgba(0,0,0,0) !important")),
                 nodes(viewport, settings));
@@ -141,7 +145,7 @@ namespace VolumeViewer
             return HigherOrderTags.require<Message>(Html.semui,
                 node("body",
                     attributeMap(attr("style", "width: 100%; height: 100%; padding: 0; margin: 0; border: none; background: rgba(0,0,0,0)!important")),
-                    nodes(annotationsUi, pusher)));
+                    nodes(annotationsUi, sidebar, pusher)));
         }
     }
 }

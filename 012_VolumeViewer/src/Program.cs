@@ -1,0 +1,17 @@
+using System;
+using System.Threading;
+using Jallador.Rendering;
+using VolumeViewer;
+
+/// <summary>Starts the volume viewer's settings page on the folder given as argument and runs until stopped.</summary>
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        var dir = args.Length > 0 ? args[0] : ".";
+        var (model, server, send) = SettingsApp.serve(new HeadlessRuntime(), dir);
+        Console.WriteLine($"{model.datasets.GetValue(FSharp.Data.Adaptive.AdaptiveToken.Top).Length} datasets, {model.transfers.GetValue(FSharp.Data.Adaptive.AdaptiveToken.Top).Length} transfer functions in {dir}");
+        Console.WriteLine("Settings page on http://localhost:4322/ (Ctrl+C stops)");
+        Thread.Sleep(Timeout.Infinite);
+    }
+}
