@@ -167,8 +167,12 @@ namespace Jallador.UI
     {
         readonly string tag; readonly AttributeMap<T> attributes;
         public VoidNode(string tag, FSharpOption<string> ns, AttributeMap<T> attributes) { this.tag = tag; this.attributes = attributes; }
-        internal override void Render(StringBuilder html, Dictionary<string, Event<T>> handlers, string path) =>
+        /// <summary>Written self-closed, so that it also ends inside svg.</summary>
+        internal override void Render(StringBuilder html, Dictionary<string, Event<T>> handlers, string path)
+        {
             Open(html, handlers, path, tag, attributes);
+            html.Insert(html.Length - 1, '/');
+        }
     }
 
     /// <summary>Background producers of messages; the viewer has none.</summary>
@@ -232,7 +236,7 @@ namespace Jallador.UI
         {
             lock (gate)
             {
-                var html = new StringBuilder("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><script>").Append(MutableApp.Script).Append("</script></head>");
+                var html = new StringBuilder("<!DOCTYPE html><html style=\"height: 100%\"><head><meta charset=\"utf-8\"><style>.pusher { height: 100% }</style><script>").Append(MutableApp.Script).Append("</script></head>");
                 var next = new Dictionary<string, Event<Msg>>();
                 ui.Render(html, next, "0");
                 handlers = next;
@@ -298,7 +302,8 @@ namespace Jallador.UI.Primitives
 
     public static class Html
     {
-        /// <summary>The Semantic-UI style sheets and scripts; the stand-in ships none.</summary>
+        /// <summary>The Semantic-UI style sheets and scripts; the stand-in ships none (its page
+        /// only gives the sidebar's pusher the full height, as their styles do).</summary>
         public static FSharpList<string> semui => FSharpList<string>.Empty;
     }
 
