@@ -87,7 +87,7 @@ public class VolumeViewerTests : IDisposable
         Assert.Equal(VolumeRenderMode.Iso, Current.mode);
         Event("<span>Camera speed</span>", "1");                // interaction mode
         Event("<span>Clipping", "3");                           // camera speed
-        Event("<br>", "1");                                     // clipping kind
+        Event("<br", "1");                                      // clipping kind
         Event("<span>Eye Separation", "0.42");                  // clipping distance
         Event("<span>Resolution", "0.03");                      // eye separation
         Event("</table>", "0.5");                               // subsampling
