@@ -108,15 +108,18 @@ public class VolumeViewerTests : IDisposable
         On("onrendered");
         Thread.Sleep(60);
         On("onrendered");
-        Assert.Equal(start.phi - 0.5, Current.camera.phi, 6);
+        Assert.Equal(start.hf - 0.5, Current.camera.hf, 6);
         send.Invoke(Message.NewSetCursor(FSharpOption<V3d>.Some(new V3d(1, 0, 0))));
         send.Invoke(Message.SetCenter);
         On("onrendered");
         Thread.Sleep(100);
         On("onrendered");
-        Assert.InRange(Current.camera.center.X, 0.01, 0.99);
+        Assert.InRange(Current.camera.he.X, 0.01, 1.0);
+        Thread.Sleep(1000);
+        On("onrendered");
+        Assert.Equal(1.0, Current.camera.he.X);
         On("onwheel", "0", "100");                              // after a new centre the wheel zooms
-        Assert.Equal(start.radius * 1.1, Current.camera.hn, 9);
+        Assert.Equal(start.hh * 1.1, Current.camera.hn, 9);
     }
 
     [Fact]

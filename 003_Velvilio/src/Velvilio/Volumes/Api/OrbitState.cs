@@ -41,13 +41,6 @@ public sealed class OrbitState : IEquatable<OrbitState>, IStructuralEquatable
         hr = lastUpdate; hs = view; ht = radiusRange; hu = thetaRange; hv = rotateSpeed; hw = sensitivity; hx = animationRate;
     }
 
-    public V3d center => he;
-    public double phi => hf;
-    public double theta => hg;
-    public double radius => hh;
-    public CameraView view => hs;
-    public bool dragging => ho;
-
     object[] Fields() => new object[] { hd, he, hf, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp, hq, hr, hs, ht, hu, hv, hw, hx };
     public bool Equals(object obj, IEqualityComparer comp) => obj is OrbitState o && ((IStructuralEquatable)Fields()).Equals(o.Fields(), comp);
     public int GetHashCode(IEqualityComparer comp) => ((IStructuralEquatable)Fields()).GetHashCode(comp);
