@@ -14,8 +14,11 @@ namespace Jallador.Application
     public enum Keys
     {
         None, D0, D1, D2, D3, D4, D5, D6, D7, D8, D9,
-        A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z
+        A, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, Escape
     }
+
+    [Flags]
+    public enum MouseButtons { None = 0, Left = 1, Right = 2, Middle = 4 }
 
     public sealed class EventStream<T> : IObservable<T>
     {

@@ -1,4 +1,5 @@
-// Stand-in for the outside Jallador renderer as the OCT viewer (011) calls it: runtime,
+// Stand-in for the outside Jallador renderer as the OCT viewer (011) and the volume viewer (012)
+// call it: runtime (012 hands it to the web UI), orbit camera view,
 // textures, framebuffers, render and clear tasks, semantics, camera view and the default
 // surface shaders. A plain stand-in, no GPU: textures are float RGBA arrays in memory, a clear
 // task fills its framebuffer's colour texture, a render task walks its scene graph (reading the
@@ -8,6 +9,7 @@ using System.Collections.Generic;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
+using Jallador.Base;
 using Jallador.Base.Incremental;
 
 namespace Jallador.Base
@@ -200,4 +202,15 @@ namespace Jallador.Base.Rendering.Effects
 {
     /// <summary>The vertex a surface shader reads and writes.</summary>
     public sealed class Vertex { }
+}
+
+namespace Jallador.Rendering
+{
+    /// <summary>Camera position and orientation.</summary>
+    [System.Serializable]
+    public sealed record CameraView(V3d Sky, V3d Location, V3d Forward)
+    {
+        public static CameraView LookAt(V3d location, V3d center, V3d sky) =>
+            new CameraView(sky, location, V3d.Normalize(center - location));
+    }
 }
