@@ -1,7 +1,7 @@
 // Stand-in for the outside Jallador scene graph as the OCT viewer (011) calls it: the node
 // kinds (uniforms, trafos, effects, cull mode, dynamic node, primitives, groups) as plain data,
-// and CompileRender, whose task walks the graph once per run, reading each dynamic node's cell
-// as a frame would, and draws nothing.
+// and CompileRender, whose task walks the graph once per run, reading each dynamic node's and
+// uniform's cell as a frame would, and draws nothing.
 using System.Collections.Generic;
 using Jallador.Base;
 using Jallador.Base.Incremental;
@@ -111,7 +111,11 @@ namespace Jallador.SceneGraph
             readonly ISg sg;
             public SgRenderTask(ISg sg) { this.sg = sg; }
             public void Run(object token, OutputDescription output) => Walk(sg);
-            static void Walk(ISg node) { foreach (var c in node.Children) Walk(c); }
+            static void Walk(ISg node)
+            {
+                if (node is Sg.UniformApplicator u) u.Value.GetType().GetMethod("GetValue").Invoke(u.Value, null);
+                foreach (var c in node.Children) Walk(c);
+            }
         }
 
         public static IRenderTask CompileRender(this IRuntime runtime, IFramebufferSignature signature, BackendConfiguration config, ISg sg) => new SgRenderTask(sg);
