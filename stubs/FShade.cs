@@ -1,6 +1,6 @@
 // Stand-in for the outside FShade shader library as the OCT viewer (011) calls it: an effect
-// keeps the quotation its shader function gives; samplers name the texture they read. Nothing
-// is compiled to GPU code.
+// keeps the quotation its shader function gives; a sampler is made with the name of the texture
+// it reads. Nothing is compiled to GPU code.
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
 
@@ -19,13 +19,11 @@ namespace FShade
 
     public sealed class Sampler2d
     {
-        public string Texture { get; }
-        public Sampler2d(string texture) { Texture = texture; }
+        public Sampler2d(string texture) { }
     }
 
     public sealed class Sampler3d
     {
-        public string Texture { get; }
-        public Sampler3d(string texture) { Texture = texture; }
+        public Sampler3d(string texture) { }
     }
 }

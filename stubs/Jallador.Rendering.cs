@@ -22,29 +22,23 @@ namespace Jallador.Base
         public PixImageMipMap(PixImage[] images) { ImageArray = images; }
     }
 
-    public class TextureParams
-    {
-        public bool WantMipMaps { get; }
-        public TextureParams(bool wantMipMaps) { WantMipMaps = wantMipMaps; }
-    }
+    public class TextureParams { }
 
     public static class TextureParamsModule
     {
-        public static TextureParams mipmapped => new TextureParams(true);
+        public static TextureParams mipmapped => new TextureParams();
     }
 
     public class PixTexture2d : ITexture
     {
         public PixImageMipMap PixImageMipMap { get; }
-        public TextureParams TextureParams { get; }
-        public PixTexture2d(PixImageMipMap images, TextureParams p) { PixImageMipMap = images; TextureParams = p; }
+        public PixTexture2d(PixImageMipMap images, TextureParams p) { PixImageMipMap = images; }
     }
 
     public class PixTexture3d : ITexture
     {
         public PixVolume<byte> PixVolume { get; }
-        public bool WantMipMaps { get; }
-        public PixTexture3d(PixVolume<byte> volume, bool wantMipMaps) { PixVolume = volume; WantMipMaps = wantMipMaps; }
+        public PixTexture3d(PixVolume<byte> volume, bool wantMipMaps) { PixVolume = volume; }
     }
 
     public interface IBackendTexture : ITexture

@@ -1,5 +1,5 @@
 // Stand-in for the outside Jallador scene graph as the OCT viewer (011) calls it: the node
-// kinds (uniforms, trafos, effects, cull mode, dynamic node, primitives, groups) as plain data,
+// kinds (uniforms, trafos, effects, cull mode, dynamic node, primitives, groups) as plain nodes,
 // and CompileRender, whose task walks the graph once per run, reading each dynamic node's and
 // uniform's cell as a frame would, and draws nothing.
 using System.Collections.Generic;
@@ -25,33 +25,28 @@ namespace Jallador.SceneGraph
 
         public sealed class UniformApplicator : Applicator
         {
-            public string Name { get; }
             public object Value { get; }
-            public UniformApplicator(string name, object value, ISg child) : base(child) { Name = name; Value = value; }
+            public UniformApplicator(string name, object value, ISg child) : base(child) { Value = value; }
         }
 
         public sealed class ViewTrafoApplicator : Applicator
         {
-            public IMod<Trafo3d> Trafo { get; }
-            public ViewTrafoApplicator(IMod<Trafo3d> trafo, ISg child) : base(child) { Trafo = trafo; }
+            public ViewTrafoApplicator(IMod<Trafo3d> trafo, ISg child) : base(child) { }
         }
 
         public sealed class ProjectionTrafoApplicator : Applicator
         {
-            public IMod<Trafo3d> Trafo { get; }
-            public ProjectionTrafoApplicator(IMod<Trafo3d> trafo, ISg child) : base(child) { Trafo = trafo; }
+            public ProjectionTrafoApplicator(IMod<Trafo3d> trafo, ISg child) : base(child) { }
         }
 
         public sealed class CullModeApplicator : Applicator
         {
-            public IMod<CullMode> Mode { get; }
-            public CullModeApplicator(IMod<CullMode> mode, ISg child) : base(child) { Mode = mode; }
+            public CullModeApplicator(IMod<CullMode> mode, ISg child) : base(child) { }
         }
 
         public sealed class EffectApplicator : Applicator
         {
-            public IEnumerable<FShade.Effect> Effects { get; }
-            public EffectApplicator(IEnumerable<FShade.Effect> effects, ISg child) : base(child) { Effects = effects; }
+            public EffectApplicator(IEnumerable<FShade.Effect> effects, ISg child) : base(child) { }
         }
 
         public sealed class DynamicNode : ISg
@@ -69,8 +64,6 @@ namespace Jallador.SceneGraph
 
         public sealed class Geometry : ISg
         {
-            public string Kind { get; }
-            public Geometry(string kind) { Kind = kind; }
             public IEnumerable<ISg> Children => new ISg[0];
         }
     }
@@ -99,8 +92,8 @@ namespace Jallador.SceneGraph
     {
         public static class Sg
         {
-            public static ISg fullScreenQuad => new SceneGraph.Sg.Geometry("fullScreenQuad");
-            public static ISg box(IMod<C4b> color, IMod<Box3d> box) => new SceneGraph.Sg.Geometry("box");
+            public static ISg fullScreenQuad => new SceneGraph.Sg.Geometry();
+            public static ISg box(IMod<C4b> color, IMod<Box3d> box) => new SceneGraph.Sg.Geometry();
         }
     }
 
