@@ -74,6 +74,7 @@ public class OctViewerTests
                 catch (HttpRequestException) { await Task.Delay(100); }
             Assert.Contains("set('thresholdValue'", page);
 
+            Assert.Equal(HttpStatusCode.BadRequest, (await http.PostAsync($"http://localhost:{port}/set?name=thresholdValue&value=", new StringContent(""))).StatusCode);
             await http.PostAsync($"http://localhost:{port}/set?name=thresholdValue&value=0.42", new StringContent(""));
             await http.PostAsync($"http://localhost:{port}/set?name=shaderType&value=MIP", new StringContent(""));
             Assert.Equal(0.42, OCTVolume.thresholdValue.Value);

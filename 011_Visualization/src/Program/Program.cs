@@ -103,7 +103,9 @@ namespace Program
                     string body = "ok";
                     if (ctx.Request.HttpMethod == "POST")
                     {
-                        UI.Model.state = WithField(UI.Model.state, ctx.Request.QueryString["name"], ctx.Request.QueryString["value"]);
+                        // A number field left empty on the page sends no number: the state stays.
+                        try { UI.Model.state = WithField(UI.Model.state, ctx.Request.QueryString["name"], ctx.Request.QueryString["value"]); }
+                        catch (FormatException) { body = "not a value"; ctx.Response.StatusCode = 400; }
                         UI.View.update();
                     }
                     else
