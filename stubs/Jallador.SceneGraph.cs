@@ -106,7 +106,7 @@ namespace Jallador.SceneGraph
             public void Run(object token, OutputDescription output) => Walk(sg);
             static void Walk(ISg node)
             {
-                if (node is Sg.UniformApplicator u) u.Value.GetType().GetMethod("GetValue").Invoke(u.Value, null);
+                if (node is Sg.UniformApplicator u) u.Value.GetType().GetMethod("GetValue")?.Invoke(u.Value, null);
                 foreach (var c in node.Children) Walk(c);
             }
         }
