@@ -81,7 +81,6 @@ namespace FSharp.Data.Adaptive
         public IndexList<T> Add(T value) =>
             new IndexList<T>(content.Add(MaxIndex == null ? Index.Zero : Index.After(MaxIndex), value));
         public IndexList<T> Remove(Index index) => new IndexList<T>(content.Remove(index));
-        public FSharpOption<T> TryGet(Index index) => content.TryFind(index);
         public IEnumerable<Tuple<Index, T>> Content => MapModule.ToSeq(content);
         public IEnumerator<T> GetEnumerator() => content.Select(kv => kv.Value).GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

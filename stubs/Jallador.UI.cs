@@ -228,7 +228,7 @@ namespace Jallador.UI
         {
             lock (gate)
             {
-                var html = new StringBuilder("<!DOCTYPE html><html style=\"height: 100%\"><head><meta charset=\"utf-8\"><style>.pusher { height: 100% }</style><script>").Append(MutableApp.Script).Append("</script></head>");
+                var html = new StringBuilder("<!DOCTYPE html><html style=\"height: 100%\"><head><meta charset=\"utf-8\"><style>.pusher { height: 100% } .sidebar { width: 260px } i.trash.icon::before { content: \"\u2715\"; color: white }</style><script>").Append(MutableApp.Script).Append("</script></head>");
                 var next = new Dictionary<string, Event<Msg>>();
                 ui.Render(html, next, "0");
                 handlers = next;
@@ -295,7 +295,8 @@ namespace Jallador.UI.Primitives
     public static class Html
     {
         /// <summary>The Semantic-UI style sheets and scripts; the stand-in ships none (its page
-        /// only gives the sidebar's pusher the full height, as their styles do).</summary>
+        /// only gives the sidebar's pusher the full height, the sidebar its width and the trash
+        /// icon a glyph, as their styles do).</summary>
         public static FSharpList<string> semui => FSharpList<string>.Empty;
     }
 
@@ -308,8 +309,7 @@ namespace Jallador.UI.Primitives
     {
         public sealed class DropdownConfig
         {
-            public DropdownConfig(bool allowEmpty, string placeholder) { this.allowEmpty = allowEmpty; this.placeholder = placeholder; }
-            public bool allowEmpty { get; }
+            public DropdownConfig(bool allowEmpty, string placeholder) { this.placeholder = placeholder; }
             public string placeholder { get; }
         }
 
