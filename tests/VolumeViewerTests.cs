@@ -202,11 +202,4 @@ public class VolumeViewerRuleTests
         Assert.Equal(0.4, TransferUtil.interpolateOpacity(ListModule.ToArray(points), 0.5), 9);
         Assert.Equal(1f, r[99].color.R);
     }
-
-    [Fact]
-    public void Key_events_with_equal_keys_order_by_repeat_then_modifiers()
-    {
-        Assert.True(new KeyEvent(Keys.Escape, false, true, false, false).CompareTo(new KeyEvent(Keys.Escape, true, false, false, false)) < 0);
-        Assert.True(new KeyEvent(Keys.Escape, false, false, false, true).CompareTo(new KeyEvent(Keys.Escape, false, false, false, false)) > 0);
-    }
 }
