@@ -19,22 +19,22 @@ namespace FSys
         {
             ProcessStartInfo startInfo = new ProcessStartInfo(info._file) { WorkingDirectory = info._workdir, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
             foreach (string arg in info._args) { startInfo.ArgumentList.Add(arg); }
-            Process process = new Process { StartInfo = startInfo, EnableRaisingEvents = true };
+            Process process = new Process { StartInfo = startInfo };
             process.OutputDataReceived += lines(info._stdout);
             process.ErrorDataReceived += lines(info._stderr);
             EventHandler kill = (sender, e) => { if (!process.HasExited) { process.Kill(true); } };
             FSharpFunc<int, Unit> onExit = info._onExit;
-            process.Exited += (sender, e) =>
-            {
-                AppDomain.CurrentDomain.ProcessExit -= kill;
-                // Waits for the end of stdout and stderr, so every line is handed on before onExit runs.
-                process.WaitForExit();
-                onExit.Invoke(process.ExitCode);
-            };
             process.Start();
             if (info._mode.IsKillWithCurrent) { AppDomain.CurrentDomain.ProcessExit += kill; }
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
+            // Started after the reads begin, so it also waits for the end of stdout and stderr:
+            // every line is handed on before onExit runs, even for a process that ends at once.
+            process.WaitForExitAsync().ContinueWith(t =>
+            {
+                AppDomain.CurrentDomain.ProcessExit -= kill;
+                onExit.Invoke(process.ExitCode);
+            });
             if (info._stdin is InputStreamMode.Custom custom) { custom.item.Subscribe(new StdinWriter(process.StandardInput)); }
             else { process.StandardInput.Close(); }
             return process;
