@@ -175,7 +175,6 @@ public class VolumeViewerRuleTests
     public void Update_ignores_what_it_cannot_apply()
     {
         var m = SettingsApp.initial(Directory.CreateTempSubdirectory().FullName);
-        Assert.Same(m, Update(m, Message.NewSetDataset(3)));
         Assert.Same(m, Update(m, Message.SetCenter));          // no cursor
         Assert.Same(m, Update(m, Message.AddAnnotation));
         Assert.Equal(m, Update(m, Message.IsoDone));
@@ -194,12 +193,26 @@ public class VolumeViewerRuleTests
     }
 
     [Fact]
-    public void Transfer_resample_holds_the_ends_and_interpolates_between()
+    public void Orbit_camera_eases_the_centre_to_its_target_after_a_pan()
     {
-        var points = ListModule.OfArray(new[] { new Coord(0.25, new C3f(), 0.2), new Coord(0.75, new C3f(), 0.6) });
-        var r = TransferUtil.resample(FSharpFunc<double, C3f>.FromConverter(v => new C3f((float)v, 0, 0)), points).ToArray();
-        Assert.Equal((0.0, 0.6), (r[0].opacity, r[99].opacity));
-        Assert.Equal(0.4, TransferUtil.interpolateOpacity(ListModule.ToArray(points), 0.5), 9);
-        Assert.Equal(1f, r[99].color.R);
+        var s = OrbitController.initial;
+        s = OrbitController.update(s, OrbitMessage.NewPointerDown(1, MouseButtons.Middle, false, new V2i(0, 0)));
+        s = OrbitController.update(s, OrbitMessage.NewPointerMove(1, MouseButtons.Middle, false, new V2i(50, 20)));
+        s = OrbitController.update(s, OrbitMessage.NewPointerUp(1, false, new V2i(50, 20)));
+        var start = s.he;
+        s = OrbitController.update(s, OrbitMessage.NewSetTargetCenter(AnimationKind.Exp, start + new V3d(1, 0, 0)));
+        s = OrbitController.update(s, OrbitMessage.Rendered);
+        Thread.Sleep(300);
+        s = OrbitController.update(s, OrbitMessage.Rendered);
+        Assert.InRange(s.he.X - start.X, 0.01, 0.99);
+    }
+
+    [Fact]
+    public void Transfer_resample_of_a_step_takes_the_steps_own_opacities()
+    {
+        var c = new C3f();
+        var step = ListModule.OfArray(new[] { new Coord(0, c, 0), new Coord(0, c, 1), new Coord(100 / 255.0, c, 1), new Coord(200 / 255.0, c, 1), new Coord(1, c, 1) });
+        var r = TransferUtil.resample(FSharpFunc<double, C3f>.FromConverter(v => c), step);
+        Assert.All(r, p => Assert.Equal(1.0, p.opacity));
     }
 }

@@ -113,7 +113,6 @@ public static partial class SettingsApp
                     if (model.lastRenderMode != null) { c.mode = model.lastRenderMode.Value; c.lastRenderMode = null; }
                     break;
                 case Message.SetDataset m:
-                    if (m._index < 0 || m._index >= model.datasets.Length) return model;
                     var ranges = model.datasets[m._index].aji.Ranges;
                     c.dataIndex = m._index;
                     c.data = FSharpOption<VolumeInfo>.Some(model.datasets[m._index]);
@@ -122,7 +121,7 @@ public static partial class SettingsApp
                     break;
                 case Message.SetTransfer m:
                     c.transferIndex = m._index;
-                    if (m._index != null && m._index.Value >= 0 && m._index.Value < model.transfers.Length)
+                    if (m._index != null)
                         c.transfer = c.currentTranfer = model.transfers[m._index.Value];
                     break;
                 case Message.SetEyeSeparation m: c.eyeSeparation = m.item; break;

@@ -50,13 +50,14 @@ public static partial class OrbitController
         return With(m, m.he, m.hf, m.hg, m.hh, a.hb + (a.hc - a.hb) * Animation.getParameter(a.gy, clamp(0.0, 1.0, p)), m.hj, m.hk);
     }
 
-    /// <summary>Animates the center to target and the pan offset back to zero, both over one second.</summary>
+    /// <summary>As setTarget: sets the pan offset to zero with its (linear) pan animation and
+    /// animates the center to target over one second.</summary>
     internal static OrbitState jy(OrbitState m, V3d target, AnimationKind kind, MicroTime now, Unit unitVar)
     {
         var end = now + new MicroTime(1000000000L);
-        return OrbitStateModule.withView(new OrbitState(m.hd, m.he, m.hf, m.hg, m.hh, m.hi,
+        return OrbitStateModule.withView(new OrbitState(m.hd, m.he, m.hf, m.hg, m.hh, V2d.Zero,
             FSharpOption<Animation<V3d>>.Some(new Animation<V3d>(kind, now, end, m.he, target)),
-            FSharpOption<Animation<V2d>>.Some(new Animation<V2d>(kind, now, end, m.hi, V2d.Zero)),
+            FSharpOption<Animation<V2d>>.Some(new Animation<V2d>(AnimationKind.Linear, now, end, m.hi, V2d.Zero)),
             m.hl, m.hm, m.hn, m.ho, true, m.hq, null, m.hs, m.ht, m.hu, m.hv, m.hw, m.hx));
     }
 

@@ -32,7 +32,7 @@ public static class TransferUtil
 
 		var a = arr[max];
 		var b = arr[max + 1];
-		var t = (v - a.density) / (b.density - a.density);
+		var t = b.density == a.density ? 1.0 : (v - a.density) / (b.density - a.density);
 		return (1.0 - t) * a.opacity + t * b.opacity;
 	}
 
