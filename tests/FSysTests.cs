@@ -70,6 +70,15 @@ public class FSysTests
     }
 
     [Fact]
+    public void FSysStdinLinesForAProcessThatStoppedReadingAreDropped()
+    {
+        var many = new Lines(Enumerable.Range(0, 100000).Select(i => "line " + i).ToArray());
+        var (stdout, stderr, code) = Run(b.Stdin(b.Args(b.File(b.Yield(null), "head"), new[] { "-n", "1" }), many));
+        Assert.Equal(new[] { "line 0" }, stdout);
+        Assert.Equal(0, code);
+    }
+
+    [Fact]
     public void FSysOnExitCallbacksAllGetTheExitCodeInOrder()
     {
         var calls = new List<string>();

@@ -60,8 +60,9 @@ namespace FSys
         {
             internal readonly StreamWriter stdin;
             internal StdinWriter(StreamWriter stdin) { this.stdin = stdin; }
-            public void OnNext(string line) { lock (stdin) { stdin.WriteLine(line); } }
-            public void OnCompleted() { lock (stdin) { stdin.Close(); } }
+            // A process that stopped reading its input (a broken pipe) drops the lines still fed to it.
+            public void OnNext(string line) { lock (stdin) { try { stdin.WriteLine(line); } catch (IOException) { } } }
+            public void OnCompleted() { lock (stdin) { try { stdin.Close(); } catch (IOException) { } } }
             public void OnError(Exception error) { OnCompleted(); }
         }
     }

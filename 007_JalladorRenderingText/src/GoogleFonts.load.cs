@@ -7,7 +7,7 @@ namespace Jallador.Rendering.Text
     public static partial class GoogleFonts
     {
         // Downloaded font files are kept here, each under its own file name.
-        internal static string cacheFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Jallador", "GoogleFonts");
+        internal static string cacheFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "Jallador", "GoogleFonts");
 
         // Gives the font of one variant: from the cache folder if it is there, else downloaded once from url
         // (through Downloads.HttpSettings: its client, its BaseAddress instead of the URL's host, RetryCount retries).
