@@ -2,7 +2,7 @@
 // A Font is the font file it was made from; the renderer that reads its glyphs is not rebuilt.
 namespace Jallador.Rendering.Text
 {
-    public enum FontStyle { Regular }
+    public enum FontStyle { Regular, BoldItalic }
 
     public class Font
     {

@@ -153,11 +153,11 @@ namespace Closures {
           relative.Z > 0 ? relative.Z : 0);
         V3i copyStart = inBrickMin + brickStart;
         V3i remaining = srcEnd - copyStart;
-        V3i brickSize = store.realBrickSize;
+        V3i brickRest = store.realBrickSize - inBrickMin;
         V3i copySize = new V3i(
-          remaining.X < brickSize.X ? remaining.X : brickSize.X,
-          remaining.Y < brickSize.Y ? remaining.Y : brickSize.Y,
-          remaining.Z < brickSize.Z ? remaining.Z : brickSize.Z);
+          remaining.X < brickRest.X ? remaining.X : brickRest.X,
+          remaining.Y < brickRest.Y ? remaining.Y : brickRest.Y,
+          remaining.Z < brickRest.Z ? remaining.Z : brickRest.Z);
         V3i dst = dstOffset + (copyStart - srcOffset);
         return new Tuple<V3i, V3i, V3i, V3i>(brick, store.border + inBrickMin, dst, copySize);
       }

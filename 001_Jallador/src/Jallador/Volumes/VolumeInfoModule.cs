@@ -117,7 +117,7 @@ namespace Jallador.Volumes
                     double[] dsizes = Dicom.map<double>(toDouble, dicom.FindFirst(EvilDICOM.Core.Helpers.TagHelper.PixelSpacing).DData_);
                     var zsize = Convert.ToDouble(dicom.FindFirst(EvilDICOM.Core.Helpers.TagHelper.SpacingBetweenSlices).DData);
                     var voxelsize = new V3d(dsizes[0], dsizes[1], zsize);
-                    var size = new V3i(rows, columns, files.Length);
+                    var size = new V3i(columns, rows, files.Length);
                     var binfo = VolumeInfo.NewSlices(files, size, pixelFormat);
                     var volume = VolumeInfo.NewWithVoxelSize(voxelsize, binfo);
                     return FSharpOption<VolumeInfo>.Some(

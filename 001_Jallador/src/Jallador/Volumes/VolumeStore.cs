@@ -244,7 +244,7 @@ namespace Jallador.Volumes
                         }));
 
                     // combine reads into one task
-                    return Task.Factory.ContinueWhenAll<Unit, Unit>(reads, _ => (Unit)null);
+                    return Task.Factory.ContinueWhenAll<Unit, Unit>(reads, ts => { Task.WaitAll(ts); return (Unit)null; });
                 }));
 
             return Task.WhenAll<Unit>(bottomReads);

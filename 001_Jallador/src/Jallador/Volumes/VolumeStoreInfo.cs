@@ -67,7 +67,7 @@ namespace Jallador.Volumes
                 }
                 for (int i = 0; i < inp.Length; i++)
                 {
-                    result[i / n] += inp[i];
+                    result[Math.Min(i / n, count - 1)] += inp[i];
                 }
                 return result;
             }

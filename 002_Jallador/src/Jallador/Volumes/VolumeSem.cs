@@ -41,7 +41,7 @@ namespace Jallador.Volumes
                 uniforms);
             if (viewportSizeOption == null)
                 throw new Exception("[VolumeNode] could not get ViewportSize");
-            var viewportSize = viewportSizeOption.Value.Map(size => new V2i(Math.Max(1, size.X + 1), Math.Max(1, size.Y + 1)));
+            var viewportSize = viewportSizeOption.Value.Map(size => new V2i(Math.Max(1, size.X), Math.Max(1, size.Y)));
 
             int samples = 1;
             int layers = 1;

@@ -5,7 +5,7 @@ using Microsoft.FSharp.Core;
 namespace Jallador.GPGPU
 {
     [CompilationMapping(SourceConstructFlags.Module)]
-    internal static class Kernels
+    internal static partial class Kernels
     {
         [CompilationMapping(SourceConstructFlags.Value)]
         internal static Sampler2d inputImage2d

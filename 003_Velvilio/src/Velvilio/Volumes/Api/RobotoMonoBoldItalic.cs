@@ -29,7 +29,7 @@ namespace Velvilio.Volumes.Api
         {
             get
             {
-                return FontStyle.Regular;
+                return FontStyle.BoldItalic;
             }
         }
 
@@ -37,7 +37,7 @@ namespace Velvilio.Volumes.Api
         {
             get
             {
-                return 400;
+                return 700;
             }
         }
     }
