@@ -26,8 +26,8 @@ public class OctViewerTests
     static string CopySampleData()
     {
         var dir = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(dir, "011_Visualization"))) dir = Path.GetDirectoryName(dir);
-        var src = Path.Combine(dir, "011_Visualization");
+        while (!Directory.Exists(Path.Combine(dir, "Visualization"))) dir = Path.GetDirectoryName(dir);
+        var src = Path.Combine(dir, "Visualization");
         var work = Directory.CreateTempSubdirectory("oct").FullName;
         foreach (var sub in new[] { "data", "transferfunction", "html" })
             foreach (var f in Directory.GetFiles(Path.Combine(src, sub), "*", SearchOption.AllDirectories))
