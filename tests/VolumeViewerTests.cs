@@ -31,9 +31,9 @@ public class VolumeViewerTests : IDisposable
     public VolumeViewerTests()
     {
         var sample = AppContext.BaseDirectory;
-        while (!Directory.Exists(Path.Combine(sample, "012_VolumeViewer", "sample"))) sample = Path.GetDirectoryName(sample);
+        while (!Directory.Exists(Path.Combine(sample, "VolumeViewer", "sample"))) sample = Path.GetDirectoryName(sample);
         Directory.CreateDirectory(dir);
-        foreach (var f in Directory.GetFiles(Path.Combine(sample, "012_VolumeViewer", "sample"))) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+        foreach (var f in Directory.GetFiles(Path.Combine(sample, "VolumeViewer", "sample"))) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
         (model, server, send) = SettingsApp.serve(new Runtime(), dir);
         page = http.GetStringAsync("").Result;
     }
