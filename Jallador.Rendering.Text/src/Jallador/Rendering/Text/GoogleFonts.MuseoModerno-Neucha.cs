@@ -48,13 +48,13 @@ namespace Jallador.Rendering.Text
 
             public static Font Regular => _regular.Value;
 
-            internal static readonly Lazy<Font> weight700Font = new Lazy<Font>(() => NanumGothic700Loader.Instance.Invoke(null));
+            internal static readonly Lazy<Font> _700 = new Lazy<Font>(() => NanumGothic700Loader.Instance.Invoke(null));
 
-            public static Font Weight700 => weight700Font.Value;
+            public static Font Weight700 => _700.Value;
 
-            internal static readonly Lazy<Font> weight800Font = new Lazy<Font>(() => NanumGothic800Loader.Instance.Invoke(null));
+            internal static readonly Lazy<Font> _800 = new Lazy<Font>(() => NanumGothic800Loader.Instance.Invoke(null));
 
-            public static Font Weight800 => weight800Font.Value;
+            public static Font Weight800 => _800.Value;
         }
         
         public static class NanumGothicCoding
@@ -63,9 +63,9 @@ namespace Jallador.Rendering.Text
 
             public static Font Regular => _regular.Value;
 
-            internal static readonly Lazy<Font> weight700Font = new Lazy<Font>(() => NanumGothicCoding700Loader.Instance.Invoke(null));
+            internal static readonly Lazy<Font> _700 = new Lazy<Font>(() => NanumGothicCoding700Loader.Instance.Invoke(null));
 
-            public static Font Weight700 => weight700Font.Value;
+            public static Font Weight700 => _700.Value;
         }
         
         public static class NanumMyeongjo
@@ -74,13 +74,13 @@ namespace Jallador.Rendering.Text
 
             public static Font Regular => _regular.Value;
 
-            internal static readonly Lazy<Font> weight700Font = new Lazy<Font>(() => NanumMyeongjo700Loader.Instance.Invoke(null));
+            internal static readonly Lazy<Font> _700 = new Lazy<Font>(() => NanumMyeongjo700Loader.Instance.Invoke(null));
 
-            public static Font Weight700 => weight700Font.Value;
+            public static Font Weight700 => _700.Value;
 
-            internal static readonly Lazy<Font> weight800Font = new Lazy<Font>(() => NanumMyeongjo800Loader.Instance.Invoke(null));
+            internal static readonly Lazy<Font> _800 = new Lazy<Font>(() => NanumMyeongjo800Loader.Instance.Invoke(null));
 
-            public static Font Weight800 => weight800Font.Value;
+            public static Font Weight800 => _800.Value;
         }
         
         public static class NanumPenScript
