@@ -11,29 +11,29 @@ namespace Jallador.Rendering.Text
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public static class NotoSerifGurmukhi
         {
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font100;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font200;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font300;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _100;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _200;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _300;
             internal static Lazy<global::Jallador.Rendering.Text.Font> _regular;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font500;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font600;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font700;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font800;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font900;
-            internal static int InitStage;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _500;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _600;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _700;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _800;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _900;
+            internal static int InitState;
             public static global::Jallador.Rendering.Text.Font Weight100
             {
-                get => Font100.Value;
+                get => _100.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight200
             {
-                get => Font200.Value;
+                get => _200.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight300
             {
-                get => Font300.Value;
+                get => _300.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Regular
@@ -43,41 +43,41 @@ namespace Jallador.Rendering.Text
 
             public static global::Jallador.Rendering.Text.Font Weight500
             {
-                get => Font500.Value;
+                get => _500.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight600
             {
-                get => Font600.Value;
+                get => _600.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight700
             {
-                get => Font700.Value;
+                get => _700.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight800
             {
-                get => Font800.Value;
+                get => _800.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight900
             {
-                get => Font900.Value;
+                get => _900.Value;
             }
 
             static NotoSerifGurmukhi()
             {
-                Font100 = new Lazy<Font>(() => GurmukhiWeight100Factory.Instance.Invoke(null));
-                Font200 = new Lazy<Font>(() => GurmukhiWeight200Factory.Instance.Invoke(null));
-                Font300 = new Lazy<Font>(() => GurmukhiWeight300Factory.Instance.Invoke(null));
+                _100 = new Lazy<Font>(() => GurmukhiWeight100Factory.Instance.Invoke(null));
+                _200 = new Lazy<Font>(() => GurmukhiWeight200Factory.Instance.Invoke(null));
+                _300 = new Lazy<Font>(() => GurmukhiWeight300Factory.Instance.Invoke(null));
                 _regular = new Lazy<Font>(() => GurmukhiRegularFactory.Instance.Invoke(null));
-                Font500 = new Lazy<Font>(() => GurmukhiWeight500Factory.Instance.Invoke(null));
-                Font600 = new Lazy<Font>(() => GurmukhiWeight600Factory.Instance.Invoke(null));
-                Font700 = new Lazy<Font>(() => GurmukhiWeight700Factory.Instance.Invoke(null));
-                Font800 = new Lazy<Font>(() => GurmukhiWeight800Factory.Instance.Invoke(null));
-                Font900 = new Lazy<Font>(() => GurmukhiWeight900Factory.Instance.Invoke(null));
-                InitStage = 9;
+                _500 = new Lazy<Font>(() => GurmukhiWeight500Factory.Instance.Invoke(null));
+                _600 = new Lazy<Font>(() => GurmukhiWeight600Factory.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => GurmukhiWeight700Factory.Instance.Invoke(null));
+                _800 = new Lazy<Font>(() => GurmukhiWeight800Factory.Instance.Invoke(null));
+                _900 = new Lazy<Font>(() => GurmukhiWeight900Factory.Instance.Invoke(null));
+                InitState = 9;
             }
         }
 
@@ -87,23 +87,23 @@ namespace Jallador.Rendering.Text
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public static class NotoSerifHK
         {
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font200;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font300;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _200;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _300;
             internal static Lazy<global::Jallador.Rendering.Text.Font> _regular;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font500;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font600;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font700;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font800;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font900;
-            internal static int InitStage;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _500;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _600;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _700;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _800;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _900;
+            internal static int InitState;
             public static global::Jallador.Rendering.Text.Font Weight200
             {
-                get => Font200.Value;
+                get => _200.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight300
             {
-                get => Font300.Value;
+                get => _300.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Regular
@@ -113,40 +113,40 @@ namespace Jallador.Rendering.Text
 
             public static global::Jallador.Rendering.Text.Font Weight500
             {
-                get => Font500.Value;
+                get => _500.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight600
             {
-                get => Font600.Value;
+                get => _600.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight700
             {
-                get => Font700.Value;
+                get => _700.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight800
             {
-                get => Font800.Value;
+                get => _800.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight900
             {
-                get => Font900.Value;
+                get => _900.Value;
             }
 
             static NotoSerifHK()
             {
-                Font200 = new Lazy<Font>(() => HKWeight200Factory.Instance.Invoke(null));
-                Font300 = new Lazy<Font>(() => HKWeight300Factory.Instance.Invoke(null));
+                _200 = new Lazy<Font>(() => HKWeight200Factory.Instance.Invoke(null));
+                _300 = new Lazy<Font>(() => HKWeight300Factory.Instance.Invoke(null));
                 _regular = new Lazy<Font>(() => HKRegularFactory.Instance.Invoke(null));
-                Font500 = new Lazy<Font>(() => HKWeight500Factory.Instance.Invoke(null));
-                Font600 = new Lazy<Font>(() => HKWeight600Factory.Instance.Invoke(null));
-                Font700 = new Lazy<Font>(() => HKWeight700Factory.Instance.Invoke(null));
-                Font800 = new Lazy<Font>(() => HKWeight800Factory.Instance.Invoke(null));
-                Font900 = new Lazy<Font>(() => HKWeight900Factory.Instance.Invoke(null));
-                InitStage = 8;
+                _500 = new Lazy<Font>(() => HKWeight500Factory.Instance.Invoke(null));
+                _600 = new Lazy<Font>(() => HKWeight600Factory.Instance.Invoke(null));
+                _700 = new Lazy<Font>(() => HKWeight700Factory.Instance.Invoke(null));
+                _800 = new Lazy<Font>(() => HKWeight800Factory.Instance.Invoke(null));
+                _900 = new Lazy<Font>(() => HKWeight900Factory.Instance.Invoke(null));
+                InitState = 8;
             }
         }
 
@@ -156,29 +156,29 @@ namespace Jallador.Rendering.Text
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public static partial class NotoSerifHebrew
         {
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font100;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font200;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font300;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _100;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _200;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _300;
             internal static Lazy<global::Jallador.Rendering.Text.Font> _regular;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font500;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font600;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font700;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font800;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> Font900;
-            internal static int InitStage;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _500;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _600;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _700;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _800;
+            internal static Lazy<global::Jallador.Rendering.Text.Font> _900;
+            internal static int InitState;
             public static global::Jallador.Rendering.Text.Font Weight100
             {
-                get => Font100.Value;
+                get => _100.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight200
             {
-                get => Font200.Value;
+                get => _200.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Weight300
             {
-                get => Font300.Value;
+                get => _300.Value;
             }
 
             public static global::Jallador.Rendering.Text.Font Regular
