@@ -87,24 +87,24 @@ namespace Jallador.Rendering.Text
 
       static Urbanist()
       {
-        _100 = new Lazy<Font>(() => UrbanistWeight100Loader.UrbanistWeight100LoaderInstance.Invoke(null));
-        _200 = new Lazy<Font>(() => UrbanistWeight200Loader.UrbanistWeight200LoaderInstance.Invoke(null));
-        _300 = new Lazy<Font>(() => UrbanistWeight300Loader.UrbanistWeight300LoaderInstance.Invoke(null));
-        _regular = new Lazy<Font>(() => UrbanistRegularLoader.UrbanistRegularLoaderInstance.Invoke(null));
-        _500 = new Lazy<Font>(() => UrbanistWeight500Loader.UrbanistWeight500LoaderInstance.Invoke(null));
-        _600 = new Lazy<Font>(() => UrbanistWeight600Loader.UrbanistWeight600LoaderInstance.Invoke(null));
-        _700 = new Lazy<Font>(() => UrbanistWeight700Loader.UrbanistWeight700LoaderInstance.Invoke(null));
-        _800 = new Lazy<Font>(() => UrbanistWeight800Loader.UrbanistWeight800LoaderInstance.Invoke(null));
-        _900 = new Lazy<Font>(() => UrbanistWeight900Loader.UrbanistWeight900LoaderInstance.Invoke(null));
-        _100italic = new Lazy<Font>(() => UrbanistWeight100ItalicLoader.UrbanistWeight100ItalicLoaderInstance.Invoke(null));
-        _200italic = new Lazy<Font>(() => UrbanistWeight200ItalicLoader.UrbanistWeight200ItalicLoaderInstance.Invoke(null));
-        _300italic = new Lazy<Font>(() => UrbanistWeight300ItalicLoader.UrbanistWeight300ItalicLoaderInstance.Invoke(null));
-        _italic = new Lazy<Font>(() => UrbanistItalicLoader.UrbanistItalicLoaderInstance.Invoke(null));
-        _500italic = new Lazy<Font>(() => UrbanistWeight500ItalicLoader.UrbanistWeight500ItalicLoaderInstance.Invoke(null));
-        _600italic = new Lazy<Font>(() => UrbanistWeight600ItalicLoader.UrbanistWeight600ItalicLoaderInstance.Invoke(null));
-        _700italic = new Lazy<Font>(() => UrbanistWeight700ItalicLoader.UrbanistWeight700ItalicLoaderInstance.Invoke(null));
-        _800italic = new Lazy<Font>(() => UrbanistWeight800ItalicLoader.UrbanistWeight800ItalicLoaderInstance.Invoke(null));
-        _900italic = new Lazy<Font>(() => UrbanistWeight900ItalicLoader.UrbanistWeight900ItalicLoaderInstance.Invoke(null));
+        _100 = new Lazy<Font>(() => UrbanistWeight100Loader.Instance.Invoke(null));
+        _200 = new Lazy<Font>(() => UrbanistWeight200Loader.Instance.Invoke(null));
+        _300 = new Lazy<Font>(() => UrbanistWeight300Loader.Instance.Invoke(null));
+        _regular = new Lazy<Font>(() => UrbanistRegularLoader.Instance.Invoke(null));
+        _500 = new Lazy<Font>(() => UrbanistWeight500Loader.Instance.Invoke(null));
+        _600 = new Lazy<Font>(() => UrbanistWeight600Loader.Instance.Invoke(null));
+        _700 = new Lazy<Font>(() => UrbanistWeight700Loader.Instance.Invoke(null));
+        _800 = new Lazy<Font>(() => UrbanistWeight800Loader.Instance.Invoke(null));
+        _900 = new Lazy<Font>(() => UrbanistWeight900Loader.Instance.Invoke(null));
+        _100italic = new Lazy<Font>(() => UrbanistWeight100ItalicLoader.Instance.Invoke(null));
+        _200italic = new Lazy<Font>(() => UrbanistWeight200ItalicLoader.Instance.Invoke(null));
+        _300italic = new Lazy<Font>(() => UrbanistWeight300ItalicLoader.Instance.Invoke(null));
+        _italic = new Lazy<Font>(() => UrbanistItalicLoader.Instance.Invoke(null));
+        _500italic = new Lazy<Font>(() => UrbanistWeight500ItalicLoader.Instance.Invoke(null));
+        _600italic = new Lazy<Font>(() => UrbanistWeight600ItalicLoader.Instance.Invoke(null));
+        _700italic = new Lazy<Font>(() => UrbanistWeight700ItalicLoader.Instance.Invoke(null));
+        _800italic = new Lazy<Font>(() => UrbanistWeight800ItalicLoader.Instance.Invoke(null));
+        _900italic = new Lazy<Font>(() => UrbanistWeight900ItalicLoader.Instance.Invoke(null));
       }
     }
     
@@ -119,7 +119,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "100", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqDyx8fFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqDyx8fFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight100Loader UrbanistWeight100LoaderInstance = new GoogleFonts.UrbanistWeight100Loader();
+      internal static readonly GoogleFonts.UrbanistWeight100Loader Instance = new GoogleFonts.UrbanistWeight100Loader();
     }
     
     [Serializable]
@@ -133,7 +133,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "200", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqDSx4fFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqDSx4fFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight200Loader UrbanistWeight200LoaderInstance = new GoogleFonts.UrbanistWeight200Loader();
+      internal static readonly GoogleFonts.UrbanistWeight200Loader Instance = new GoogleFonts.UrbanistWeight200Loader();
     }
     
     [Serializable]
@@ -147,7 +147,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "300", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqDlR4fFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqDlR4fFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight300Loader UrbanistWeight300LoaderInstance = new GoogleFonts.UrbanistWeight300Loader();
+      internal static readonly GoogleFonts.UrbanistWeight300Loader Instance = new GoogleFonts.UrbanistWeight300Loader();
     }
     
     [Serializable]
@@ -161,7 +161,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "regular", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqDyx4fFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqDyx4fFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistRegularLoader UrbanistRegularLoaderInstance = new GoogleFonts.UrbanistRegularLoader();
+      internal static readonly GoogleFonts.UrbanistRegularLoader Instance = new GoogleFonts.UrbanistRegularLoader();
     }
     
     [Serializable]
@@ -175,7 +175,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "500", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqD-R4fFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqD-R4fFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight500Loader UrbanistWeight500LoaderInstance = new GoogleFonts.UrbanistWeight500Loader();
+      internal static readonly GoogleFonts.UrbanistWeight500Loader Instance = new GoogleFonts.UrbanistWeight500Loader();
     }
     
     [Serializable]
@@ -189,7 +189,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "600", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqDFRkfFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqDFRkfFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight600Loader UrbanistWeight600LoaderInstance = new GoogleFonts.UrbanistWeight600Loader();
+      internal static readonly GoogleFonts.UrbanistWeight600Loader Instance = new GoogleFonts.UrbanistWeight600Loader();
     }
     
     [Serializable]
@@ -203,7 +203,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "700", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqDLBkfFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqDLBkfFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight700Loader UrbanistWeight700LoaderInstance = new GoogleFonts.UrbanistWeight700Loader();
+      internal static readonly GoogleFonts.UrbanistWeight700Loader Instance = new GoogleFonts.UrbanistWeight700Loader();
     }
     
     [Serializable]
@@ -217,7 +217,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "800", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqDSxkfFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqDSxkfFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight800Loader UrbanistWeight800LoaderInstance = new GoogleFonts.UrbanistWeight800Loader();
+      internal static readonly GoogleFonts.UrbanistWeight800Loader Instance = new GoogleFonts.UrbanistWeight800Loader();
     }
     
     [Serializable]
@@ -231,7 +231,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "900", "http://fonts.gstatic.com/s/urbanist/v10/L0xjDF02iFML4hGCyOCpRdycFsGxSrqDYhkfFpOrS8SlKw.ttf", "L0xjDF02iFML4hGCyOCpRdycFsGxSrqDYhkfFpOrS8SlKw.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight900Loader UrbanistWeight900LoaderInstance = new GoogleFonts.UrbanistWeight900Loader();
+      internal static readonly GoogleFonts.UrbanistWeight900Loader Instance = new GoogleFonts.UrbanistWeight900Loader();
     }
     
     [Serializable]
@@ -245,7 +245,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "100italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA133VJmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA133VJmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight100ItalicLoader UrbanistWeight100ItalicLoaderInstance = new GoogleFonts.UrbanistWeight100ItalicLoader();
+      internal static readonly GoogleFonts.UrbanistWeight100ItalicLoader Instance = new GoogleFonts.UrbanistWeight100ItalicLoader();
     }
     
     [Serializable]
@@ -259,7 +259,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "200italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA113VZmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA113VZmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight200ItalicLoader UrbanistWeight200ItalicLoaderInstance = new GoogleFonts.UrbanistWeight200ItalicLoader();
+      internal static readonly GoogleFonts.UrbanistWeight200ItalicLoader Instance = new GoogleFonts.UrbanistWeight200ItalicLoader();
     }
     
     [Serializable]
@@ -273,7 +273,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "300italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA12pVZmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA12pVZmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight300ItalicLoader UrbanistWeight300ItalicLoaderInstance = new GoogleFonts.UrbanistWeight300ItalicLoader();
+      internal static readonly GoogleFonts.UrbanistWeight300ItalicLoader Instance = new GoogleFonts.UrbanistWeight300ItalicLoader();
     }
     
     [Serializable]
@@ -287,7 +287,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA133VZmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA133VZmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistItalicLoader UrbanistItalicLoaderInstance = new GoogleFonts.UrbanistItalicLoader();
+      internal static readonly GoogleFonts.UrbanistItalicLoader Instance = new GoogleFonts.UrbanistItalicLoader();
     }
     
     [Serializable]
@@ -301,7 +301,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "500italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA13FVZmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA13FVZmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight500ItalicLoader UrbanistWeight500ItalicLoaderInstance = new GoogleFonts.UrbanistWeight500ItalicLoader();
+      internal static readonly GoogleFonts.UrbanistWeight500ItalicLoader Instance = new GoogleFonts.UrbanistWeight500ItalicLoader();
     }
     
     [Serializable]
@@ -315,7 +315,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "600italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA10pUpmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA10pUpmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight600ItalicLoader UrbanistWeight600ItalicLoaderInstance = new GoogleFonts.UrbanistWeight600ItalicLoader();
+      internal static readonly GoogleFonts.UrbanistWeight600ItalicLoader Instance = new GoogleFonts.UrbanistWeight600ItalicLoader();
     }
     
     [Serializable]
@@ -329,7 +329,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "700italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA10QUpmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA10QUpmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight700ItalicLoader UrbanistWeight700ItalicLoaderInstance = new GoogleFonts.UrbanistWeight700ItalicLoader();
+      internal static readonly GoogleFonts.UrbanistWeight700ItalicLoader Instance = new GoogleFonts.UrbanistWeight700ItalicLoader();
     }
     
     [Serializable]
@@ -343,7 +343,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "800italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA113UpmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA113UpmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight800ItalicLoader UrbanistWeight800ItalicLoaderInstance = new GoogleFonts.UrbanistWeight800ItalicLoader();
+      internal static readonly GoogleFonts.UrbanistWeight800ItalicLoader Instance = new GoogleFonts.UrbanistWeight800ItalicLoader();
     }
     
     [Serializable]
@@ -357,7 +357,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Urbanist", "900italic", "http://fonts.gstatic.com/s/urbanist/v10/L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA11eUpmvacG1K4S1.ttf", "L0xtDF02iFML4hGCyMqgdyNEf6or5L2WA11eUpmvacG1K4S1.ttf");
       
-      internal static readonly GoogleFonts.UrbanistWeight900ItalicLoader UrbanistWeight900ItalicLoaderInstance = new GoogleFonts.UrbanistWeight900ItalicLoader();
+      internal static readonly GoogleFonts.UrbanistWeight900ItalicLoader Instance = new GoogleFonts.UrbanistWeight900ItalicLoader();
     }
     
     [Serializable]
@@ -373,7 +373,7 @@ namespace Jallador.Rendering.Text
 
       static VT323()
       {
-        _regular = new Lazy<Font>(() => VT323RegularLoader.VT323RegularLoaderInstance.Invoke(null));
+        _regular = new Lazy<Font>(() => VT323RegularLoader.Instance.Invoke(null));
       }
     }
     
@@ -388,7 +388,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("VT323", "regular", "http://fonts.gstatic.com/s/vt323/v17/pxiKyp0ihIEF2hsYHpT2dkNE.ttf", "pxiKyp0ihIEF2hsYHpT2dkNE.ttf");
       
-      internal static readonly GoogleFonts.VT323RegularLoader VT323RegularLoaderInstance = new GoogleFonts.VT323RegularLoader();
+      internal static readonly GoogleFonts.VT323RegularLoader Instance = new GoogleFonts.VT323RegularLoader();
     }
     
     [Serializable]
@@ -404,7 +404,7 @@ namespace Jallador.Rendering.Text
 
       static VampiroOne()
       {
-        _regular = new Lazy<Font>(() => VampiroOneRegularLoader.VampiroOneRegularLoaderInstance.Invoke(null));
+        _regular = new Lazy<Font>(() => VampiroOneRegularLoader.Instance.Invoke(null));
       }
     }
     
@@ -419,7 +419,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Vampiro One", "regular", "http://fonts.gstatic.com/s/vampiroone/v18/gokqH6DoDl5yXvJytFsdLkqnsvhIor3K.ttf", "gokqH6DoDl5yXvJytFsdLkqnsvhIor3K.ttf");
       
-      internal static readonly GoogleFonts.VampiroOneRegularLoader VampiroOneRegularLoaderInstance = new GoogleFonts.VampiroOneRegularLoader();
+      internal static readonly GoogleFonts.VampiroOneRegularLoader Instance = new GoogleFonts.VampiroOneRegularLoader();
     }
     
     [Serializable]
@@ -435,7 +435,7 @@ namespace Jallador.Rendering.Text
 
       static Varela()
       {
-        _regular = new Lazy<Font>(() => VarelaRegularLoader.VarelaRegularLoaderInstance.Invoke(null));
+        _regular = new Lazy<Font>(() => VarelaRegularLoader.Instance.Invoke(null));
       }
     }
     
@@ -450,7 +450,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Varela", "regular", "http://fonts.gstatic.com/s/varela/v16/DPEtYwqExx0AWHXJBBQFfvzDsQ.ttf", "DPEtYwqExx0AWHXJBBQFfvzDsQ.ttf");
       
-      internal static readonly GoogleFonts.VarelaRegularLoader VarelaRegularLoaderInstance = new GoogleFonts.VarelaRegularLoader();
+      internal static readonly GoogleFonts.VarelaRegularLoader Instance = new GoogleFonts.VarelaRegularLoader();
     }
     
     [Serializable]
@@ -466,7 +466,7 @@ namespace Jallador.Rendering.Text
 
       static VarelaRound()
       {
-        _regular = new Lazy<Font>(() => VarelaRoundRegularLoader.VarelaRoundRegularLoaderInstance.Invoke(null));
+        _regular = new Lazy<Font>(() => VarelaRoundRegularLoader.Instance.Invoke(null));
       }
     }
     
@@ -481,7 +481,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Varela Round", "regular", "http://fonts.gstatic.com/s/varelaround/v19/w8gdH283Tvk__Lua32TysjIvoMGOD9gxZw.ttf", "w8gdH283Tvk__Lua32TysjIvoMGOD9gxZw.ttf");
       
-      internal static readonly GoogleFonts.VarelaRoundRegularLoader VarelaRoundRegularLoaderInstance = new GoogleFonts.VarelaRoundRegularLoader();
+      internal static readonly GoogleFonts.VarelaRoundRegularLoader Instance = new GoogleFonts.VarelaRoundRegularLoader();
     }
     
     [Serializable]
@@ -513,8 +513,8 @@ namespace Jallador.Rendering.Text
 
       static Varta()
       {
-        _300 = new Lazy<Font>(() => Varta300Loader.Varta300LoaderInstance.Invoke(null));
-        _regular = new Lazy<Font>(() => VartaRegularLoader.VartaRegularLoaderInstance.Invoke(null));
+        _300 = new Lazy<Font>(() => Varta300Loader.Instance.Invoke(null));
+        _regular = new Lazy<Font>(() => VartaRegularLoader.Instance.Invoke(null));
       }
     }
     
@@ -529,7 +529,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Varta", "300", "http://fonts.gstatic.com/s/varta/v17/Qw3AZQpJHj_6LzHUngWbrFkDH1x96j4EirE-9PGLfQ.ttf", "Qw3AZQpJHj_6LzHUngWbrFkDH1x96j4EirE-9PGLfQ.ttf");
       
-      internal static readonly GoogleFonts.Varta300Loader Varta300LoaderInstance = new GoogleFonts.Varta300Loader();
+      internal static readonly GoogleFonts.Varta300Loader Instance = new GoogleFonts.Varta300Loader();
     }
     
     [Serializable]
@@ -543,7 +543,7 @@ namespace Jallador.Rendering.Text
       public override Jallador.Rendering.Text.Font Invoke(Unit unitVar) => 
         GoogleFonts.load("Varta", "regular", "http://fonts.gstatic.com/s/varta/v17/Qw3AZQpJHj_6LzHUngWbrFkDH1x9tD4EirE-9PGLfQ.ttf", "Qw3AZQpJHj_6LzHUngWbrFkDH1x9tD4EirE-9PGLfQ.ttf");
       
-      internal static readonly GoogleFonts.VartaRegularLoader VartaRegularLoaderInstance = new GoogleFonts.VartaRegularLoader();
+      internal static readonly GoogleFonts.VartaRegularLoader Instance = new GoogleFonts.VartaRegularLoader();
     }
   }
 }
