@@ -129,11 +129,11 @@ namespace Jallador.Rendering.Text {
     [Sealed]
     public static class TradeWinds {
         internal static Lazy<Font> _regular;
-        internal static int InitLevel;
+        internal static int InitState;
 
         public static Font Regular {
             get {
-                if (Volatile.Read(ref InitLevel) < 1) {
+                if (Volatile.Read(ref InitState) < 1) {
                     IntrinsicFunctions.FailStaticInit();
                 }
                 else {
@@ -144,7 +144,7 @@ namespace Jallador.Rendering.Text {
         static TradeWinds()
         {
             _regular = new Lazy<Font>(() => TradeWindsRegular.Instance.Invoke(null));
-            InitLevel = 1;
+            InitState = 1;
         }
 
     }
@@ -168,11 +168,11 @@ namespace Jallador.Rendering.Text {
     [Sealed]
     public static class TrainOne {
         internal static Lazy<Font> _regular;
-        internal static int InitLevel;
+        internal static int InitState;
 
         public static Font Regular {
             get {
-    if (Volatile.Read(ref InitLevel) < 1) {
+    if (Volatile.Read(ref InitState) < 1) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -183,7 +183,7 @@ namespace Jallador.Rendering.Text {
         static TrainOne()
         {
             _regular = new Lazy<Font>(() => TrainOneRegular.Instance.Invoke(null));
-            InitLevel = 1;
+            InitState = 1;
         }
 
     }
@@ -225,11 +225,11 @@ namespace Jallador.Rendering.Text {
         internal static Lazy<Font> _800italic;
         internal static Lazy<Font> _900;
         internal static Lazy<Font> _900italic;
-        internal static int InitLevel;
+        internal static int InitState;
 
         public static Font Weight100 {
             get {
-    if (Volatile.Read(ref InitLevel) < 1) {
+    if (Volatile.Read(ref InitState) < 1) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -240,7 +240,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight100italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 2) {
+    if (Volatile.Read(ref InitState) < 2) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -251,7 +251,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight200 {
             get {
-    if (Volatile.Read(ref InitLevel) < 3) {
+    if (Volatile.Read(ref InitState) < 3) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -262,7 +262,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight200italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 4) {
+    if (Volatile.Read(ref InitState) < 4) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -273,7 +273,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight300 {
             get {
-    if (Volatile.Read(ref InitLevel) < 5) {
+    if (Volatile.Read(ref InitState) < 5) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -284,7 +284,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight300italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 6) {
+    if (Volatile.Read(ref InitState) < 6) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -295,7 +295,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Regular {
             get {
-    if (Volatile.Read(ref InitLevel) < 7) {
+    if (Volatile.Read(ref InitState) < 7) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -306,7 +306,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 8) {
+    if (Volatile.Read(ref InitState) < 8) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -317,7 +317,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight500 {
             get {
-    if (Volatile.Read(ref InitLevel) < 9) {
+    if (Volatile.Read(ref InitState) < 9) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -328,7 +328,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight500italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 10) {
+    if (Volatile.Read(ref InitState) < 10) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -339,7 +339,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight600 {
             get {
-    if (Volatile.Read(ref InitLevel) < 11) {
+    if (Volatile.Read(ref InitState) < 11) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -350,7 +350,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight600italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 12) {
+    if (Volatile.Read(ref InitState) < 12) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -361,7 +361,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight700 {
             get {
-    if (Volatile.Read(ref InitLevel) < 13) {
+    if (Volatile.Read(ref InitState) < 13) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -372,7 +372,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight700italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 14) {
+    if (Volatile.Read(ref InitState) < 14) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -383,7 +383,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight800 {
             get {
-    if (Volatile.Read(ref InitLevel) < 15) {
+    if (Volatile.Read(ref InitState) < 15) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -394,7 +394,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight800italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 16) {
+    if (Volatile.Read(ref InitState) < 16) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -405,7 +405,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight900 {
             get {
-    if (Volatile.Read(ref InitLevel) < 17) {
+    if (Volatile.Read(ref InitState) < 17) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -416,7 +416,7 @@ namespace Jallador.Rendering.Text {
 
         public static Font Weight900italic {
             get {
-    if (Volatile.Read(ref InitLevel) < 18) {
+    if (Volatile.Read(ref InitState) < 18) {
         IntrinsicFunctions.FailStaticInit();
     }
     else {
@@ -444,7 +444,7 @@ namespace Jallador.Rendering.Text {
             _800italic = new Lazy<Font>(() => TrirongWeight800Italic.Instance.Invoke(null));
             _900 = new Lazy<Font>(() => TrirongWeight900.Instance.Invoke(null));
             // _900italic stays unset: its loader (TrirongPlaceholder) has no URL, so Weight900italic fails as uninitialised.
-            InitLevel = 17;
+            InitState = 17;
         }
 
     }
