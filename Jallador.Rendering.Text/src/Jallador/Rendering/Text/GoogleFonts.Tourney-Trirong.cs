@@ -136,8 +136,6 @@ namespace Jallador.Rendering.Text {
                 if (Volatile.Read(ref InitState) < 1) {
                     IntrinsicFunctions.FailStaticInit();
                 }
-                else {
-                }
                 return _regular.Value;
             }
         }
@@ -174,8 +172,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 1) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _regular.Value;
 }
@@ -232,8 +228,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 1) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _100.Value;
 }
         }
@@ -242,8 +236,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 2) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _100italic.Value;
 }
@@ -254,8 +246,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 3) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _200.Value;
 }
         }
@@ -264,8 +254,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 4) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _200italic.Value;
 }
@@ -276,8 +264,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 5) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _300.Value;
 }
         }
@@ -286,8 +272,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 6) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _300italic.Value;
 }
@@ -298,8 +282,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 7) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _regular.Value;
 }
         }
@@ -308,8 +290,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 8) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _italic.Value;
 }
@@ -320,8 +300,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 9) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _500.Value;
 }
         }
@@ -330,8 +308,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 10) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _500italic.Value;
 }
@@ -342,8 +318,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 11) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _600.Value;
 }
         }
@@ -352,8 +326,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 12) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _600italic.Value;
 }
@@ -364,8 +336,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 13) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _700.Value;
 }
         }
@@ -374,8 +344,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 14) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _700italic.Value;
 }
@@ -386,8 +354,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 15) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _800.Value;
 }
         }
@@ -396,8 +362,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 16) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _800italic.Value;
 }
@@ -408,8 +372,6 @@ namespace Jallador.Rendering.Text {
     if (Volatile.Read(ref InitState) < 17) {
         IntrinsicFunctions.FailStaticInit();
     }
-    else {
-    }
     return _900.Value;
 }
         }
@@ -418,8 +380,6 @@ namespace Jallador.Rendering.Text {
             get {
     if (Volatile.Read(ref InitState) < 18) {
         IntrinsicFunctions.FailStaticInit();
-    }
-    else {
     }
     return _900italic.Value;
 }
