@@ -403,7 +403,7 @@ namespace Jallador.Rendering.Text {
             _800 = new Lazy<Font>(() => TrirongWeight800.Instance.Invoke(null));
             _800italic = new Lazy<Font>(() => TrirongWeight800Italic.Instance.Invoke(null));
             _900 = new Lazy<Font>(() => TrirongWeight900.Instance.Invoke(null));
-            // _900italic stays unset: its loader (TrirongPlaceholder) has no URL, so Weight900italic fails as uninitialised.
+            // _900italic stays unset: its loader (TrirongWeight900Italic) has no URL, so Weight900italic fails as uninitialised.
             InitState = 17;
         }
 
@@ -633,12 +633,12 @@ namespace Jallador.Rendering.Text {
         internal static readonly GoogleFonts.TrirongWeight900 Instance = new GoogleFonts.TrirongWeight900();
     }
 
-#if TRIRONG_PLACEHOLDER // out of the build: its Invoke, URL and Instance are lost (README)
+#if TRIRONG_WEIGHT900ITALIC // out of the build: its Invoke, URL and Instance are missing
     [Serializable]
-    internal sealed partial class TrirongPlaceholder : FSharpFunc<Unit, Font>
+    internal sealed partial class TrirongWeight900Italic : FSharpFunc<Unit, Font>
     {
         [DebuggerNonUserCode]
-        internal TrirongPlaceholder()
+        internal TrirongWeight900Italic()
         {
         }
     }
