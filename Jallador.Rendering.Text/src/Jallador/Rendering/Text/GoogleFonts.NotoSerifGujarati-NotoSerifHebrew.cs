@@ -11,15 +11,15 @@ namespace Jallador.Rendering.Text
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public static class NotoSerifGurmukhi
         {
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _100;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _200;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _300;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _regular;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _500;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _600;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _700;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _800;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _900;
+            internal static Lazy<Font> _100;
+            internal static Lazy<Font> _200;
+            internal static Lazy<Font> _300;
+            internal static Lazy<Font> _regular;
+            internal static Lazy<Font> _500;
+            internal static Lazy<Font> _600;
+            internal static Lazy<Font> _700;
+            internal static Lazy<Font> _800;
+            internal static Lazy<Font> _900;
             internal static int InitState;
             public static global::Jallador.Rendering.Text.Font Weight100
             {
@@ -87,14 +87,14 @@ namespace Jallador.Rendering.Text
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public static class NotoSerifHK
         {
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _200;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _300;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _regular;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _500;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _600;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _700;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _800;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _900;
+            internal static Lazy<Font> _200;
+            internal static Lazy<Font> _300;
+            internal static Lazy<Font> _regular;
+            internal static Lazy<Font> _500;
+            internal static Lazy<Font> _600;
+            internal static Lazy<Font> _700;
+            internal static Lazy<Font> _800;
+            internal static Lazy<Font> _900;
             internal static int InitState;
             public static global::Jallador.Rendering.Text.Font Weight200
             {
@@ -156,15 +156,15 @@ namespace Jallador.Rendering.Text
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public static partial class NotoSerifHebrew
         {
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _100;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _200;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _300;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _regular;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _500;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _600;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _700;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _800;
-            internal static Lazy<global::Jallador.Rendering.Text.Font> _900;
+            internal static Lazy<Font> _100;
+            internal static Lazy<Font> _200;
+            internal static Lazy<Font> _300;
+            internal static Lazy<Font> _regular;
+            internal static Lazy<Font> _500;
+            internal static Lazy<Font> _600;
+            internal static Lazy<Font> _700;
+            internal static Lazy<Font> _800;
+            internal static Lazy<Font> _900;
             internal static int InitState;
             public static global::Jallador.Rendering.Text.Font Weight100
             {
