@@ -48,10 +48,10 @@ namespace FSys
 
         /// <summary>The builder whose Run starts the process and returns it.</summary>
         public static ProcessInfoBuilder<Process> proc { get { return _proc; } }
-        internal static readonly ProcessInfoBuilder<Process> _proc = new ProcessInfoBuilder<Process>(new startClosure());
+        internal static readonly ProcessInfoBuilder<Process> _proc = new ProcessInfoBuilder<Process>(new StartClosure());
 
         [Serializable]
-        internal sealed class startClosure : FSharpFunc<ProcessInfo, Process>
+        internal sealed class StartClosure : FSharpFunc<ProcessInfo, Process>
         {
             public override Process Invoke(ProcessInfo info) { return start(info); }
         }

@@ -36,29 +36,4 @@ namespace FSys
             return (File.GetUnixFileMode(path) & (UnixFileMode.UserExecute | UnixFileMode.GroupExecute | UnixFileMode.OtherExecute)) != 0;
         }
     }
-
-    /// <summary>The exit-callback closures of ProcessInfoBuilder, under the names its code uses.</summary>
-    internal static class b
-    {
-        internal static class bi
-        {
-            /// <summary>The default exit callback: does nothing. <c>eb</c> is its one instance.</summary>
-            [Serializable]
-            internal sealed class bn : FSharpFunc<int, Unit>
-            {
-                internal static readonly bn eb = new bn();
-                public override Unit Invoke(int exitCode) { return null; }
-            }
-
-            /// <summary>Runs the earlier callback, then the new one, so callbacks run in the order they were added.</summary>
-            [Serializable]
-            internal sealed class bo : FSharpFunc<int, Unit>
-            {
-                internal readonly FSharpFunc<int, Unit> callback;
-                internal readonly FSharpFunc<int, Unit> previous;
-                internal bo(FSharpFunc<int, Unit> callback, FSharpFunc<int, Unit> previous) { this.callback = callback; this.previous = previous; }
-                public override Unit Invoke(int exitCode) { previous.Invoke(exitCode); return callback.Invoke(exitCode); }
-            }
-        }
-    }
 }

@@ -12,7 +12,7 @@ namespace FSys
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
     [Microsoft.FSharp.Core.RequireQualifiedAccessAttribute]
     [System.Diagnostics.DebuggerDisplayAttribute("{__DebugDisplay(),nq}")]
-    [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags)1)]
+    [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
     public sealed class ProcessMode : System.IEquatable<FSys.ProcessMode>, System.Collections.IStructuralEquatable, System.IComparable<FSys.ProcessMode>, System.IComparable, System.Collections.IStructuralComparable
     {
         [System.Diagnostics.DebuggerNonUserCode]

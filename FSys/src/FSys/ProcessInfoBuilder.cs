@@ -133,7 +133,7 @@ namespace FSys
         {
             // Defaults are no stdin, stdout or stderr handling, no file, no args, and
             // KillWithCurrent lifetime. The workdir is left null here and filled in by Yield.
-            emptyInfo = new ProcessInfo(InputStreamMode.Ignore, OutputStreamMode.Ignore, OutputStreamMode.Ignore, b.bi.bn.eb, null, null, FSharpList<string>.Empty, ProcessMode.KillWithCurrent);
+            emptyInfo = new ProcessInfo(InputStreamMode.Ignore, OutputStreamMode.Ignore, OutputStreamMode.Ignore, ExitCallbacks.DoNothing.Instance, null, null, FSharpList<string>.Empty, ProcessMode.KillWithCurrent);
             staticInitState = 1;
         }
 
@@ -164,8 +164,7 @@ namespace FSys
             }
             else
             {
-                FSharpOption<string> located = found;
-                return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, located.Value, info._args, info._mode);
+                return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, found.Value, info._args, info._mode);
             }
         }
 
@@ -175,7 +174,7 @@ namespace FSys
             FSharpFunc<int, Unit> previous = info._onExit;
             // The new callback is combined with the existing one rather than replacing it, so
             // several onexit lines all stay attached.
-            return new ProcessInfo(info._stdin, info._stdout, info._stderr, new b.bi.bo(callback, previous), info._workdir, info._file, info._args, info._mode);
+            return new ProcessInfo(info._stdin, info._stdout, info._stderr, new ExitCallbacks.Chained(callback, previous), info._workdir, info._file, info._args, info._mode);
         }
 
         [CustomOperation("command")]
@@ -184,20 +183,15 @@ namespace FSys
             // Resolution order: a command found on the PATH and executable is run directly with
             // the args gathered so far; anything else falls through to the system shell below.
             FSharpOption<string> found = ProcessHelpers.tryFindInPath(cmd);
-            FSharpOption<string> located;
-            string executable;
             if (found != null)
             {
-                located = found;
-                if (ProcessHelpers.isExecutable(located.Value))
+                if (ProcessHelpers.isExecutable(found.Value))
                 {
-                    executable = located.Value;
-                    return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, executable, info._args, info._mode);
+                    return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, found.Value, info._args, info._mode);
                 }
             }
 
             FSharpOption<string> shell;
-            FSharpOption<string> shellPath;
             // Windows is checked first; every other platform uses sh, and each branch throws when
             // its shell cannot be found on the PATH.
             if (System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(System.Runtime.InteropServices.OSPlatform.Windows))
@@ -208,11 +202,10 @@ namespace FSys
                     throw (new System.Exception(@"could not locate cmd.exe"));
                 }
 
-                shellPath = shell;
                 // The shell form replaces any args set earlier with just "/C" and the command
                 // text, so args added before "command" are dropped; args added after it are
                 // appended after the command.
-                return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, shellPath.Value, FSharpList<string>.Cons(@"/C", FSharpList<string>.Cons(cmd, FSharpList<string>.Empty)), info._mode);
+                return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, shell.Value, FSharpList<string>.Cons(@"/C", FSharpList<string>.Cons(cmd, FSharpList<string>.Empty)), info._mode);
             }
 
             shell = ProcessHelpers.tryFindInPath(@"sh");
@@ -221,10 +214,9 @@ namespace FSys
                 throw (new System.Exception(@"could not locate sh"));
             }
 
-            shellPath = shell;
             // On non-Windows the command text is passed to sh after "-c", so sh runs it as a
             // command line, and earlier args are likewise discarded.
-            return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, shellPath.Value, FSharpList<string>.Cons(@"-c", FSharpList<string>.Cons(cmd, FSharpList<string>.Empty)), info._mode);
+            return new ProcessInfo(info._stdin, info._stdout, info._stderr, info._onExit, info._workdir, shell.Value, FSharpList<string>.Cons(@"-c", FSharpList<string>.Cons(cmd, FSharpList<string>.Empty)), info._mode);
         }
 
         [CustomOperation("workdir")]
@@ -245,31 +237,24 @@ namespace FSys
         [CustomOperation("stdin")]
         public ProcessInfo Stdin(ProcessInfo info, IObservable<string> data)
         {
-            InputStreamMode current = info._stdin;
-            InputStreamMode custom = InputStreamMode.NewCustom(data);
             // The new input is combined with the current stdin mode through the * operator rather
             // than overwriting it, with the current mode on the left.
-            return new ProcessInfo(current * custom, info._stdout, info._stderr, info._onExit, info._workdir, info._file, info._args, info._mode);
+            return new ProcessInfo(info._stdin * InputStreamMode.NewCustom(data), info._stdout, info._stderr, info._onExit, info._workdir, info._file, info._args, info._mode);
         }
 
         [CustomOperation("stdout")]
         public ProcessInfo Stdout(ProcessInfo info, OutputStreamMode mode)
         {
-            InputStreamMode stdinMode = info._stdin;
-            OutputStreamMode current = info._stdout;
             // Combined with the current stdout mode, with the current mode on the left; repeated
             // stdout lines accumulate.
-            return new ProcessInfo(stdinMode, current * mode, info._stderr, info._onExit, info._workdir, info._file, info._args, info._mode);
+            return new ProcessInfo(info._stdin, info._stdout * mode, info._stderr, info._onExit, info._workdir, info._file, info._args, info._mode);
         }
 
         [CustomOperation("stderr")]
         public ProcessInfo Stderr(ProcessInfo info, OutputStreamMode mode)
         {
-            InputStreamMode stdinMode = info._stdin;
-            OutputStreamMode stdoutMode = info._stdout;
-            OutputStreamMode current = info._stderr;
             // Same combining rule as stdout, applied to stderr only.
-            return new ProcessInfo(stdinMode, stdoutMode, current * mode, info._onExit, info._workdir, info._file, info._args, info._mode);
+            return new ProcessInfo(info._stdin, info._stdout, info._stderr * mode, info._onExit, info._workdir, info._file, info._args, info._mode);
         }
 
         [CustomOperation("mode")]
