@@ -5,13 +5,13 @@ using Microsoft.FSharp.Core;
 
 namespace Jallador.Rendering.Vulkan
 {
-	[AutoOpen]
-	public static class FormatConversions
+	public static partial class FormatConversions
 	{
 		public static class VkFormat
 		{
 			/// <summary>
 			/// Fully qualified because this nested class hides the format type's name.
+			/// C# callers apply this F# function with Invoke.
 			/// </summary>
 			public static FSharpFunc<Type, global::Jallador.Rendering.Vulkan.VkFormat> ofType
 			{
