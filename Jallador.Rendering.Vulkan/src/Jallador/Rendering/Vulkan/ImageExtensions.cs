@@ -7,7 +7,7 @@ namespace Jallador.Rendering.Vulkan
     [AutoOpen]
     internal static class ImageExtensions
     {
-        internal static bool doo(Image a)
+        internal static bool isTexture2DOr3D(Image a)
         {
             switch (a.Dimension)
             {
