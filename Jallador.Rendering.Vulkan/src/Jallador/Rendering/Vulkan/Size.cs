@@ -80,7 +80,7 @@ namespace Jallador.Rendering.Vulkan
             var _obj = (Size)obj;
             if (this != null)
             {
-                if ((Size)obj != null)
+                if (_obj != null)
                 {
                     var tag1 = (this is _Dynamic ? 1 : 0);
                     var tag2 = (_obj is _Dynamic ? 1 : 0);
@@ -98,20 +98,19 @@ namespace Jallador.Rendering.Vulkan
                 }
                 return 1;
             }
-            return ((Size)obj) != null ? -1 : 0;
+            return _obj != null ? -1 : 0;
         }
         public int GetHashCode(IEqualityComparer comp)
         {
             if (this != null)
             {
-                var num = 0;
                 if (this is Fixed)
                 {
-                    var _this = (Fixed)this; num = 0;
-                    // Both shift terms are zero because num is 0, so a Fixed hash is the constant
+                    var _this = (Fixed)this;
+                    // The tag of Fixed is 0, so its hash is the constant
                     // plus the item: item 5 gives -1640531522. Equal items always hash alike,
                     // which keeps this in step with Equals.
-                    return -1640531527 + (_this.item + ((num << 6) + (num >> 2)));
+                    return -1640531527 + _this.item;
                 }
                 // Every Dynamic value hashes to 1, matching Equals, which treats all Dynamic
                 // instances as equal.
@@ -130,16 +129,15 @@ namespace Jallador.Rendering.Vulkan
                 var _obj = obj as Size;
                 if (_obj != null)
                 {
-                    var _obj2 = _obj;
                     var tag1 = (this is _Dynamic ? 1 : 0);
-                    var tag2 = (_obj2 is _Dynamic ? 1 : 0);
+                    var tag2 = (_obj is _Dynamic ? 1 : 0);
                     if (tag1 == tag2)
                     {
                         if (this is Fixed)
                         {
                             var _this = (Fixed)this;
-                            var _obj3 = (Fixed)_obj2;
-                            return _this.item == _obj3.item;
+                            var _obj2 = (Fixed)_obj;
+                            return _this.item == _obj2.item;
                         }
                         return true;
                     }

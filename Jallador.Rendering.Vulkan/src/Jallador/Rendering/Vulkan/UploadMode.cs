@@ -113,16 +113,14 @@ namespace Jallador.Rendering.Vulkan
                 }
                 else
                 {
-                    int tag = _tag;
-                    int tag2 = obj._tag;
-                    if (tag == tag2)
+                    if (_tag == obj._tag)
                     {
                         return 0;
                     }
                     else
                     {
                         // Ordering is by tag, so Sync sorts before Async.
-                        return tag - tag2;
+                        return _tag - obj._tag;
                     }
                 }
             }
@@ -153,15 +151,13 @@ namespace Jallador.Rendering.Vulkan
                 }
                 else
                 {
-                    int tag = _tag;
-                    int tag2 = obj2._tag;
-                    if (tag == tag2)
+                    if (_tag == obj2._tag)
                     {
                         return 0;
                     }
                     else
                     {
-                        return tag - tag2;
+                        return _tag - obj2._tag;
                     }
                 }
             }
@@ -203,9 +199,7 @@ namespace Jallador.Rendering.Vulkan
                 }
                 else
                 {
-                    int tag = _tag;
-                    int tag2 = obj2._tag;
-                    return (tag == tag2);
+                    return (_tag == obj2._tag);
                 }
             }
         }
@@ -224,9 +218,7 @@ namespace Jallador.Rendering.Vulkan
                 }
                 else
                 {
-                    int tag = _tag;
-                    int tag2 = obj._tag;
-                    return (tag == tag2);
+                    return (_tag == obj._tag);
                 }
             }
         }
