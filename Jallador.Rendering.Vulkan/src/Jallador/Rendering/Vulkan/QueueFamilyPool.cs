@@ -82,19 +82,19 @@ namespace Jallador.Rendering.Vulkan
             var required = count;
             foreach (var entry in sorted)
             {
-                var ai = entry.Item1;
+                var position = entry.Item1;
                 var family = entry.Item2;
                 if (required > 0 && family.count > 0)
                 {
                     if (family.count <= required)
                     {
-                        available[ai] = WithCount(family, 0);
+                        available[position] = WithCount(family, 0);
                         collected[family.index] = family.count;
                         required = required - family.count;
                     }
                     else
                     {
-                        available[ai] = WithCount(family, family.count - required);
+                        available[position] = WithCount(family, family.count - required);
                         collected[family.index] = required;
                         required = 0;
                     }
@@ -130,13 +130,13 @@ namespace Jallador.Rendering.Vulkan
             FSharpOption<Tuple<int, int>> result = null;
             foreach (var entry in sorted)
             {
-                var ai = entry.Item1;
+                var position = entry.Item1;
                 var family = entry.Item2;
                 if (result == null)
                 {
                     if (family.count >= count)
                     {
-                        available[ai] = WithCount(family, family.count - count);
+                        available[position] = WithCount(family, family.count - count);
                         result = FSharpOption<Tuple<int, int>>.Some(Tuple.Create(family.index, count));
                     }
                 }
