@@ -19,11 +19,10 @@ namespace Closures
       {
         // The step is called exactly once per argument. Whatever it returns is passed on
         // unchanged.
-        FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<uint, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<V2f, FSharpFunc<V2f, FSharpFunc<float, FSharpFunc<float, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<ulong, FSharpFunc<ulong, FSharpFunc<ulong, string>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>> rest = this.step.Invoke(argument);
         // No text is built at this step. The summary string only exists once all 33 values that
         // follow this int have been applied. Until then each call just returns a further partial
         // stage.
-        return new CurryHelpers.PartiallyAppliedFunction(rest);
+        return new CurryHelpers.PartiallyAppliedFunction(this.step.Invoke(argument));
       }
     }
 
@@ -58,11 +57,10 @@ namespace Closures
         // The inner function runs on every Invoke and the field is never reassigned. That lets one
         // stage be applied to several different values, each call giving its own independent
         // remainder.
-        FSharpFunc<int, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<uint, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<VkSampleCountFlags, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<V2f, FSharpFunc<V2f, FSharpFunc<float, FSharpFunc<float, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<ulong, FSharpFunc<ulong, FSharpFunc<ulong, string>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>> rest = this.innerFunction.Invoke(argument);
         // The remainder's next parameter is int, so it is wrapped in the int-taking stage. If the
         // order of limit values in the signature changes, the wrapper chosen here has to change
         // with it, or the types will not line up.
-        return new CurryHelpers.IntArgumentClosure(rest);
+        return new CurryHelpers.IntArgumentClosure(this.innerFunction.Invoke(argument));
       }
     }
 

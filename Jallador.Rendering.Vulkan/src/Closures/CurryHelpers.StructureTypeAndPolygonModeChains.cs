@@ -20,10 +20,9 @@ namespace Closures
       public override FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>> Invoke (uint arg40) {
         // Nothing is cached. Calling Invoke twice on one wrapper applies Inner twice and returns
         // two separate wrappers.
-        var output = this.Inner.Invoke(arg40);
         // The next wrapper's type must match the remaining argument list exactly. Here nint, uint
         // and nint remain.
-        return new PartialNintUintNintClosure(output);
+        return new PartialNintUintNintClosure(this.Inner.Invoke(arg40));
       }
     }
     [Serializable]
@@ -31,10 +30,9 @@ namespace Closures
       public FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>>> Inner;
       internal PartialUintUintClosure (FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>> Invoke (uint arg30) {
-        var output = this.Inner.Invoke(arg30);
         // After the two uints, a nint, a uint and a nint remain, which is the list
         // PartialUintNintClosure accepts.
-        return new PartialUintNintClosure(output);
+        return new PartialUintNintClosure(this.Inner.Invoke(arg30));
       }
     }
     [Serializable]
@@ -42,10 +40,9 @@ namespace Closures
       public FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>>>> Inner;
       internal PartialNintClosure (FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>>> Invoke (nint arg20) {
-        var output = this.Inner.Invoke(arg20);
         // After the first nint, the tail starts with two uints, so the result goes to
         // PartialUintUintClosure.
-        return new PartialUintUintClosure(output);
+        return new PartialUintUintClosure(this.Inner.Invoke(arg20));
       }
     }
     [Serializable]
@@ -53,10 +50,9 @@ namespace Closures
       public FSharpFunc<Jallador.Rendering.Vulkan.VkStructureType, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>>>>> Inner;
       internal PartialVkStructureTypeClosure (FSharpFunc<Jallador.Rendering.Vulkan.VkStructureType, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<nint, FSharpFunc<uint, FSharpFunc<nint, string>>>>>> Invoke (Jallador.Rendering.Vulkan.VkStructureType arg10) {
-        var output = this.Inner.Invoke(arg10);
         // The structure type is always applied first. The rest of the chain is nint, uint, uint,
         // nint, uint, nint.
-        return new PartialNintClosure(output);
+        return new PartialNintClosure(this.Inner.Invoke(arg10));
       }
     }
     /// <summary>
@@ -78,8 +74,7 @@ namespace Closures
       public FSharpFunc<float, FSharpFunc<float, string>> Inner;
       internal PartialFloatClosure (FSharpFunc<float, FSharpFunc<float, string>> inner)  => this.Inner = inner;
       public override FSharpFunc<float, string> Invoke (float arg120) {
-        var output = this.Inner.Invoke(arg120);
-        return new FloatToStringClosure(output);
+        return new FloatToStringClosure(this.Inner.Invoke(arg120));
       }
     }
     [Serializable]
@@ -87,8 +82,7 @@ namespace Closures
       public FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>> Inner;
       internal PartialFloatFloatClosure (FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>> inner)  => this.Inner = inner;
       public override FSharpFunc<float, FSharpFunc<float, string>> Invoke (float arg110) {
-        var output = this.Inner.Invoke(arg110);
-        return new PartialFloatClosure(output);
+        return new PartialFloatClosure(this.Inner.Invoke(arg110));
       }
     }
     [Serializable]
@@ -96,8 +90,7 @@ namespace Closures
       public FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>> Inner;
       internal PartialFloatFloatFloatClosure (FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>> Invoke (float arg100) {
-        var output = this.Inner.Invoke(arg100);
-        return new PartialFloatFloatClosure(output);
+        return new PartialFloatFloatClosure(this.Inner.Invoke(arg100));
       }
     }
     /// <summary>
@@ -109,10 +102,9 @@ namespace Closures
       public FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>> Inner;
       internal PartialUintFloatFloatFloatClosure (FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>> Invoke (uint arg90) {
-        var output = this.Inner.Invoke(arg90);
         // After the uint, exactly four floats remain, so the chain drops to the float-only
         // wrappers.
-        return new PartialFloatFloatFloatClosure(output);
+        return new PartialFloatFloatFloatClosure(this.Inner.Invoke(arg90));
       }
     }
     [Serializable]
@@ -120,10 +112,9 @@ namespace Closures
       public FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>> Inner;
       internal PartialFrontFaceClosure (FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>> Invoke (Jallador.Rendering.Vulkan.VkFrontFace arg80) {
-        var output = this.Inner.Invoke(arg80);
         // The front face is followed by a uint and four floats. Changing that order in Inner's
         // type means changing every wrapper below it.
-        return new PartialUintFloatFloatFloatClosure(output);
+        return new PartialUintFloatFloatFloatClosure(this.Inner.Invoke(arg80));
       }
     }
     [Serializable]
@@ -131,9 +122,8 @@ namespace Closures
       public FSharpFunc<Jallador.Rendering.Vulkan.VkCullModeFlags, FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>>> Inner;
       internal PartialCullModeFrontFaceClosure (FSharpFunc<Jallador.Rendering.Vulkan.VkCullModeFlags, FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>> Invoke (Jallador.Rendering.Vulkan.VkCullModeFlags arg70) {
-        var output = this.Inner.Invoke(arg70);
         // The cull mode comes before the front face, and both come before the uint and the floats.
-        return new PartialFrontFaceClosure(output);
+        return new PartialFrontFaceClosure(this.Inner.Invoke(arg70));
       }
     }
     [Serializable]
@@ -141,9 +131,8 @@ namespace Closures
       public FSharpFunc<Jallador.Rendering.Vulkan.VkPolygonMode, FSharpFunc<Jallador.Rendering.Vulkan.VkCullModeFlags, FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>>>> Inner;
       internal PartialPolygonModeClosure (FSharpFunc<Jallador.Rendering.Vulkan.VkPolygonMode, FSharpFunc<Jallador.Rendering.Vulkan.VkCullModeFlags, FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<Jallador.Rendering.Vulkan.VkCullModeFlags, FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>>> Invoke (Jallador.Rendering.Vulkan.VkPolygonMode arg60) {
-        var output = this.Inner.Invoke(arg60);
         // A polygon mode is always followed by the cull mode, then the front face.
-        return new PartialCullModeFrontFaceClosure(output);
+        return new PartialCullModeFrontFaceClosure(this.Inner.Invoke(arg60));
       }
     }
     /// <summary>
@@ -156,8 +145,7 @@ namespace Closures
       public FSharpFunc<uint, FSharpFunc<Jallador.Rendering.Vulkan.VkPolygonMode, FSharpFunc<Jallador.Rendering.Vulkan.VkCullModeFlags, FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>>>>> Inner;
       internal PartialUintPolygonModeClosure (FSharpFunc<uint, FSharpFunc<Jallador.Rendering.Vulkan.VkPolygonMode, FSharpFunc<Jallador.Rendering.Vulkan.VkCullModeFlags, FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>>>>> inner)  => this.Inner = inner;
       public override FSharpFunc<Jallador.Rendering.Vulkan.VkPolygonMode, FSharpFunc<Jallador.Rendering.Vulkan.VkCullModeFlags, FSharpFunc<Jallador.Rendering.Vulkan.VkFrontFace, FSharpFunc<uint, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, FSharpFunc<float, string>>>>>>>> Invoke (uint arg50) {
-        var output = this.Inner.Invoke(arg50);
-        return new PartialPolygonModeClosure(output);
+        return new PartialPolygonModeClosure(this.Inner.Invoke(arg50));
       }
     }
     [Serializable]

@@ -15,10 +15,9 @@ namespace Closures {
             public override FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<uint,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<V2f,FSharpFunc<V2f,FSharpFunc<float,FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<ulong,FSharpFunc<ulong,FSharpFunc<ulong,string>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>> Invoke(float value) {
                 // Step is the field holding the curried function that was wrapped when this stage
                 // was built.
-                FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<uint,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<V2f,FSharpFunc<V2f,FSharpFunc<float,FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<ulong,FSharpFunc<ulong,FSharpFunc<ulong,string>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>> res = Step.Invoke(value);
                 // The rest of the chain also starts with a float, so it is wrapped in FloatStep
                 // and not in another FloatPartial.
-                return new FloatStep(res);
+                return new FloatStep(Step.Invoke(value));
             }
         }
         /// <summary>
@@ -53,10 +52,9 @@ namespace Closures {
                 // The order of arguments is fixed by the nested type. Feeding a value one position
                 // early or late will not compile, because each stage takes exactly one parameter
                 // type.
-                FSharpFunc<float,FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<uint,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<Jallador.Rendering.Vulkan.VkSampleCountFlags,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<V2f,FSharpFunc<V2f,FSharpFunc<float,FSharpFunc<float,FSharpFunc<uint,FSharpFunc<uint,FSharpFunc<ulong,FSharpFunc<ulong,FSharpFunc<ulong,string>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>>> res = step.Invoke(value);
                 // The remaining function starts with a float, so it is wrapped in FloatPartial.
                 // Example: 33 parameters go in, one uint is used, and 32 remain.
-                return new FloatPartial(res);
+                return new FloatPartial(step.Invoke(value));
             }
         }
         [Serializable]
