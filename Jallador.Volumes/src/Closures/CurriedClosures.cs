@@ -25,7 +25,7 @@ namespace Closures {
             }
 
             public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg7) {
-                return new CurriedClosures.StateBind(CurriedClosures.eh.aap, Jallador.Base.IL.Frontend.IL.ret);
+                return new CurriedClosures.StateBind(CurriedClosures.IdentityStateFactory.Instance, Jallador.Base.IL.Frontend.IL.ret);
             }
         }
 

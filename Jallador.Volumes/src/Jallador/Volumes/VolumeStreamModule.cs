@@ -314,9 +314,7 @@ public static partial class VolumeStreamModule
         {
             System.Type type = typeof(VolumeStreamModule.Loader<ushort>).GetGenericTypeDefinition().MakeGenericType(t);
             System.Reflection.MethodInfo method = type.GetMethod("Create", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            Jallador.Base.IL.Frontend.ExecutableBuilder aCil = Jallador.Base.IL.Frontend.cil;
-            Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>>> aCM_ = new CallMethodPrep(method);
-            return aCil.Run<Microsoft.FSharp.Core.FSharpFunc<VolumeInfo, VolumeStream>>(new DelayedStep(aCM_));
+            return Jallador.Base.IL.Frontend.cil.Run<Microsoft.FSharp.Core.FSharpFunc<VolumeInfo, VolumeStream>>(new DelayedStep(new CallMethodPrep(method)));
         }
     }
 
