@@ -9,25 +9,25 @@ public static partial class VolumeStreamModule
     internal static void CopyFilteredSlab<a>(V3i size, VolumeStream<a> s, V3i srcSize, int channels, V3d factor, int z, NativeVolume<a> dst)
     {
         int z1 = Fun.Min(size.Z - 1, Fun.Max(z, 0));
-        double num = (z1 + 0.5) / (double)size.Z;
-        double num2 = num * (double)srcSize.Z;
-        double a1 = num2 - 0.5 * factor.Z;
-        double b = num2 + 0.5 * factor.Z;
-        int val = (int)Math.Floor(a1);
-        int val2 = (int)Math.Floor(b) + 1;
-        Tensor4Info info = new Tensor4Info(0L, new V4l(srcSize.X, srcSize.Y, (long)(1 + val2 - val), (long)channels), new V4l(channels, srcSize.X * channels, srcSize.X * srcSize.Y * channels, 1));
+        double zRel = (z1 + 0.5) / size.Z;
+        double srcZ = zRel * srcSize.Z;
+        double srcZMin = srcZ - 0.5 * factor.Z;
+        double srcZMax = srcZ + 0.5 * factor.Z;
+        int firstSlice = (int)Math.Floor(srcZMin);
+        int lastSlice = (int)Math.Floor(srcZMax) + 1;
+        Tensor4Info info = new Tensor4Info(0L, new V4l(srcSize.X, srcSize.Y, 1 + lastSlice - firstSlice, channels), new V4l(channels, srcSize.X * channels, srcSize.X * srcSize.Y * channels, 1));
         Tensor4<a> pSrc = new Tensor4<a>(info);
-        long num3 = 0L;
-        for (int i = val; i <= val2; ++i)
+        long slabZ = 0L;
+        for (int i = firstSlice; i <= lastSlice; ++i)
         {
-            Volume<a> pSrc2 = pSrc.SubXYWVolume(num3);
-            NativeVolume<a>.Using(pSrc2, (Microsoft.FSharp.Core.FSharpFunc<NativeVolume<a>, Microsoft.FSharp.Core.Unit>) new SliceReader<a>(s, i));
-            num3++;
+            Volume<a> slice = pSrc.SubXYWVolume(slabZ);
+            NativeVolume<a>.Using(slice, new SliceReader<a>(s, i));
+            slabZ++;
         }
 
-        double tcMin = (a1 - val) / (double)pSrc.SZ;
-        double tcMax = (b - val) / (double)pSrc.SZ;
-        NativeTensor4<a>.Using(pSrc, (Microsoft.FSharp.Core.FSharpFunc<NativeTensor4<a>, Microsoft.FSharp.Core.Unit>)new TensorInterpolator<a>(dst, tcMin, tcMax));
+        double tcMin = (srcZMin - firstSlice) / pSrc.SZ;
+        double tcMax = (srcZMax - firstSlice) / pSrc.SZ;
+        NativeTensor4<a>.Using(pSrc, new TensorInterpolator<a>(dst, tcMin, tcMax));
     }
 
     internal static System.Collections.Concurrent.ConcurrentDictionary<System.Type, Microsoft.FSharp.Core.FSharpFunc<VolumeInfo, VolumeStream>> loadCache => Closures.CacheFunctions.VolumeStreamFactories;
