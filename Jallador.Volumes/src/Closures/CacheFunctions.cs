@@ -17,24 +17,24 @@ namespace Closures {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] internal static int Sequence;
     [DebuggerNonUserCode]
     internal static FSharpOption<global::Jallador.Volumes.CacheEntry<TKey, TValue>> TryGetCacheEntry<TKey, TValue>(global::Jallador.Volumes.Cache<TKey, TValue> x, TKey key, global::Microsoft.FSharp.Core.Unit unit) {
-      global::Jallador.Volumes.CacheEntry<TKey, TValue> item = (global::Jallador.Volumes.CacheEntry<TKey, TValue>)null;
+      global::Jallador.Volumes.CacheEntry<TKey, TValue> item = null;
       if (x.dict.TryGetValue(key, out item)) {
         x.detach(item);
         x.insert(item);
         return FSharpOption<global::Jallador.Volumes.CacheEntry<TKey, TValue>>.Some(item);
       }
-      return (FSharpOption<global::Jallador.Volumes.CacheEntry<TKey, TValue>>)null;
+      return null;
     }
     [DebuggerNonUserCode]
     internal static FSharpOption<TValue> WaitForOptionValue<TKey, TValue>(global::Jallador.Volumes.CacheEntry<TKey, TValue> entry, global::Microsoft.FSharp.Core.Unit unit) {
       while (entry.Value == null) {
-        global::System.Threading.Monitor.Wait((object)entry);
+        global::System.Threading.Monitor.Wait(entry);
       }
       return FSharpOption<TValue>.Some(entry.Value.Value);
     }
     [DebuggerNonUserCode]
     internal static global::Jallador.Volumes.CacheEntry<TKey, TValue> GetOrAddEntry<TKey, TValue>(global::Jallador.Volumes.Cache<TKey, TValue> x, TKey key, FSharpRef<bool> isNew, global::Microsoft.FSharp.Core.Unit unit) {
-      global::Jallador.Volumes.CacheEntry<TKey, TValue> item = (global::Jallador.Volumes.CacheEntry<TKey, TValue>)null;
+      global::Jallador.Volumes.CacheEntry<TKey, TValue> item = null;
       if (x.dict.TryGetValue(key, out item)) {
         x.detach(item);
         x.insert(item);
@@ -58,7 +58,7 @@ namespace Closures {
       if (fSharpOption == null) {
         {
           entry.Value = FSharpOption<TValue>.Some(v);
-          global::System.Threading.Monitor.PulseAll((object)entry);
+          global::System.Threading.Monitor.PulseAll(entry);
           return v;
         }
       }
@@ -69,7 +69,7 @@ namespace Closures {
     [DebuggerNonUserCode]
     internal static TValue WaitForValue<TKey, TValue>(global::Jallador.Volumes.CacheEntry<TKey, TValue> entry, global::Microsoft.FSharp.Core.Unit unit) {
       while (entry.Value == null) {
-        global::System.Threading.Monitor.Wait((object)entry);
+        global::System.Threading.Monitor.Wait(entry);
       }
       return entry.Value.Value;
     }
@@ -94,10 +94,10 @@ namespace Closures {
       global::Jallador.Volumes.Cache<TKey, TValue> cache = @this;
       global::Jallador.Volumes.CacheEntry<TKey, TValue> last = cache.last;
       if (last.Prev == null) {
-        cache.first = (global::Jallador.Volumes.CacheEntry<TKey, TValue>)null;
+        cache.first = null;
       }
       else {
-        last.Prev.Next = (global::Jallador.Volumes.CacheEntry<TKey, TValue>)null;
+        last.Prev.Next = null;
       }
       cache.last = last.Prev;
       return last;
@@ -112,7 +112,7 @@ namespace Closures {
         cache.first.Prev = e;
       }
       e.Next = cache.first;
-      e.Prev = (global::Jallador.Volumes.CacheEntry<TKey, TValue>)null;
+      e.Prev = null;
       cache.first = e;
     }
     [DebuggerNonUserCode]
@@ -191,7 +191,7 @@ namespace Closures {
 
       public override FSharpFunc<global::Jallador.Base.V3i, string> Invoke(string value) {
         FSharpFunc<global::Jallador.Base.V3i, string> fSharpFunc = Inner.Invoke(value);
-        return (FSharpFunc<global::Jallador.Base.V3i, string>)new global::Closures.CacheFunctions.Vec3iFormatWrapper(fSharpFunc);
+        return new global::Closures.CacheFunctions.Vec3iFormatWrapper(fSharpFunc);
       }
     }
 
@@ -222,7 +222,7 @@ namespace Closures {
 
       public override FSharpFunc<int, string> Invoke(global::Jallador.Base.Col.Format format) {
         FSharpFunc<int, string> fSharpFunc = Inner.Invoke(format);
-        return (FSharpFunc<int, string>)new global::Closures.CacheFunctions.IntFormatWrapper(fSharpFunc);
+        return new global::Closures.CacheFunctions.IntFormatWrapper(fSharpFunc);
       }
     }
 
@@ -238,7 +238,7 @@ namespace Closures {
 
       public override FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>> Invoke(global::Jallador.Base.V3i value) {
         FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>> fSharpFunc = Inner.Invoke(value);
-        return (FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>>)new global::Closures.CacheFunctions.FormatToIntFormatter(fSharpFunc);
+        return new global::Closures.CacheFunctions.FormatToIntFormatter(fSharpFunc);
       }
     }
 
@@ -254,7 +254,7 @@ namespace Closures {
 
       public override FSharpFunc<global::Jallador.Base.V3i, FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>>> Invoke(string value) {
         FSharpFunc<global::Jallador.Base.V3i, FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>>> fSharpFunc = Inner.Invoke(value);
-        return (FSharpFunc<global::Jallador.Base.V3i, FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>>>)new global::Closures.CacheFunctions.Vec3iToFormatFormatter(fSharpFunc);
+        return new global::Closures.CacheFunctions.Vec3iToFormatFormatter(fSharpFunc);
       }
     }
 
@@ -298,7 +298,7 @@ namespace Closures {
 
       public override FSharpFunc<int, string> Invoke(global::Jallador.Base.Col.Format format) {
         FSharpFunc<int, string> fSharpFunc = Inner.Invoke(format);
-        return (FSharpFunc<int, string>)new global::Closures.CacheFunctions.IntFormatWrapperAlt(fSharpFunc);
+        return new global::Closures.CacheFunctions.IntFormatWrapperAlt(fSharpFunc);
       }
     }
 
@@ -314,7 +314,7 @@ namespace Closures {
 
       public override FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>> Invoke(global::Jallador.Base.V3i value) {
         FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>> fSharpFunc = Inner.Invoke(value);
-        return (FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>>)new global::Closures.CacheFunctions.FormatIntWrapper(fSharpFunc);
+        return new global::Closures.CacheFunctions.FormatIntWrapper(fSharpFunc);
       }
     }
 
@@ -330,7 +330,7 @@ namespace Closures {
 
       public override FSharpFunc<global::Jallador.Base.V3i, FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>>> Invoke(string value) {
         FSharpFunc<global::Jallador.Base.V3i, FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>>> fSharpFunc = Inner.Invoke(value);
-        return (FSharpFunc<global::Jallador.Base.V3i, FSharpFunc<global::Jallador.Base.Col.Format, FSharpFunc<int, string>>>)new global::Closures.CacheFunctions.Vec3iFormatChain(fSharpFunc);
+        return new global::Closures.CacheFunctions.Vec3iFormatChain(fSharpFunc);
       }
     }
 
@@ -361,7 +361,7 @@ namespace Closures {
 
       public override FSharpFunc<global::Jallador.Base.V3i, string> Invoke(string value) {
         FSharpFunc<global::Jallador.Base.V3i, string> fSharpFunc = Inner.Invoke(value);
-        return (FSharpFunc<global::Jallador.Base.V3i, string>)new global::Closures.CacheFunctions.Vec3iFormatWrapperAlt(fSharpFunc);
+        return new global::Closures.CacheFunctions.Vec3iFormatWrapperAlt(fSharpFunc);
       }
     }
 
@@ -383,7 +383,7 @@ namespace Closures {
         catch (global::System.Exception) {
           this.@this.slices.CompleteAdding();
         }
-        return (global::Microsoft.FSharp.Core.Unit)null;
+        return null;
       }
     }
 
@@ -398,7 +398,7 @@ namespace Closures {
 
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Jallador.Base.NativeVolume<TSource> pSrc) {
         global::Jallador.Volumes.VolumeStoreUtils.NativeVolume.copyFast<TSource>(pSrc, LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<global::Jallador.Base.NativeVolume<TSource>>((object)dst));
-        return (global::Microsoft.FSharp.Core.Unit)null;
+        return null;
       }
     }
 
@@ -413,7 +413,7 @@ namespace Closures {
 
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Jallador.Base.NativeVolume<TSource> pSrc) {
         global::Jallador.Volumes.VolumeStoreUtils.NativeVolume.copyFast<TSource>(pSrc, LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<global::Jallador.Base.NativeVolume<TSource>>((object)dst));
-        return (global::Microsoft.FSharp.Core.Unit)null;
+        return null;
       }
     }
 
@@ -426,7 +426,7 @@ namespace Closures {
 
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Jallador.Base.NativeVolume<T> pDst) {
         global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Jallador.Volumes.VolumeStream<T>>(this.@this.@this.contents).Read(Index, pDst);
-        return (global::Microsoft.FSharp.Core.Unit)null;
+        return null;
       }
     }
   }

@@ -171,7 +171,7 @@ namespace Jallador.Volumes
             Coord a;
             // Anything that is not a Coord, including null, is unequal. Object equality takes the
             // NaN-equal rules of Equals(Coord).
-            if (((object)(a = (obj as Coord)) != null))
+            if ((a = obj as Coord) != null)
             {
                 return this.Equals(a);
             }

@@ -59,7 +59,7 @@ namespace Jallador.Volumes
         public override Rendering.TextureFormat TextureFormat => textureFormat;
         public override void Release()
         {
-            free.Invoke((Unit)null);
+            free.Invoke(null);
         }
         public override IntPtr Pointer => pointer;
         public override long SizeInBytes => sizeInBytes;

@@ -11,7 +11,7 @@ namespace Jallador.Volumes
     public static class VolumeStoreExtensions
     {
         public static PixImage CreatePixImage(this VolumeStore store, V2i size) =>
-            PixImage.Create(store.Format, (long) size.X, (long) size.Y);
+            PixImage.Create(store.Format, size.X, size.Y);
 
         public static Task<Unit> ReadSliceXAsync(this VolumeStore store, int slice, PixImage dst) =>
             TaskModule.map<VolumeData, Unit>(new Closures.SliceXWriter(dst), store.GetVolumeDataAsync(0, new V3i(slice, 0, 0), new V3i(1, dst.Size.X, dst.Size.Y)));

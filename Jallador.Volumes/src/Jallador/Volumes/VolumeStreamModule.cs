@@ -242,7 +242,7 @@ public static partial class VolumeStreamModule
         public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg1)
         {
             Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>>> a = Jallador.Volumes.VolumeStreamModule.ReturnStep.Instance;
-            Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> b = Jallador.Base.IL.Frontend.IL.call((System.Reflection.MethodBase)Method);
+            Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> b = Jallador.Base.IL.Frontend.IL.call(Method);
             return new BindCodeGenChain(a, b);
         }
     }
