@@ -74,8 +74,7 @@ namespace Closures {
       return entry.Value.Value;
     }
     [DebuggerNonUserCode]
-    internal static void Unlink<TKey, TValue>(global::Jallador.Volumes.Cache<TKey, TValue> @this, global::Jallador.Volumes.CacheEntry<TKey, TValue> e, global::Microsoft.FSharp.Core.Unit unit) {
-      global::Jallador.Volumes.Cache<TKey, TValue> cache = @this;
+    internal static void Unlink<TKey, TValue>(global::Jallador.Volumes.Cache<TKey, TValue> cache, global::Jallador.Volumes.CacheEntry<TKey, TValue> e, global::Microsoft.FSharp.Core.Unit unit) {
       if (e.Prev == null) {
         cache.first = e.Next;
       }
@@ -90,8 +89,7 @@ namespace Closures {
       }
     }
     [DebuggerNonUserCode]
-    internal static global::Jallador.Volumes.CacheEntry<TKey, TValue> RemoveLast<TKey, TValue>(global::Jallador.Volumes.Cache<TKey, TValue> @this, global::Microsoft.FSharp.Core.Unit unit) {
-      global::Jallador.Volumes.Cache<TKey, TValue> cache = @this;
+    internal static global::Jallador.Volumes.CacheEntry<TKey, TValue> RemoveLast<TKey, TValue>(global::Jallador.Volumes.Cache<TKey, TValue> cache, global::Microsoft.FSharp.Core.Unit unit) {
       global::Jallador.Volumes.CacheEntry<TKey, TValue> last = cache.last;
       if (last.Prev == null) {
         cache.first = null;
@@ -103,8 +101,7 @@ namespace Closures {
       return last;
     }
     [DebuggerNonUserCode]
-    internal static void PushFront<TKey, TValue>(global::Jallador.Volumes.Cache<TKey, TValue> @this, global::Jallador.Volumes.CacheEntry<TKey, TValue> e, global::Microsoft.FSharp.Core.Unit unit) {
-      global::Jallador.Volumes.Cache<TKey, TValue> cache = @this;
+    internal static void PushFront<TKey, TValue>(global::Jallador.Volumes.Cache<TKey, TValue> cache, global::Jallador.Volumes.CacheEntry<TKey, TValue> e, global::Microsoft.FSharp.Core.Unit unit) {
       if (cache.first == null) {
         cache.last = e;
       }

@@ -229,8 +229,7 @@ namespace Closures {
       }
 
       public override BrickInfo Invoke(Brick<T> brick) {
-        V3i size = brick.size;
-        return new BrickInfo(this.level, this.id, new V3i(this.store.border, this.store.border, this.store.border), size, brick.vmin, brick.vmax, brick.avg, brick.avg, brick.box);
+        return new BrickInfo(this.level, this.id, new V3i(this.store.border, this.store.border, this.store.border), brick.size, brick.vmin, brick.vmax, brick.avg, brick.avg, brick.box);
       }
     }
     [Serializable]
@@ -354,11 +353,8 @@ namespace Closures {
       }
 
       public override BrickInfo Invoke(Brick<T> brick) {
-        Tensor4<T> t = brick.t;
-        FSharpFunc<NativeTensor4<T>, Unit> func = new TensorCopyToDestination<T>(this.pDst);
-        NativeTensor4<T>.Using<Unit>(t, func);
-        V3i size = brick.size;
-        return new BrickInfo(this.level, this.id, new V3i(this.store.border, this.store.border, this.store.border), size, brick.vmin, brick.vmax, brick.avg, brick.avg, brick.box);
+        NativeTensor4<T>.Using<Unit>(brick.t, new TensorCopyToDestination<T>(this.pDst));
+        return new BrickInfo(this.level, this.id, new V3i(this.store.border, this.store.border, this.store.border), brick.size, brick.vmin, brick.vmax, brick.avg, brick.avg, brick.box);
       }
     }
   }

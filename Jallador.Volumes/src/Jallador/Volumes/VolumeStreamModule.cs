@@ -192,9 +192,7 @@ public static partial class VolumeStreamModule
 
         public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg2)
         {
-            Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>>> a = Jallador.Volumes.VolumeStreamModule.ConstStateFactory.Instance;
-            Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> b = Jallador.Base.IL.Frontend.IL.ret;
-            return new BindCodeGenState(a, b);
+            return new BindCodeGenState(Jallador.Volumes.VolumeStreamModule.ConstStateFactory.Instance, Jallador.Base.IL.Frontend.IL.ret);
         }
 
         internal static readonly ReturnStep Instance;
@@ -241,9 +239,7 @@ public static partial class VolumeStreamModule
 
         public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg1)
         {
-            Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>>> a = Jallador.Volumes.VolumeStreamModule.ReturnStep.Instance;
-            Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> b = Jallador.Base.IL.Frontend.IL.call(Method);
-            return new BindCodeGenChain(a, b);
+            return new BindCodeGenChain(Jallador.Volumes.VolumeStreamModule.ReturnStep.Instance, Jallador.Base.IL.Frontend.IL.call(Method));
         }
     }
 
@@ -283,9 +279,7 @@ public static partial class VolumeStreamModule
 
         public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit unitVar)
         {
-            Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>>> a = new CallMethodStep(Method);
-            Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> b = Jallador.Base.IL.Frontend.IL.ldarg(0);
-            return new LoadArgBindStep(a, b);
+            return new LoadArgBindStep(new CallMethodStep(Method), Jallador.Base.IL.Frontend.IL.ldarg(0));
         }
     }
 
