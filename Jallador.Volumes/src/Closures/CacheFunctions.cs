@@ -54,8 +54,8 @@ namespace Closures {
     }
     [DebuggerNonUserCode]
     internal static TValue SetValueOnce<TKey, TValue>(global::Jallador.Volumes.CacheEntry<TKey, TValue> entry, TValue v, global::Microsoft.FSharp.Core.Unit unit) {
-      FSharpOption<TValue> fSharpOption = entry.Value;
-      if (fSharpOption == null) {
+      FSharpOption<TValue> current = entry.Value;
+      if (current == null) {
         {
           entry.Value = FSharpOption<TValue>.Some(v);
           global::System.Threading.Monitor.PulseAll(entry);
@@ -63,7 +63,7 @@ namespace Closures {
         }
       }
       else {
-        return fSharpOption.Value;
+        return current.Value;
       }
     }
     [DebuggerNonUserCode]
@@ -114,13 +114,13 @@ namespace Closures {
     }
     [DebuggerNonUserCode]
     internal static global::Jallador.Base.Volume<T> ReadSlice<T>(global::Jallador.Volumes.VolumeStream<T> x, int index, global::Microsoft.FSharp.Core.Unit unit) {
-      int num = ((x.buffer.TryMaxKey != null) ? x.buffer.TryMaxKey.Value : (-1));
-      if (index > num) {
-        while (index > num) {
+      int maxBuffered = ((x.buffer.TryMaxKey != null) ? x.buffer.TryMaxKey.Value : (-1));
+      if (index > maxBuffered) {
+        while (index > maxBuffered) {
           try {
             global::System.Tuple<int, global::Jallador.Base.Volume<T>> tuple = x.slices.Take();
             x.buffer = x.buffer.Add(tuple.Item1, tuple.Item2);
-            num = ((x.buffer.TryMaxKey != null) ? x.buffer.TryMaxKey.Value : (-1));
+            maxBuffered = ((x.buffer.TryMaxKey != null) ? x.buffer.TryMaxKey.Value : (-1));
           }
           catch (global::System.Exception ex) {
             throw new global::Jallador.Volumes.VolumeReadError(ex);

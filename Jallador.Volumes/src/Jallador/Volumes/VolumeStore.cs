@@ -59,7 +59,6 @@ namespace Jallador.Volumes
 
                 var target = (VolumeData<a>) dst;
 
-                var lbc = levelBrickCount[level];
                 var min = srcOffset / realBrickSize;
                 var max = (srcOffset + dstSize - V3i.III) / realBrickSize;
                 var dstEnd = srcOffset + dstSize;

@@ -13,7 +13,7 @@ namespace Jallador.Volumes;
 /// </summary>
 public static partial class VolumeStoreUtils
 {
-    internal sealed partial class EmptyStateFactory : CodeStepFactory
+    internal sealed partial class LoadArg2ReturnThunk : CodeStepFactory
     {
         public override CodeStep Invoke(Unit unit)
         {
@@ -22,7 +22,7 @@ public static partial class VolumeStoreUtils
             return new BindStateClosure(prefix, rest);
         }
 
-        internal static readonly EmptyStateFactory Instance = new EmptyStateFactory();
+        internal static readonly LoadArg2ReturnThunk Instance = new LoadArg2ReturnThunk();
     }
 
     [Serializable]
@@ -55,7 +55,7 @@ public static partial class VolumeStoreUtils
 
         public override CodeStep Invoke(Unit unit)
         {
-            CodeStepFactory prefix = EmptyStateFactory.Instance;
+            CodeStepFactory prefix = LoadArg2ReturnThunk.Instance;
             CodeStep rest = Jallador.Base.IL.Frontend.IL.mark(TargetLabel);
             return new MarkLabelSequence(prefix, rest);
         }

@@ -291,9 +291,9 @@ namespace Jallador.Volumes
         }
 
         [Serializable]
-        internal sealed partial class EmptyStateFactory : StepFactory
+        internal sealed partial class LoadArg2ReturnThunk : StepFactory
         {
-            internal EmptyStateFactory()
+            internal LoadArg2ReturnThunk()
             {
             }
         }
