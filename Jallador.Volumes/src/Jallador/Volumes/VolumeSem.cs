@@ -81,11 +81,11 @@ namespace Jallador.Volumes
 
             var seq = new SequentialRenderTask(new IRenderTask[] { clear, render });
 
-            var textureArray =
+            var colorTexture =
                 layers > 1 ? runtime.CreateTexture2DArray(viewportSize, TextureFormat.Rgba8, 1, 1, layers)
                 : runtime.CreateTexture2D(viewportSize, TextureFormat.Rgba8, 1, 1);
                 
-            var renderTarget = 
+            var depthTexture = 
                 layers > 1 ? runtime.CreateTexture2DArray(viewportSize, TextureFormat.Depth24Stencil8, 1, 1, layers)
                 : runtime.CreateTexture2D(viewportSize, TextureFormat.Depth24Stencil8, 1, 1);
             
@@ -93,18 +93,18 @@ namespace Jallador.Volumes
                 MapModule.OfArray(new[]
                 {
                     Tuple.Create<Symbol, IAdaptiveValue<IFramebufferOutput>>(DefaultSemantic.Colors,
-                        AdaptiveResourceModule.map(FuncConvert.FromFunc<IBackendTexture, IFramebufferOutput>(t => (IFramebufferOutput)t), textureArray)),
+                        AdaptiveResourceModule.map(FuncConvert.FromFunc<IBackendTexture, IFramebufferOutput>(t => (IFramebufferOutput)t), colorTexture)),
                     Tuple.Create<Symbol, IAdaptiveValue<IFramebufferOutput>>(DefaultSemantic.DepthStencil,
-                        AdaptiveResourceModule.map(FuncConvert.FromFunc<IBackendTexture, IFramebufferOutput>(t => (IFramebufferOutput)t), renderTarget))
+                        AdaptiveResourceModule.map(FuncConvert.FromFunc<IBackendTexture, IFramebufferOutput>(t => (IFramebufferOutput)t), depthTexture))
                 });
             var framebuffer = 
                 IFramebufferRuntimeAdaptiveExtensions.CreateFramebuffer(runtime, signature, outputs);
             var framebufferTask = 
                 RenderTask.renderTo(framebuffer, seq);
             IAdaptiveValue<IBackendTexture> textureValue = 
-                AdaptiveResourceModule.map(FuncConvert.FromFunc<IFramebuffer, IBackendTexture>(f => AValModule.force(textureArray)), framebufferTask);
+                AdaptiveResourceModule.map(FuncConvert.FromFunc<IFramebuffer, IBackendTexture>(f => AValModule.force(colorTexture)), framebufferTask);
             IAdaptiveValue<IBackendTexture> depthValue = 
-                AdaptiveResourceModule.map(FuncConvert.FromFunc<IFramebuffer, IBackendTexture>(f => AValModule.force(renderTarget)), framebufferTask);
+                AdaptiveResourceModule.map(FuncConvert.FromFunc<IFramebuffer, IBackendTexture>(f => AValModule.force(depthTexture)), framebufferTask);
             var textureTask = (IAdaptiveResource<IBackendTexture>)textureValue;
             var depthTask = (IAdaptiveResource<IBackendTexture>)depthValue;
 

@@ -18,7 +18,7 @@ namespace Jallador.Volumes.Implementation
         internal uint slot;
         internal Jallador.Volumes.VolumeStoreNode node;
         internal Microsoft.FSharp.Collections.FSharpList<LoadedNode> children;
-        internal Jallador.Volumes.Implementation.BrickStore brickStore;
+        internal BrickStore brickStore;
         public override string ToString()
         {
             var format = new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>, Unit, string, string, Tuple<int, int, int, int>>("(%d:%d,%d;%d)");
