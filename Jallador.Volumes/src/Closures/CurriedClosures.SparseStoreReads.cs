@@ -143,8 +143,8 @@ namespace Closures {
         this.brickOrigin = brickOrigin;
         this.srcEnd = srcEnd;
       }
-      public override Tuple<V3i, V3i, V3i, V3i> Invoke(V3i bbi) {
-        V3i brick = brickOrigin + bbi;
+      public override Tuple<V3i, V3i, V3i, V3i> Invoke(V3i delta) {
+        V3i brick = brickOrigin + delta;
         V3i brickStart = brick * store.realBrickSize;
         V3i relative = srcOffset - brickStart;
         V3i inBrickMin = new V3i(

@@ -24,7 +24,7 @@ namespace Closures {
                 BindToReturn.Instance = new BindToReturn();
             }
 
-            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg7) {
+            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _) {
                 return new CurriedClosures.StateBind(CurriedClosures.IdentityStateFactory.Instance, Jallador.Base.IL.Frontend.IL.ret);
             }
         }
@@ -48,7 +48,7 @@ namespace Closures {
             internal CallMethodState(System.Reflection.MethodInfo mCreate) : base() {
                 this.mCreate = mCreate;
             }
-            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg6) {
+            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _) {
                 return new CurriedClosures.SequencedBind(CurriedClosures.BindToReturn.Instance, Jallador.Base.IL.Frontend.IL.call(this.mCreate));
             }
         }
@@ -72,7 +72,7 @@ namespace Closures {
             internal CallThenLoadArg(System.Reflection.MethodInfo mCreate) : base() {
                 this.mCreate = mCreate;
             }
-            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg5) {
+            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _) {
                 return new CurriedClosures.ArgumentBindState(new CurriedClosures.CallMethodState(this.mCreate), Jallador.Base.IL.Frontend.IL.ldarg(1));
             }
         }
@@ -96,7 +96,7 @@ namespace Closures {
             internal LoadFirstArgState(System.Reflection.MethodInfo mCreate) : base() {
                 this.mCreate = mCreate;
             }
-            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit unitVar) {
+            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _) {
                 return new CurriedClosures.ArgZeroBindState(new CurriedClosures.CallThenLoadArg(this.mCreate), Jallador.Base.IL.Frontend.IL.ldarg(0));
             }
         }
@@ -146,7 +146,7 @@ namespace Closures {
                 IdentityStateFactory.Instance = new IdentityStateFactory();
             }
 
-            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg11) {
+            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _) {
                 return CurriedClosures.IdentityState.Instance;
             }
         }
@@ -172,7 +172,7 @@ namespace Closures {
                 ReturnChainBuilder.Instance = new ReturnChainBuilder();
             }
 
-            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg10) {
+            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _) {
                 return new CurriedClosures.ChainedBindState(CurriedClosures.IdentityStateFactory.Instance, Jallador.Base.IL.Frontend.IL.ret);
             }
         }
@@ -196,7 +196,7 @@ namespace Closures {
             internal NewObjectState(System.Reflection.ConstructorInfo ctor) : base() {
                 this.ctor = ctor;
             }
-            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg9) {
+            public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _) {
                 return new CurriedClosures.NewObjectBind(CurriedClosures.ReturnChainBuilder.Instance, Jallador.Base.IL.Frontend.IL.newobj(this.ctor));
             }
         }

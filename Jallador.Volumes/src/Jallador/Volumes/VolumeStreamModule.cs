@@ -39,9 +39,9 @@ public static partial class VolumeStreamModule
         public a maxValue;
 
         [System.Diagnostics.DebuggerNonUserCode]
-        internal PaddingMapper(int pp, a maxValue)
+        internal PaddingMapper(int padding, a maxValue)
         {
-            this.Padding = pp;
+            this.Padding = padding;
             this.maxValue = maxValue;
         }
 
@@ -146,7 +146,7 @@ public static partial class VolumeStreamModule
         {
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg3)
+        public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _)
         {
             return Jallador.Volumes.VolumeStreamModule.UnitStateStep.Instance;
         }
@@ -190,7 +190,7 @@ public static partial class VolumeStreamModule
         {
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg2)
+        public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _)
         {
             return new BindCodeGenState(Jallador.Volumes.VolumeStreamModule.ConstStateFactory.Instance, Jallador.Base.IL.Frontend.IL.ret);
         }
@@ -237,7 +237,7 @@ public static partial class VolumeStreamModule
             this.Method = m;
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _arg1)
+        public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _)
         {
             return new BindCodeGenChain(Jallador.Volumes.VolumeStreamModule.ReturnStep.Instance, Jallador.Base.IL.Frontend.IL.call(Method));
         }
@@ -277,7 +277,7 @@ public static partial class VolumeStreamModule
             this.Method = m;
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit unitVar)
+        public override Microsoft.FSharp.Core.FSharpFunc<Jallador.Base.IL.Frontend.CodeGenState, System.Tuple<Jallador.Base.IL.Frontend.CodeGenState, Microsoft.FSharp.Core.Unit>> Invoke(Microsoft.FSharp.Core.Unit _)
         {
             return new LoadArgBindStep(new CallMethodStep(Method), Jallador.Base.IL.Frontend.IL.ldarg(0));
         }
