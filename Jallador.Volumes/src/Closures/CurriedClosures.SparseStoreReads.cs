@@ -143,8 +143,8 @@ namespace Closures {
         this.brickOrigin = brickOrigin;
         this.srcEnd = srcEnd;
       }
-      public override Tuple<V3i, V3i, V3i, V3i> Invoke(V3i bbi) {
-        V3i brick = brickOrigin + bbi;
+      public override Tuple<V3i, V3i, V3i, V3i> Invoke(V3i delta) {
+        V3i brick = brickOrigin + delta;
         V3i brickStart = brick * store.realBrickSize;
         V3i relative = srcOffset - brickStart;
         V3i inBrickMin = new V3i(
@@ -229,8 +229,7 @@ namespace Closures {
       }
 
       public override BrickInfo Invoke(Brick<T> brick) {
-        V3i size = brick.size;
-        return new BrickInfo(this.level, this.id, new V3i(this.store.border, this.store.border, this.store.border), size, brick.vmin, brick.vmax, brick.avg, brick.avg, brick.box);
+        return new BrickInfo(this.level, this.id, new V3i(this.store.border, this.store.border, this.store.border), brick.size, brick.vmin, brick.vmax, brick.avg, brick.avg, brick.box);
       }
     }
     [Serializable]
@@ -354,11 +353,8 @@ namespace Closures {
       }
 
       public override BrickInfo Invoke(Brick<T> brick) {
-        Tensor4<T> t = brick.t;
-        FSharpFunc<NativeTensor4<T>, Unit> func = new TensorCopyToDestination<T>(this.pDst);
-        NativeTensor4<T>.Using<Unit>(t, func);
-        V3i size = brick.size;
-        return new BrickInfo(this.level, this.id, new V3i(this.store.border, this.store.border, this.store.border), size, brick.vmin, brick.vmax, brick.avg, brick.avg, brick.box);
+        NativeTensor4<T>.Using<Unit>(brick.t, new TensorCopyToDestination<T>(this.pDst));
+        return new BrickInfo(this.level, this.id, new V3i(this.store.border, this.store.border, this.store.border), brick.size, brick.vmin, brick.vmax, brick.avg, brick.avg, brick.box);
       }
     }
   }
