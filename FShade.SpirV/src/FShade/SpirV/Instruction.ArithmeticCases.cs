@@ -60,7 +60,7 @@ namespace FShade.SpirV
         /// only change how a debugger shows the value; nq drops the quotes around the string from
         /// __DebugDisplay().
         /// </summary>
-        [Serializable, DebuggerTypeProxy((typeof(Instruction.ep))), DebuggerDisplay("{__DebugDisplay(),nq}")]
+        [Serializable, DebuggerTypeProxy(typeof(Instruction.OpFAddDebugTypeProxy)), DebuggerDisplay("{__DebugDisplay(),nq}")]
         [SpecialName]
         public class OpFAdd : Instruction {
             /// <summary>
@@ -124,7 +124,7 @@ namespace FShade.SpirV
         /// <summary>
         /// Same shape as the add cases: four readonly ids with matching read-only properties.
         /// </summary>
-        [Serializable, DebuggerTypeProxy((typeof(Instruction.eq))), DebuggerDisplay("{__DebugDisplay(),nq}")]
+        [Serializable, DebuggerTypeProxy(typeof(Instruction.OpISubDebugTypeProxy)), DebuggerDisplay("{__DebugDisplay(),nq}")]
         [SpecialName]
         public class OpISub : Instruction {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -178,7 +178,7 @@ namespace FShade.SpirV
                 }
             }
         }
-        [Serializable, DebuggerTypeProxy((typeof(Instruction.er))), DebuggerDisplay("{__DebugDisplay(),nq}")]
+        [Serializable, DebuggerTypeProxy(typeof(Instruction.OpFSubDebugTypeProxy)), DebuggerDisplay("{__DebugDisplay(),nq}")]
         [SpecialName]
         public class OpFSub : Instruction {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -231,7 +231,7 @@ namespace FShade.SpirV
                 }
             }
         }
-        [Serializable, DebuggerTypeProxy((typeof(Instruction.es))), DebuggerDisplay("{__DebugDisplay(),nq}")]
+        [Serializable, DebuggerTypeProxy(typeof(Instruction.OpIMulDebugTypeProxy)), DebuggerDisplay("{__DebugDisplay(),nq}")]
         [SpecialName]
         public class OpIMul : Instruction {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -285,7 +285,7 @@ namespace FShade.SpirV
                 }
             }
         }
-        [Serializable, DebuggerTypeProxy((typeof(Instruction.eu))), DebuggerDisplay("{__DebugDisplay(),nq}")]
+        [Serializable, DebuggerTypeProxy(typeof(Instruction.OpFMulDebugTypeProxy)), DebuggerDisplay("{__DebugDisplay(),nq}")]
         [SpecialName]
         public class OpFMul : Instruction {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -338,7 +338,7 @@ namespace FShade.SpirV
                 }
             }
         }
-        [Serializable, DebuggerTypeProxy((typeof(Instruction.ew))), DebuggerDisplay("{__DebugDisplay(),nq}")]
+        [Serializable, DebuggerTypeProxy(typeof(Instruction.OpUDivDebugTypeProxy)), DebuggerDisplay("{__DebugDisplay(),nq}")]
         [SpecialName]
         public class OpUDiv : Instruction {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -391,7 +391,7 @@ namespace FShade.SpirV
                 }
             }
         }
-        [Serializable, DebuggerTypeProxy((typeof(Instruction.ex))), DebuggerDisplay("{__DebugDisplay(),nq}")]
+        [Serializable, DebuggerTypeProxy(typeof(Instruction.OpSDivDebugTypeProxy)), DebuggerDisplay("{__DebugDisplay(),nq}")]
         [SpecialName]
         public class OpSDiv : Instruction {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -444,7 +444,7 @@ namespace FShade.SpirV
                 }
             }
         }
-        [Serializable, DebuggerTypeProxy((typeof(Instruction.ey))), DebuggerDisplay("{__DebugDisplay(),nq}")]
+        [Serializable, DebuggerTypeProxy(typeof(Instruction.OpFDivDebugTypeProxy)), DebuggerDisplay("{__DebugDisplay(),nq}")]
         [SpecialName]
         public partial class OpFDiv : Instruction {
             /// <summary>

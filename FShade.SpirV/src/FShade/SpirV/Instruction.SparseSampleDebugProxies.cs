@@ -10,7 +10,7 @@ namespace FShade.SpirV
     
     public partial class Instruction : IEquatable<Instruction>, IComparable<Instruction>, IComparable, IStructuralEquatable, IStructuralComparable {
         
-        internal partial class ku {
+        internal partial class OpImageSparseSampleImplicitLodDebugTypeProxy {
             
             /// <summary>
             /// The pair (278, n) marks field n of union case 278. The getters follow that index
@@ -89,7 +89,7 @@ namespace FShade.SpirV
         /// depth comparison.
         /// </summary>
         [SpecialName()]
-        internal class kv {
+        internal class OpImageSparseSampleExplicitLodDebugTypeProxy {
             
             /// <summary>
             /// <para>Sample an image with a Level-of-Detail and return the sampled result and
@@ -106,7 +106,7 @@ namespace FShade.SpirV
             /// NullReferenceException.
             /// </summary>
             [DebuggerNonUserCode()]
-            public kv(Instruction.OpImageSparseSampleExplicitLod obj) {
+            public OpImageSparseSampleExplicitLodDebugTypeProxy(Instruction.OpImageSparseSampleExplicitLod obj) {
                 this._obj = obj;
             }
             
@@ -181,7 +181,7 @@ namespace FShade.SpirV
         /// operand needs.</para>
         /// </summary>
         [SpecialName()]
-        internal class kw {
+        internal class OpImageSparseSampleDrefImplicitLodDebugTypeProxy {
             
             /// <summary>
             /// <para>Sample a bound image with a Dref, which selects the array layer, with an
@@ -194,7 +194,7 @@ namespace FShade.SpirV
             internal Instruction.OpImageSparseSampleDrefImplicitLod _obj;
             
             [DebuggerNonUserCode()]
-            public kw(Instruction.OpImageSparseSampleDrefImplicitLod obj) {
+            public OpImageSparseSampleDrefImplicitLodDebugTypeProxy(Instruction.OpImageSparseSampleDrefImplicitLod obj) {
                 this._obj = obj;
             }
             
@@ -271,7 +271,7 @@ namespace FShade.SpirV
         }
         
         [SpecialName()]
-        internal class kx {
+        internal class OpImageSparseSampleDrefExplicitLodDebugTypeProxy {
             
             /// <summary>
             /// <para>Sample a bound image with a Dref, which selects the array layer, with an
@@ -284,7 +284,7 @@ namespace FShade.SpirV
             internal Instruction.OpImageSparseSampleDrefExplicitLod _obj;
             
             [DebuggerNonUserCode()]
-            public kx(Instruction.OpImageSparseSampleDrefExplicitLod obj) {
+            public OpImageSparseSampleDrefExplicitLodDebugTypeProxy(Instruction.OpImageSparseSampleDrefExplicitLod obj) {
                 this._obj = obj;
             }
             
@@ -372,7 +372,7 @@ namespace FShade.SpirV
         /// detail.
         /// </summary>
         [SpecialName()]
-        internal class ky {
+        internal class OpImageSparseSampleProjImplicitLodDebugTypeProxy {
             
             /// <summary>
             /// <para>Sample an image with, with projection, an implicit level-of-detail, and
@@ -384,7 +384,7 @@ namespace FShade.SpirV
             internal Instruction.OpImageSparseSampleProjImplicitLod _obj;
             
             [DebuggerNonUserCode()]
-            public ky(Instruction.OpImageSparseSampleProjImplicitLod obj) {
+            public OpImageSparseSampleProjImplicitLodDebugTypeProxy(Instruction.OpImageSparseSampleProjImplicitLod obj) {
                 this._obj = obj;
             }
             
@@ -461,7 +461,7 @@ namespace FShade.SpirV
         /// detail.
         /// </summary>
         [SpecialName()]
-        internal class kz {
+        internal class OpImageSparseSampleProjExplicitLodDebugTypeProxy {
             
             /// <summary>
             /// <para>Sample a bound image, with projection, with explicit Lod, and return the
@@ -473,7 +473,7 @@ namespace FShade.SpirV
             internal Instruction.OpImageSparseSampleProjExplicitLod _obj;
             
             [DebuggerNonUserCode()]
-            public kz(Instruction.OpImageSparseSampleProjExplicitLod obj) {
+            public OpImageSparseSampleProjExplicitLodDebugTypeProxy(Instruction.OpImageSparseSampleProjExplicitLod obj) {
                 this._obj = obj;
             }
             
@@ -547,7 +547,7 @@ namespace FShade.SpirV
         /// operand needs.</para>
         /// </summary>
         [SpecialName()]
-        internal class la {
+        internal class OpImageSparseSampleProjDrefImplicitLodDebugTypeProxy {
             
             /// <summary>
             /// <para>Sample a bound image with a Dref, which selects the array layer, with
@@ -560,7 +560,7 @@ namespace FShade.SpirV
             internal Instruction.OpImageSparseSampleProjDrefImplicitLod _obj;
             
             [DebuggerNonUserCode()]
-            public la(Instruction.OpImageSparseSampleProjDrefImplicitLod obj) {
+            public OpImageSparseSampleProjDrefImplicitLodDebugTypeProxy(Instruction.OpImageSparseSampleProjDrefImplicitLod obj) {
                 this._obj = obj;
             }
             
@@ -647,7 +647,7 @@ namespace FShade.SpirV
         /// operand needs.</para>
         /// </summary>
         [SpecialName()]
-        internal partial class lb {
+        internal partial class OpImageSparseSampleProjDrefExplicitLodDebugTypeProxy {
             
             /// <summary>
             /// <para>Sample a bound image with a Dref, which selects the array layer, with
@@ -660,7 +660,7 @@ namespace FShade.SpirV
             internal Instruction.OpImageSparseSampleProjDrefExplicitLod _obj;
             
             [DebuggerNonUserCode()]
-            public lb(Instruction.OpImageSparseSampleProjDrefExplicitLod obj) {
+            public OpImageSparseSampleProjDrefExplicitLodDebugTypeProxy(Instruction.OpImageSparseSampleProjDrefExplicitLod obj) {
                 this._obj = obj;
             }
             
