@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Linq.Expressions;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Jallador.Base;
 
 #pragma warning disable 1591
 
