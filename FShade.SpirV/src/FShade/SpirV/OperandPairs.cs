@@ -20,24 +20,20 @@ namespace FShade.SpirV
         /// </summary>
         public int CompareTo(PairIdRefIdRef obj) {
             int num;
-            System.Collections.IComparer genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             uint e = this.E0;
             uint e2 = obj.E0;
-            int num2;
             if (e < e2) {
-                num2 = -1;
+                num = -1;
             }
             else {
-                num2 = ((e > e2) ? 1 : 0);
+                num = (e > e2) ? 1 : 0;
             }
-            num = num2;
             if (num < 0) {
                 return num;
             }
             if (num > 0) {
                 return num;
             }
-            genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             e = this.E1;
             e2 = obj.E1;
             if (e < e2) {
@@ -61,14 +57,12 @@ namespace FShade.SpirV
             int num;
             uint e = this.E0;
             uint e2 = pairIdRefIdRef.E0;
-            int num2;
             if (e < e2) {
-                num2 = -1;
+                num = -1;
             }
             else {
-                num2 = ((e > e2) ? 1 : 0);
+                num = (e > e2) ? 1 : 0;
             }
-            num = num2;
             if (num < 0) {
                 return num;
             }
@@ -137,24 +131,20 @@ namespace FShade.SpirV
         /// </summary>
         public int CompareTo(PairIdRefLiteralInteger obj) {
             int num;
-            System.Collections.IComparer genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             uint idRef = this.IdRef;
             uint idRef2 = obj.IdRef;
-            int num2;
             if (idRef < idRef2) {
-                num2 = -1;
+                num = -1;
             }
             else {
-                num2 = ((idRef > idRef2) ? 1 : 0);
+                num = (idRef > idRef2) ? 1 : 0;
             }
-            num = num2;
             if (num < 0) {
                 return num;
             }
             if (num > 0) {
                 return num;
             }
-            genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             int value = this.Value;
             int value2 = obj.Value;
             if (value < value2) {
@@ -176,14 +166,12 @@ namespace FShade.SpirV
             int num;
             uint idRef = this.IdRef;
             uint idRef2 = pairIdRefLiteralInteger.IdRef;
-            int num2;
             if (idRef < idRef2) {
-                num2 = -1;
+                num = -1;
             }
             else {
-                num2 = ((idRef > idRef2) ? 1 : 0);
+                num = (idRef > idRef2) ? 1 : 0;
             }
-            num = num2;
             if (num < 0) {
                 return num;
             }
@@ -243,24 +231,20 @@ namespace FShade.SpirV
         /// </summary>
         public int CompareTo(PairLiteralIntegerIdRef obj) {
             int num;
-            System.Collections.IComparer genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             int value = this.Value;
             int value2 = obj.Value;
-            int num2;
             if (value < value2) {
-                num2 = -1;
+                num = -1;
             }
             else {
-                num2 = ((value > value2) ? 1 : 0);
+                num = (value > value2) ? 1 : 0;
             }
-            num = num2;
             if (num < 0) {
                 return num;
             }
             if (num > 0) {
                 return num;
             }
-            genericComparer = Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer;
             uint idRef = this.IdRef;
             uint idRef2 = obj.IdRef;
             if (idRef < idRef2) {
@@ -276,14 +260,12 @@ namespace FShade.SpirV
             int num;
             int value = this.Value;
             int value2 = pairLiteralIntegerIdRef.Value;
-            int num2;
             if (value < value2) {
-                num2 = -1;
+                num = -1;
             }
             else {
-                num2 = ((value > value2) ? 1 : 0);
+                num = (value > value2) ? 1 : 0;
             }
-            num = num2;
             if (num < 0) {
                 return num;
             }
