@@ -13,12 +13,12 @@ namespace FShade
         public static partial class DeadCodeElimination
         {
             [Serializable]
-            internal sealed partial class aor : FSharpFunc<Unit, State<DeadCodeElimination.EliminationState, FSharpExpr>>
+            internal sealed partial class DelayedElimination : FSharpFunc<Unit, State<DeadCodeElimination.EliminationState, FSharpExpr>>
             {
                 public FSharpExpr e;
 
                 [DebuggerNonUserCode]
-                internal aor(FSharpExpr e)
+                internal DelayedElimination(FSharpExpr e)
                 {
                     this.e = e;
                 }
