@@ -108,18 +108,18 @@ public class VolumeViewerTests : IDisposable
         On("onrendered");
         Thread.Sleep(60);
         On("onrendered");
-        Assert.Equal(start.hf - 0.5, Current.camera.hf, 6);
+        Assert.Equal(start.phi - 0.5, Current.camera.phi, 6);
         send.Invoke(Message.NewSetCursor(FSharpOption<V3d>.Some(new V3d(1, 0, 0))));
         send.Invoke(Message.SetCenter);
         On("onrendered");
         Thread.Sleep(100);
         On("onrendered");
-        Assert.InRange(Current.camera.he.X, 0.01, 1.0);
+        Assert.InRange(Current.camera.center.X, 0.01, 1.0);
         Thread.Sleep(1000);
         On("onrendered");
-        Assert.Equal(1.0, Current.camera.he.X);
+        Assert.Equal(1.0, Current.camera.center.X);
         On("onwheel", "0", "100");                              // after a new centre the wheel zooms
-        Assert.Equal(start.hh * 1.1, Current.camera.hn, 9);
+        Assert.Equal(start.radius * 1.1, Current.camera.targetRadius, 9);
     }
 
     [Fact]
@@ -187,9 +187,9 @@ public class VolumeViewerRuleTests
         var s = OrbitController.initial;
         s = OrbitController.update(s, OrbitMessage.NewPointerDown(1, MouseButtons.Left, false, new V2i(0, 0)));
         s = OrbitController.update(s, OrbitMessage.NewPointerMove(1, MouseButtons.Left, false, new V2i(0, 10000)));
-        Assert.Equal(1.5, s.hm);
+        Assert.Equal(1.5, s.targetTheta);
         s = OrbitController.update(s, OrbitMessage.NewWheel(true, new V2d(0, 1000)));
-        Assert.Equal(50.0, s.hn);
+        Assert.Equal(50.0, s.targetRadius);
     }
 
     [Fact]
@@ -199,12 +199,12 @@ public class VolumeViewerRuleTests
         s = OrbitController.update(s, OrbitMessage.NewPointerDown(1, MouseButtons.Middle, false, new V2i(0, 0)));
         s = OrbitController.update(s, OrbitMessage.NewPointerMove(1, MouseButtons.Middle, false, new V2i(50, 20)));
         s = OrbitController.update(s, OrbitMessage.NewPointerUp(1, false, new V2i(50, 20)));
-        var start = s.he;
+        var start = s.center;
         s = OrbitController.update(s, OrbitMessage.NewSetTargetCenter(AnimationKind.Exp, start + new V3d(1, 0, 0)));
         s = OrbitController.update(s, OrbitMessage.Rendered);
         Thread.Sleep(300);
         s = OrbitController.update(s, OrbitMessage.Rendered);
-        Assert.InRange(s.he.X - start.X, 0.01, 0.99);
+        Assert.InRange(s.center.X - start.X, 0.01, 0.99);
     }
 
     [Fact]

@@ -27,14 +27,14 @@ public static partial class OrbitController
         MicroTime now = new MicroTime(sw.Elapsed);
         Animation<V3d> center;
         AnimationKind item2 = AnimationKind.Exp;
-        V3d currentCenter = model.he;
+        V3d currentCenter = model.center;
         AnimationKind item = item2;
         MicroTime item3 = now;
         MicroTime microTime = new MicroTime(1000000000L);
         center = new Animation<V3d>(item, item3, now + microTime, currentCenter, _center);
         item2 = AnimationKind.Linear;
         Animation<V2d> phi2;
-        V2d currentPhi = model.hi;
+        V2d currentPhi = model.pan;
         V2d zero = V2d.Zero;
         AnimationKind item4 = item2;
         MicroTime item5 = now;
@@ -44,12 +44,12 @@ public static partial class OrbitController
         Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi3 = Microsoft.FSharp.Core.FSharpOption<Animation<V2d>>.Some(phi2);
         Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = null;
         return OrbitStateModule.withView(new OrbitState(
-            model.hd, model.he,
-            model.hf, model.hg, model.hh,
+            model.sky, model.center,
+            model.phi, model.theta, model.radius,
             V2d.Zero, center2, phi3,
             phi, _theta, _radius,
-            model.ho, model.hp, model.hq, lastUpdate,
-            model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+            model.dragging, model.wheelZooms, model.pointers, lastUpdate,
+            model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
     internal static OrbitState retargetPan(
@@ -59,24 +59,24 @@ public static partial class OrbitController
         Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue2 = matchValue;
         Animation<V3d> animation = matchValue2.Value;
         MicroTime now = new MicroTime(sw.Elapsed);
-        MicroTime t = animation.ha + new MicroTime((long)(120.0 * 1E+06));
-        V3d v = animation.hc + (model.hs.Forward * -(double)delta.Y * 0.5 * model.hw);
+        MicroTime t = animation.end + new MicroTime((long)(120.0 * 1E+06));
+        V3d v = animation.to + (model.view.Forward * -(double)delta.Y * 0.5 * model.sensitivity);
         AnimationKind animKind = AnimationKind.Exp;
         MicroTime time = now;
-        MicroTime time2 = animation.ha;
-        double num = (time - animation.gz) / (time2 - animation.gz);
+        MicroTime time2 = animation.end;
+        double num = (time - animation.start) / (time2 - animation.start);
         V3d center =
-        num < 0.0 ? animation.hb :
-        num > 1.0 ? animation.hc :
-                    animation.hb + ((animation.hc - animation.hb) * Animation.getParameter(animation.gy, num));
+        num < 0.0 ? animation.from :
+        num > 1.0 ? animation.to :
+                    animation.from + ((animation.to - animation.from) * Animation.getParameter(animation.kind, num));
 
         animation = new Animation<V3d>(animKind, time, t, center, v);
-        return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.hk, model.hl, model.hm, model.hn, model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
     internal static OrbitState wheelPan(OrbitState model, V2d delta, Microsoft.FSharp.Core.Unit unitVar)
     {
-        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = model.hj;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = model.centerAnimation;
         {
             if (matchValue != null)
             {
@@ -85,9 +85,9 @@ public static partial class OrbitController
             else
             {
                 MicroTime now = new MicroTime(sw.Elapsed);
-                V3d newCenter = model.he + (model.hs.Forward * -(double)delta.Y * 0.5 * model.hw);
-                var animation = new Animation<V3d>(AnimationKind.Exp, now, now + new MicroTime((long)(120.0 * 1E+06)), model.he, newCenter);
-                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.hk, model.hl, model.hm, model.hn, model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                V3d newCenter = model.center + (model.view.Forward * -(double)delta.Y * 0.5 * model.sensitivity);
+                var animation = new Animation<V3d>(AnimationKind.Exp, now, now + new MicroTime((long)(120.0 * 1E+06)), model.center, newCenter);
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
         }
     }
@@ -96,10 +96,10 @@ public static partial class OrbitController
     internal static OrbitState rotate(OrbitState model, V2i p, int id, V2i start, MouseButtons button, Microsoft.FSharp.Core.Unit unitVar)
     {
         V2i A_ = p - start;
-        double num = (double)A_.X * -0.01 * (double)model.hv * 1.0;
-        double num2 = (double)A_.Y * 0.01 * (double)model.hv * 1.0;
-        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.hq.Add(id, new(p, button));
-        return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, (model.hl + num) % 6.283185307179586, OrbitController.clamp(model.hu.X, model.hu.Y, model.hm + num2), model.hn, model.ho, model.hp, queries, model.hr, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+        double num = (double)A_.X * -0.01 * (double)model.rotateSpeed * 1.0;
+        double num2 = (double)A_.Y * 0.01 * (double)model.rotateSpeed * 1.0;
+        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.pointers.Add(id, new(p, button));
+        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, (model.targetPhi + num) % 6.283185307179586, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, model.targetTheta + num2), model.targetRadius, model.dragging, model.wheelZooms, queries, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
 
@@ -110,27 +110,27 @@ public static partial class OrbitController
         Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue2 = matchValue;
         V2i item = matchValue2.Value.Item1;
         MouseButtons mouseButtons = matchValue2.Value.Item2;
-        global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> tuple = global::Microsoft.FSharp.Collections.SeqModule.Find<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>>(new OtherPointer(id), global::Jallador.Base.MapExtModule.ToSeq<int, global::System.Tuple<V2i, MouseButtons>>(model.hq));
+        global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> tuple = global::Microsoft.FSharp.Collections.SeqModule.Find<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>>(new OtherPointer(id), global::Jallador.Base.MapExtModule.ToSeq<int, global::System.Tuple<V2i, MouseButtons>>(model.pointers));
         V2i item2 = tuple.Item2.Item1;
         double num = (double)(p - item2).Length / (double)(item - item2).Length;
-        double newTargetRadius = OrbitController.clamp(model.ht.X, model.ht.Y, model.hn / num);
+        double newTargetRadius = OrbitController.clamp(model.radiusRange.X, model.radiusRange.Y, model.targetRadius / num);
         V2i A_ = p - item;
         V2d V_ = 0.5 * new V2d(A_);
-        double num2 = V_.X * -0.01 * (double)model.hv * 1.0;
-        double num3 = V_.Y * 0.01 * (double)model.hv * 1.0;
-        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.hq.Add(id, new global::System.Tuple<V2i, MouseButtons>(p, mouseButtons));
-        return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, (model.hl + num2) % 6.283185307179586, OrbitController.clamp(model.hu.X, model.hu.Y, model.hm + num3), newTargetRadius, model.ho, model.hp, queries, model.hr, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+        double num2 = V_.X * -0.01 * (double)model.rotateSpeed * 1.0;
+        double num3 = V_.Y * 0.01 * (double)model.rotateSpeed * 1.0;
+        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.pointers.Add(id, new global::System.Tuple<V2i, MouseButtons>(p, mouseButtons));
+        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, (model.targetPhi + num2) % 6.283185307179586, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, model.targetTheta + num3), newTargetRadius, model.dragging, model.wheelZooms, queries, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
     internal static OrbitState animate(OrbitState model, Microsoft.FSharp.Core.Unit unitVar)
     {
-        double num = (model.hl - model.hf) % 6.283185307179586;
+        double num = (model.targetPhi - model.phi) % 6.283185307179586;
         double phi = (num < -3.141592653589793) ? (6.283185307179586 + num) : ((num > 3.141592653589793) ? (num - 6.283185307179586) : num);
-        num = model.hm - model.hg;
-        double num2 = model.hn - model.hh;
+        num = model.targetTheta - model.theta;
+        double num2 = model.targetRadius - model.radius;
         MicroTime now = new MicroTime(sw.Elapsed);
         MicroTime dt;
-        Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = model.hr;
+        Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = model.lastUpdate;
         Microsoft.FSharp.Core.FSharpOption<MicroTime> fsharpOption;
         MicroTime value;
         if (lastUpdate == null)
@@ -143,7 +143,7 @@ public static partial class OrbitController
             value = fsharpOption.Value;
             dt = now - value;
         }
-        double t = model.hx * ((double)dt.TotalNanoseconds / 1E+09) / 0.05;
+        double t = model.animationRate * ((double)dt.TotalNanoseconds / 1E+09) / 0.05;
         double t2;
         value = dt;
         if ((double)value.TotalNanoseconds / 1E+09 > 0.0)
@@ -156,12 +156,12 @@ public static partial class OrbitController
         }
         double t3 = t2;
         OrbitState model2 = new OrbitState(
-            model.hd, model.he,
-            model.hf, model.hg, model.hh,
-            model.hi, model.hj, model.hk,
-            model.hl, model.hm, model.hn,
-            model.ho, model.hp, model.hq,
-            Microsoft.FSharp.Core.FSharpOption<MicroTime>.Some(now), model.hs, model.ht, model.hu, model.hv, model.hw, model.hx);
+            model.sky, model.center,
+            model.phi, model.theta, model.radius,
+            model.pan, model.centerAnimation, model.panAnimation,
+            model.targetPhi, model.targetTheta, model.targetRadius,
+            model.dragging, model.wheelZooms, model.pointers,
+            Microsoft.FSharp.Core.FSharpOption<MicroTime>.Some(now), model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
         OrbitState model3;
         if (Math.Abs(phi) > 0.0)
         {
@@ -190,17 +190,17 @@ public static partial class OrbitController
             model5 = model4;
         }
         OrbitState orbitState = model5;
-        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = orbitState.hj;
-        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = orbitState.hk;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = orbitState.centerAnimation;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = orbitState.panAnimation;
         if (center != null)
         {
             if (phi2 == null)
             {
                 Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = center;
                 Animation<V3d> animation = matchValue.Value;
-                V3d pan = animation.hc - orbitState.he;
+                V3d pan = animation.to - orbitState.center;
                 double length = pan.Length;
-                if (animation.gy.Tag == 4)
+                if (animation.kind.Tag == 4)
                 {
                     model = OrbitController.kh(t3, orbitState, animation, pan, length, null);
                 }
@@ -212,7 +212,7 @@ public static partial class OrbitController
                     }
                     else
                     {
-                        model = new OrbitState(orbitState.hd, orbitState.he, orbitState.hf, orbitState.hg, orbitState.hh, orbitState.hi, null, orbitState.hk, orbitState.hl, orbitState.hm, orbitState.hn, orbitState.ho, orbitState.hp, orbitState.hq, orbitState.hr, orbitState.hs, orbitState.ht, orbitState.hu, orbitState.hv, orbitState.hw, orbitState.hx);
+                        model = new OrbitState(orbitState.sky, orbitState.center, orbitState.phi, orbitState.theta, orbitState.radius, orbitState.pan, null, orbitState.panAnimation, orbitState.targetPhi, orbitState.targetTheta, orbitState.targetRadius, orbitState.dragging, orbitState.wheelZooms, orbitState.pointers, orbitState.lastUpdate, orbitState.view, orbitState.radiusRange, orbitState.thetaRange, orbitState.rotateSpeed, orbitState.sensitivity, orbitState.animationRate);
                     }
                 }
             }
@@ -227,14 +227,14 @@ public static partial class OrbitController
             model = orbitState;
         }
         OrbitState model6 = model;
-        phi2 = model6.hk;
+        phi2 = model6.panAnimation;
         if (phi2 != null)
         {
             Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> matchValue = phi2;
             Animation<V2d> animation2 = matchValue.Value;
-            V2d pan2 = animation2.hc - model6.hi;
+            V2d pan2 = animation2.to - model6.pan;
             double length2 = pan2.Length;
-            if (animation2.gy.Tag == 4)
+            if (animation2.kind.Tag == 4)
             {
                 return OrbitController.kj(t3, model6, animation2, pan2, length2, null);
             }
@@ -247,7 +247,7 @@ public static partial class OrbitController
                 else
                 {
                     Report.Line("finished pan animation");
-                    return new OrbitState(model6.hd, model6.he, model6.hf, model6.hg, model6.hh, model6.hi, model6.hj, null, model6.hl, model6.hm, model6.hn, model6.ho, model6.hp, model6.hq, model6.hr, model6.hs, model6.ht, model6.hu, model6.hv, model6.hw, model6.hx);
+                    return new OrbitState(model6.sky, model6.center, model6.phi, model6.theta, model6.radius, model6.pan, model6.centerAnimation, null, model6.targetPhi, model6.targetTheta, model6.targetRadius, model6.dragging, model6.wheelZooms, model6.pointers, model6.lastUpdate, model6.view, model6.radiusRange, model6.thetaRange, model6.rotateSpeed, model6.sensitivity, model6.animationRate);
                 }
             }
         }
@@ -265,28 +265,28 @@ public static partial class OrbitController
                 V2i _pos = _8._pos;
                 int _id = _8._id;
                 MouseButtons _button = _8._button;
-                V3d hd = model.hd;
-                V3d he = model.he;
-                double hf = model.hf;
-                double hg = model.hg;
-                double hh = model.hh;
-                V2d hi = model.hi;
-                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj = model.hj;
-                Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk = model.hk;
-                double hl = model.hl;
-                double hm = model.hm;
-                double hn = model.hn;
+                V3d hd = model.sky;
+                V3d he = model.center;
+                double hf = model.phi;
+                double hg = model.theta;
+                double hh = model.radius;
+                V2d hi = model.pan;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj = model.centerAnimation;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk = model.panAnimation;
+                double hl = model.targetPhi;
+                double hm = model.targetTheta;
+                double hn = model.targetRadius;
                 bool ho = true;
-                bool hp = model.hp;
+                bool hp = model.wheelZooms;
                 var tuple = new global::System.Tuple<V2i, MouseButtons>(_pos, _button);
-                return new OrbitState(hd, he, hf, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp, model.hq.Add(_id, tuple), null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx);
+                return new OrbitState(hd, he, hf, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp, model.pointers.Add(_id, tuple), null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
             }
             case 1:
             {
                 OrbitMessage.PointerUp _9 = (OrbitMessage.PointerUp)msg;
                 int id = _9._id;
-                MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries2 = model.hq.Remove(id);
-                return new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, model.hl, model.hm, model.hn, !global::Jallador.Base.MapExtModule.IsEmpty<int, global::System.Tuple<V2i, MouseButtons>>(queries2), model.hp, queries2, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx);
+                MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries2 = model.pointers.Remove(id);
+                return new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, !global::Jallador.Base.MapExtModule.IsEmpty<int, global::System.Tuple<V2i, MouseButtons>>(queries2), model.wheelZooms, queries2, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
             }
             case 2:
             {
@@ -294,12 +294,12 @@ public static partial class OrbitController
                 V2i pos = _item4.item4;
                 bool isTouch = _item4._isTouch;
                 int id2 = _item4._id;
-                int num3 = model.hq.Count - 1;
+                int num3 = model.pointers.Count - 1;
                 switch (num3)
                 {
                     case 0:
                         {
-                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.hq);
+                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
                             if (matchValue != null)
                             {
                                 Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue2 = matchValue;
@@ -321,7 +321,7 @@ public static partial class OrbitController
                         }
                     case 1:
                         {
-                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.hq);
+                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
                             if (matchValue != null)
                             {
                                 return OrbitController.pinch(model, pos, id2, matchValue, null);
@@ -336,25 +336,25 @@ public static partial class OrbitController
                 OrbitMessage.Wheel _10 = (OrbitMessage.Wheel)msg;
                 bool shift = _10._shift;
                 V2d delta = _10._delta;
-                if (shift || model.hp)
+                if (shift || model.wheelZooms)
                 {
-                    V3d hd2 = model.hd;
-                    V3d he2 = model.he;
-                    double hf2 = model.hf;
-                    double hg2 = model.hg;
-                    double hh2 = model.hh;
-                    V2d hi2 = model.hi;
-                    Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj2 = model.hj;
-                    Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk2 = model.hk;
-                    double hl2 = model.hl;
-                    double hm2 = model.hm;
-                    double x = model.ht.X;
-                    double y = model.ht.Y;
-                    double hn2 = model.hn;
+                    V3d hd2 = model.sky;
+                    V3d he2 = model.center;
+                    double hf2 = model.phi;
+                    double hg2 = model.theta;
+                    double hh2 = model.radius;
+                    V2d hi2 = model.pan;
+                    Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj2 = model.centerAnimation;
+                    Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk2 = model.panAnimation;
+                    double hl2 = model.targetPhi;
+                    double hm2 = model.targetTheta;
+                    double x = model.radiusRange.X;
+                    double y = model.radiusRange.Y;
+                    double hn2 = model.targetRadius;
                     double y2 = delta.Y;
-                    double sensitivity = model.hw;
+                    double sensitivity = model.sensitivity;
                     double t = y2 * sensitivity;
-                    return OrbitStateModule.withView(new OrbitState(hd2, he2, hf2, hg2, hh2, hi2, hj2, hk2, hl2, hm2, OrbitController.clamp(x, y, hn2 * global::Jallador.Base.Fun.Power(1.1, t)), model.ho, model.hp, model.hq, model.hr, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                    return OrbitStateModule.withView(new OrbitState(hd2, he2, hf2, hg2, hh2, hi2, hj2, hk2, hl2, hm2, OrbitController.clamp(x, y, hn2 * global::Jallador.Base.Fun.Power(1.1, t)), model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
                 }
                 else
                 {
@@ -369,14 +369,14 @@ public static partial class OrbitController
                 V3d item4 = _7.item2;
                 AnimationKind item5 = _7.item1;
                 MicroTime now = new MicroTime(sw.Elapsed);
-                if (model.hi.IsTiny)
+                if (model.pan.IsTiny)
                 {
-                    V3d currentCenter = model.he;
+                    V3d currentCenter = model.center;
                     AnimationKind item7 = item5;
                     MicroTime item8 = now;
                     MicroTime microTime = new MicroTime(1000000000L);
                     Animation<V3d> center3 = new Animation<V3d>(item7, item8, now + microTime, currentCenter, item4);
-                    return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center3), model.hk, model.hl, model.hm, model.hn, model.ho, true, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                    return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center3), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, true, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
                 }
                 return OrbitController.jy(model, item4, item5, now, null);
             }
@@ -385,62 +385,62 @@ public static partial class OrbitController
                 OrbitMessage.SetTargetPhi _6 = (OrbitMessage.SetTargetPhi)msg;
                 double targetPhi = _6.item;
                 double targetPhi2 = targetPhi % 6.283185307179586;
-                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, targetPhi2, model.hm, model.hn, model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, targetPhi2, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 7:
             {
                 OrbitMessage.SetTargetTheta _2 = (OrbitMessage.SetTargetTheta)msg;
                 double targetTheta = _2.item;
-                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, model.hl, OrbitController.clamp(model.hu.X, model.hu.Y, targetTheta), model.hn, model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, targetTheta), model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 8:
             {
                 OrbitMessage.SetTargetRadius _item2 = (OrbitMessage.SetTargetRadius)msg;
                 double targetRadius = _item2.item;
-                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, model.hf, model.hg, model.hh, model.hi, model.hj, model.hk, model.hl, model.hm, OrbitController.clamp(model.ht.X, model.ht.Y, targetRadius), model.ho, model.hp, model.hq, null, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, model.targetTheta, OrbitController.clamp(model.radiusRange.X, model.radiusRange.Y, targetRadius), model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 9:
             {
                 OrbitMessage.SetPhi _3 = (OrbitMessage.SetPhi)msg;
                 double item = _3.item;
                 double num = item % 6.283185307179586;
-                return OrbitStateModule.withView(new OrbitState(model.hd, model.he, num, model.hg, model.hh, model.hi, model.hj, model.hk, num, model.hm, model.hn, model.ho, model.hp, model.hq, model.hr, model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, num, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, num, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 10:
             {
                 OrbitMessage.SetTheta _4 = (OrbitMessage.SetTheta)msg;
                 double theta = _4.item;
                 return OrbitStateModule.withView(new OrbitState(
-                    model.hd, model.he,
-                    model.hf, theta, model.hh,
-                    model.hi, model.hj, model.hk,
-                    model.hl, theta, model.hn,
-                    model.ho, model.hp, model.hq, model.hr,
-                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                    model.sky, model.center,
+                    model.phi, theta, model.radius,
+                    model.pan, model.centerAnimation, model.panAnimation,
+                    model.targetPhi, theta, model.targetRadius,
+                    model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 11:
             {
                 OrbitMessage.SetRadius _5 = (OrbitMessage.SetRadius)msg;
                 double radius = _5.item;
                 return OrbitStateModule.withView(new OrbitState(
-                    model.hd, model.he,
-                    model.hf, model.hg, radius,
-                    model.hi, model.hj, model.hk,
-                    model.hl, model.hm, radius,
-                    model.ho, model.hp, model.hq, model.hr,
-                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                    model.sky, model.center,
+                    model.phi, model.theta, radius,
+                    model.pan, model.centerAnimation, model.panAnimation,
+                    model.targetPhi, model.targetTheta, radius,
+                    model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 12:
             {
                 OrbitMessage.SetCenter _item = (OrbitMessage.SetCenter)msg;
                 V3d item2 = _item.item;
                 return OrbitStateModule.withView(new OrbitState(
-                    model.hd, item2,
-                    model.hf, model.hg, model.hh,
-                    model.hi, null, model.hk,
-                    model.hl, model.hm, model.hn,
-                    model.ho, model.hp, model.hq, model.hr,
-                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                    model.sky, item2,
+                    model.phi, model.theta, model.radius,
+                    model.pan, null, model.panAnimation,
+                    model.targetPhi, model.targetTheta, model.targetRadius,
+                    model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 14:
                 return setTarget(model, msg, null);
@@ -448,17 +448,17 @@ public static partial class OrbitController
             {
                 OrbitMessage.UpdateCenter _item3 = (OrbitMessage.UpdateCenter)msg;
                 V3d item3 = _item3.item;
-                V3d location = model.hs.Location;
+                V3d location = model.view.Location;
                 V3d V_ = item3 - location;
                 double num2 = V_.Length;
                 Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center2 = null;
                 return OrbitStateModule.withView(new OrbitState(
-                    model.hd, item3,
-                    model.hf, model.hg, num2,
-                    V2d.Zero, center2, model.hk,
-                    model.hl, model.hm, num2,
-                    model.ho, model.hp, model.hq, model.hr,
-                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                    model.sky, item3,
+                    model.phi, model.theta, num2,
+                    V2d.Zero, center2, model.panAnimation,
+                    model.targetPhi, model.targetTheta, num2,
+                    model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 16:
                 return model;
@@ -473,12 +473,12 @@ public static partial class OrbitController
                 Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = null;
                 Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = null;
                 return OrbitStateModule.withView(new OrbitState(
-                    model.hd, _center,
+                    model.sky, _center,
                     phi, _theta, _radius,
                     V2d.Zero, center, phi2,
                     phi, _theta, _radius,
-                    model.ho, model.hp, model.hq, null,
-                    model.hs, model.ht, model.hu, model.hv, model.hw, model.hx));
+                    model.dragging, model.wheelZooms, model.pointers, null,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
         }
     }

@@ -17,18 +17,18 @@ namespace Velvilio.Volumes.Api;
 [Serializable]
 public sealed class OrbitState : IEquatable<OrbitState>, IStructuralEquatable
 {
-    internal readonly V3d hd, he;
-    internal readonly double hf, hg, hh;
-    internal readonly V2d hi;
-    internal readonly FSharpOption<Animation<V3d>> hj;
-    internal readonly FSharpOption<Animation<V2d>> hk;
-    internal readonly double hl, hm, hn;
-    internal readonly bool ho, hp;
-    internal readonly MapExt<int, Tuple<V2i, MouseButtons>> hq;
-    internal readonly FSharpOption<MicroTime> hr;
-    internal readonly CameraView hs;
-    internal readonly V2d ht, hu;
-    internal readonly double hv, hw, hx;
+    internal readonly V3d sky, center;
+    internal readonly double phi, theta, radius;
+    internal readonly V2d pan;
+    internal readonly FSharpOption<Animation<V3d>> centerAnimation;
+    internal readonly FSharpOption<Animation<V2d>> panAnimation;
+    internal readonly double targetPhi, targetTheta, targetRadius;
+    internal readonly bool dragging, wheelZooms;
+    internal readonly MapExt<int, Tuple<V2i, MouseButtons>> pointers;
+    internal readonly FSharpOption<MicroTime> lastUpdate;
+    internal readonly CameraView view;
+    internal readonly V2d radiusRange, thetaRange;
+    internal readonly double rotateSpeed, sensitivity, animationRate;
 
     public OrbitState(V3d sky, V3d center, double phi, double theta, double radius, V2d pan,
         FSharpOption<Animation<V3d>> centerAnimation, FSharpOption<Animation<V2d>> panAnimation,
@@ -36,12 +36,17 @@ public sealed class OrbitState : IEquatable<OrbitState>, IStructuralEquatable
         MapExt<int, Tuple<V2i, MouseButtons>> pointers, FSharpOption<MicroTime> lastUpdate, CameraView view,
         V2d radiusRange, V2d thetaRange, double rotateSpeed, double sensitivity, double animationRate)
     {
-        hd = sky; he = center; hf = phi; hg = theta; hh = radius; hi = pan; hj = centerAnimation; hk = panAnimation;
-        hl = targetPhi; hm = targetTheta; hn = targetRadius; ho = dragging; hp = wheelZooms; hq = pointers;
-        hr = lastUpdate; hs = view; ht = radiusRange; hu = thetaRange; hv = rotateSpeed; hw = sensitivity; hx = animationRate;
+        this.sky = sky; this.center = center; this.phi = phi; this.theta = theta; this.radius = radius; this.pan = pan;
+        this.centerAnimation = centerAnimation; this.panAnimation = panAnimation;
+        this.targetPhi = targetPhi; this.targetTheta = targetTheta; this.targetRadius = targetRadius;
+        this.dragging = dragging; this.wheelZooms = wheelZooms; this.pointers = pointers; this.lastUpdate = lastUpdate;
+        this.view = view; this.radiusRange = radiusRange; this.thetaRange = thetaRange;
+        this.rotateSpeed = rotateSpeed; this.sensitivity = sensitivity; this.animationRate = animationRate;
     }
 
-    object[] Fields() => new object[] { hd, he, hf, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp, hq, hr, hs, ht, hu, hv, hw, hx };
+    object[] Fields() => new object[] { sky, center, phi, theta, radius, pan, centerAnimation, panAnimation,
+        targetPhi, targetTheta, targetRadius, dragging, wheelZooms, pointers, lastUpdate, view, radiusRange, thetaRange,
+        rotateSpeed, sensitivity, animationRate };
     public bool Equals(object obj, IEqualityComparer comp) => obj is OrbitState o && ((IStructuralEquatable)Fields()).Equals(o.Fields(), comp);
     public int GetHashCode(IEqualityComparer comp) => ((IStructuralEquatable)Fields()).GetHashCode(comp);
     public bool Equals(OrbitState other) => Equals(other, LanguagePrimitives.GenericEqualityComparer);
@@ -54,13 +59,14 @@ public static class OrbitStateModule
     /// <summary>Recomputes the camera view from center, phi, theta, radius and pan (sky is up).</summary>
     public static OrbitState withView(OrbitState s)
     {
-        var offset = new V3d(Math.Cos(s.hg) * Math.Cos(s.hf), Math.Cos(s.hg) * Math.Sin(s.hf), Math.Sin(s.hg)) * s.hh;
+        var offset = new V3d(Math.Cos(s.theta) * Math.Cos(s.phi), Math.Cos(s.theta) * Math.Sin(s.phi), Math.Sin(s.theta)) * s.radius;
         var forward = V3d.Normalize(-offset);
-        var right = V3d.Normalize(V3d.Cross(forward, s.hd));
-        var shift = right * s.hi.X + V3d.Cross(right, forward) * s.hi.Y;
-        var view = CameraView.LookAt(s.he + offset + shift, s.he + shift, s.hd);
-        return new OrbitState(s.hd, s.he, s.hf, s.hg, s.hh, s.hi, s.hj, s.hk, s.hl, s.hm, s.hn, s.ho, s.hp, s.hq, s.hr,
-            view, s.ht, s.hu, s.hv, s.hw, s.hx);
+        var right = V3d.Normalize(V3d.Cross(forward, s.sky));
+        var shift = right * s.pan.X + V3d.Cross(right, forward) * s.pan.Y;
+        var view = CameraView.LookAt(s.center + offset + shift, s.center + shift, s.sky);
+        return new OrbitState(s.sky, s.center, s.phi, s.theta, s.radius, s.pan, s.centerAnimation, s.panAnimation,
+            s.targetPhi, s.targetTheta, s.targetRadius, s.dragging, s.wheelZooms, s.pointers, s.lastUpdate,
+            view, s.radiusRange, s.thetaRange, s.rotateSpeed, s.sensitivity, s.animationRate);
     }
 }
 
@@ -73,13 +79,13 @@ public sealed class AdaptiveOrbitState
     public AdaptiveOrbitState(OrbitState value)
     {
         __value = value;
-        _dragging_ = new ChangeableValue<bool>(value.ho);
+        _dragging_ = new ChangeableValue<bool>(value.dragging);
     }
 
     public void Update(OrbitState value)
     {
         __value = value;
-        _dragging_.Value = value.ho;
+        _dragging_.Value = value.dragging;
     }
 }
 
@@ -93,17 +99,17 @@ public sealed class AnimationKind
     public static AnimationKind Exp { get; } = new AnimationKind(1);
 }
 
-/// <summary>A value animated from hb to hc between the times gz and ha, shaped by gy.</summary>
+/// <summary>A value animated from <c>from</c> to <c>to</c> between the times start and end, shaped by kind.</summary>
 [Serializable]
 public sealed class Animation<T>
 {
-    internal readonly AnimationKind gy;
-    internal readonly MicroTime gz, ha;
-    internal readonly T hb, hc;
+    internal readonly AnimationKind kind;
+    internal readonly MicroTime start, end;
+    internal readonly T from, to;
 
     public Animation(AnimationKind kind, MicroTime start, MicroTime end, T from, T to)
     {
-        gy = kind; gz = start; ha = end; hb = from; hc = to;
+        this.kind = kind; this.start = start; this.end = end; this.from = from; this.to = to;
     }
 }
 
