@@ -307,7 +307,7 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
     }
     /// <summary>
     /// The ordering sorts first by the integer value of the key. Equal keys fall through to
-    /// Importer.Comparison.et.le. A non-null event sorts after null, and two nulls compare as 0.
+    /// Importer.Comparison.ApiHelpers.CompareKeyEventFlags. A non-null event sorts after null, and two nulls compare as 0.
     /// </summary>
     [DebuggerNonUserCode]
     public int CompareTo(KeyEvent obj) {
@@ -334,7 +334,7 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
                     return result;
                 }
                 // Only reached when both keys are equal.
-                return global::Importer.Comparison.et.le(this, obj, null);
+                return global::Importer.Comparison.ApiHelpers.CompareKeyEventFlags(this, obj, null);
             }
             return 1;
         }
@@ -353,7 +353,7 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
     }
     /// <summary>
     /// Same key-first ordering as the typed CompareTo. Equal keys are decided by
-    /// Importer.Comparison.et.lf instead. The cast throws for non-KeyEvent arguments.
+    /// Importer.Comparison.ApiHelpers.CompareKeyEventFlags as well. The cast throws for non-KeyEvent arguments.
     /// </summary>
     [DebuggerNonUserCode]
     public int CompareTo(object obj, IComparer comp) {
@@ -377,7 +377,7 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
                 if (result > 0) {
                     return result;
                 }
-                return global::Importer.Comparison.et.lf(this, other, null);
+                return global::Importer.Comparison.ApiHelpers.CompareKeyEventFlags(this, other, null);
             }
             return 1;
         }

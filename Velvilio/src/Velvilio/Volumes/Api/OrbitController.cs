@@ -17,33 +17,33 @@ public static partial class OrbitController
             m.targetPhi, m.targetTheta, m.targetRadius, m.dragging, m.wheelZooms, m.pointers, m.lastUpdate, m.view, m.radiusRange, m.thetaRange, m.rotateSpeed, m.sensitivity, m.animationRate));
 
     /// <summary>Moves current phi by the share t of the distance delta to its target; snaps when close.</summary>
-    internal static OrbitState ke(double delta, double t, OrbitState m, Unit unitVar) =>
+    internal static OrbitState easePhi(double delta, double t, OrbitState m, Unit unitVar) =>
         With(m, m.center, Math.Abs(delta) < 1e-4 ? m.phi + delta : m.phi + delta * t, m.theta, m.radius, m.pan, m.centerAnimation, m.panAnimation);
 
-    internal static OrbitState kf(double delta, double t, OrbitState m, Unit unitVar) =>
+    internal static OrbitState easeTheta(double delta, double t, OrbitState m, Unit unitVar) =>
         With(m, m.center, m.phi, Math.Abs(delta) < 1e-4 ? m.targetTheta : m.theta + delta * t, m.radius, m.pan, m.centerAnimation, m.panAnimation);
 
-    internal static OrbitState kg(double delta, double t, OrbitState m, Unit unitVar) =>
+    internal static OrbitState easeRadius(double delta, double t, OrbitState m, Unit unitVar) =>
         With(m, m.center, m.phi, m.theta, Math.Abs(delta) < 1e-4 ? m.targetRadius : m.radius + delta * t, m.pan, m.centerAnimation, m.panAnimation);
 
     /// <summary>Steps the center toward the animation's end by the rate t; ends it when close.</summary>
-    internal static OrbitState kh(double t, OrbitState m, Animation<V3d> a, V3d pan, double length, Unit unitVar) =>
+    internal static OrbitState stepCenterByRate(double t, OrbitState m, Animation<V3d> a, V3d pan, double length, Unit unitVar) =>
         length < 1e-4 ? With(m, a.to, m.phi, m.theta, m.radius, m.pan, null, m.panAnimation)
                       : With(m, m.center + pan * t, m.phi, m.theta, m.radius, m.pan, m.centerAnimation, m.panAnimation);
 
     /// <summary>Sets the center to the animation's value at time now; ends it after its end time.</summary>
-    internal static OrbitState ki(MicroTime now, OrbitState m, Animation<V3d> a, Unit unitVar)
+    internal static OrbitState stepCenterByTime(MicroTime now, OrbitState m, Animation<V3d> a, Unit unitVar)
     {
         double p = (now - a.start) / (a.end - a.start);
         if (p >= 1.0) return With(m, a.to, m.phi, m.theta, m.radius, m.pan, null, m.panAnimation);
         return With(m, a.from + (a.to - a.from) * Animation.getParameter(a.kind, clamp(0.0, 1.0, p)), m.phi, m.theta, m.radius, m.pan, m.centerAnimation, m.panAnimation);
     }
 
-    internal static OrbitState kj(double t, OrbitState m, Animation<V2d> a, V2d pan, double length, Unit unitVar) =>
+    internal static OrbitState stepPanByRate(double t, OrbitState m, Animation<V2d> a, V2d pan, double length, Unit unitVar) =>
         length < 1e-4 ? With(m, m.center, m.phi, m.theta, m.radius, a.to, m.centerAnimation, null)
                       : With(m, m.center, m.phi, m.theta, m.radius, m.pan + pan * t, m.centerAnimation, m.panAnimation);
 
-    internal static OrbitState kk(MicroTime now, OrbitState m, Animation<V2d> a, Unit unitVar)
+    internal static OrbitState stepPanByTime(MicroTime now, OrbitState m, Animation<V2d> a, Unit unitVar)
     {
         double p = (now - a.start) / (a.end - a.start);
         if (p >= 1.0) return With(m, m.center, m.phi, m.theta, m.radius, a.to, m.centerAnimation, null);
@@ -52,7 +52,7 @@ public static partial class OrbitController
 
     /// <summary>As setTarget: sets the pan offset to zero with its (linear) pan animation and
     /// animates the center to target over one second.</summary>
-    internal static OrbitState jy(OrbitState m, V3d target, AnimationKind kind, MicroTime now, Unit unitVar)
+    internal static OrbitState setTargetCenterResettingPan(OrbitState m, V3d target, AnimationKind kind, MicroTime now, Unit unitVar)
     {
         var end = now + new MicroTime(1000000000L);
         return OrbitStateModule.withView(new OrbitState(m.sky, m.center, m.phi, m.theta, m.radius, V2d.Zero,
@@ -62,7 +62,7 @@ public static partial class OrbitController
     }
 
     /// <summary>Drag with the middle button pans, with the right button zooms (target radius).</summary>
-    internal static OrbitState kc(OrbitState m, V2i p, int id, V2i start, MouseButtons button, bool midDown, bool rightDown, Unit unitVar)
+    internal static OrbitState panOrZoom(OrbitState m, V2i p, int id, V2i start, MouseButtons button, bool midDown, bool rightDown, Unit unitVar)
     {
         var d = new V2d(p - start);
         var pan = midDown ? m.pan + new V2d(-d.X, d.Y) * (0.002 * m.radius) : m.pan;

@@ -11,8 +11,8 @@ namespace Velvilio.Volumes.Api;
 
 public static partial class OrbitController
 {
-    internal static Stopwatch sw => global::Importer.Comparison.et.lb;
-    public static OrbitState initial => global::Importer.Comparison.et.lc;
+    internal static Stopwatch sw => global::Importer.Comparison.ApiHelpers.Clock;
+    public static OrbitState initial => global::Importer.Comparison.ApiHelpers.InitialOrbitState;
 
 
 
@@ -165,7 +165,7 @@ public static partial class OrbitController
         OrbitState model3;
         if (Math.Abs(phi) > 0.0)
         {
-            model3 = OrbitController.ke(phi, t3, model2, null);
+            model3 = OrbitController.easePhi(phi, t3, model2, null);
         }
         else
         {
@@ -174,7 +174,7 @@ public static partial class OrbitController
         OrbitState model4;
         if (Math.Abs(num) > 0.0)
         {
-            model4 = OrbitController.kf(num, t3, model3, null);
+            model4 = OrbitController.easeTheta(num, t3, model3, null);
         }
         else
         {
@@ -183,7 +183,7 @@ public static partial class OrbitController
         OrbitState model5;
         if (Math.Abs(num2) > 0.0)
         {
-            model5 = OrbitController.kg(num2, t3, model4, null);
+            model5 = OrbitController.easeRadius(num2, t3, model4, null);
         }
         else
         {
@@ -202,13 +202,13 @@ public static partial class OrbitController
                 double length = pan.Length;
                 if (animation.kind.Tag == 4)
                 {
-                    model = OrbitController.kh(t3, orbitState, animation, pan, length, null);
+                    model = OrbitController.stepCenterByRate(t3, orbitState, animation, pan, length, null);
                 }
                 else
                 {
                     if (length > 0.0)
                     {
-                        model = OrbitController.ki(now, orbitState, animation, null);
+                        model = OrbitController.stepCenterByTime(now, orbitState, animation, null);
                     }
                     else
                     {
@@ -236,13 +236,13 @@ public static partial class OrbitController
             double length2 = pan2.Length;
             if (animation2.kind.Tag == 4)
             {
-                return OrbitController.kj(t3, model6, animation2, pan2, length2, null);
+                return OrbitController.stepPanByRate(t3, model6, animation2, pan2, length2, null);
             }
             else
             {
                 if (length2 > 0.0)
                 {
-                    return OrbitController.kk(now, model6, animation2, null);
+                    return OrbitController.stepPanByTime(now, model6, animation2, null);
                 }
                 else
                 {
@@ -314,7 +314,7 @@ public static partial class OrbitController
                                 }
                                 else
                                 {
-                                    return OrbitController.kc(model, pos, id2, item9, item10, midDown, rightDown, null);
+                                    return OrbitController.panOrZoom(model, pos, id2, item9, item10, midDown, rightDown, null);
                                 }
                             }
                             break;
@@ -378,7 +378,7 @@ public static partial class OrbitController
                     Animation<V3d> center3 = new Animation<V3d>(item7, item8, now + microTime, currentCenter, item4);
                     return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center3), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, true, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
                 }
-                return OrbitController.jy(model, item4, item5, now, null);
+                return OrbitController.setTargetCenterResettingPan(model, item4, item5, now, null);
             }
             case 6:
             {
