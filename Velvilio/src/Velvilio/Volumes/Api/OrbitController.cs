@@ -1,73 +1,665 @@
-using System;
 using Jallador.Application;
 using Jallador.Base;
-using Microsoft.FSharp.Core;
+using Jallador.UI;
+using FSharp.Data.Adaptive;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
 
 namespace Velvilio.Volumes.Api;
 
-/// <summary>The helpers of OrbitController's update: clamping, easing toward the targets and
-/// stepping the center and pan animations.</summary>
 public static partial class OrbitController
 {
-    internal static double clamp(double lo, double hi, double v) => v < lo ? lo : (v > hi ? hi : v);
+    internal static Stopwatch sw => global::Importer.Comparison.ApiHelpers.Clock;
+    public static OrbitState initial => global::Importer.Comparison.ApiHelpers.InitialOrbitState;
 
-    static OrbitState With(OrbitState m, V3d center, double phi, double theta, double radius, V2d pan,
-        FSharpOption<Animation<V3d>> centerAnimation, FSharpOption<Animation<V2d>> panAnimation) =>
-        OrbitStateModule.withView(new OrbitState(m.sky, center, phi, theta, radius, pan, centerAnimation, panAnimation,
-            m.targetPhi, m.targetTheta, m.targetRadius, m.dragging, m.wheelZooms, m.pointers, m.lastUpdate, m.view, m.radiusRange, m.thetaRange, m.rotateSpeed, m.sensitivity, m.animationRate));
 
-    /// <summary>Moves current phi by the share t of the distance delta to its target; snaps when close.</summary>
-    internal static OrbitState easePhi(double delta, double t, OrbitState m, Unit unitVar) =>
-        With(m, m.center, Math.Abs(delta) < 1e-4 ? m.phi + delta : m.phi + delta * t, m.theta, m.radius, m.pan, m.centerAnimation, m.panAnimation);
 
-    internal static OrbitState easeTheta(double delta, double t, OrbitState m, Unit unitVar) =>
-        With(m, m.center, m.phi, Math.Abs(delta) < 1e-4 ? m.targetTheta : m.theta + delta * t, m.radius, m.pan, m.centerAnimation, m.panAnimation);
-
-    internal static OrbitState easeRadius(double delta, double t, OrbitState m, Unit unitVar) =>
-        With(m, m.center, m.phi, m.theta, Math.Abs(delta) < 1e-4 ? m.targetRadius : m.radius + delta * t, m.pan, m.centerAnimation, m.panAnimation);
-
-    /// <summary>Steps the center toward the animation's end by the rate t; ends it when close.</summary>
-    internal static OrbitState stepCenterByRate(double t, OrbitState m, Animation<V3d> a, V3d pan, double length, Unit unitVar) =>
-        length < 1e-4 ? With(m, a.to, m.phi, m.theta, m.radius, m.pan, null, m.panAnimation)
-                      : With(m, m.center + pan * t, m.phi, m.theta, m.radius, m.pan, m.centerAnimation, m.panAnimation);
-
-    /// <summary>Sets the center to the animation's value at time now; ends it after its end time.</summary>
-    internal static OrbitState stepCenterByTime(MicroTime now, OrbitState m, Animation<V3d> a, Unit unitVar)
+    internal static OrbitState setTarget(OrbitState model, OrbitMessage msg, Microsoft.FSharp.Core.Unit unitVar)
     {
-        double p = (now - a.start) / (a.end - a.start);
-        if (p >= 1.0) return With(m, a.to, m.phi, m.theta, m.radius, m.pan, null, m.panAnimation);
-        return With(m, a.from + (a.to - a.from) * Animation.getParameter(a.kind, clamp(0.0, 1.0, p)), m.phi, m.theta, m.radius, m.pan, m.centerAnimation, m.panAnimation);
+        OrbitMessage.SetTarget _ = (OrbitMessage.SetTarget)msg;
+        double _theta = _._theta;
+        double _radius = _._radius;
+        double _phi = _._phi;
+        V3d _center = _._center;
+        double phi = _phi % 6.283185307179586;
+        MicroTime now = new MicroTime(sw.Elapsed);
+        Animation<V3d> center;
+        AnimationKind item2 = AnimationKind.Exp;
+        V3d currentCenter = model.center;
+        AnimationKind item = item2;
+        MicroTime item3 = now;
+        MicroTime microTime = new MicroTime(1000000000L);
+        center = new Animation<V3d>(item, item3, now + microTime, currentCenter, _center);
+        item2 = AnimationKind.Linear;
+        Animation<V2d> phi2;
+        V2d currentPhi = model.pan;
+        V2d zero = V2d.Zero;
+        AnimationKind item4 = item2;
+        MicroTime item5 = now;
+        microTime = new MicroTime(1000000000L);
+        phi2 = new Animation<V2d>(item4, item5, now + microTime, currentPhi, zero);
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center2 = Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center);
+        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi3 = Microsoft.FSharp.Core.FSharpOption<Animation<V2d>>.Some(phi2);
+        Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = null;
+        return OrbitStateModule.withView(new OrbitState(
+            model.sky, model.center,
+            model.phi, model.theta, model.radius,
+            V2d.Zero, center2, phi3,
+            phi, _theta, _radius,
+            model.dragging, model.wheelZooms, model.pointers, lastUpdate,
+            model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
-    internal static OrbitState stepPanByRate(double t, OrbitState m, Animation<V2d> a, V2d pan, double length, Unit unitVar) =>
-        length < 1e-4 ? With(m, m.center, m.phi, m.theta, m.radius, a.to, m.centerAnimation, null)
-                      : With(m, m.center, m.phi, m.theta, m.radius, m.pan + pan * t, m.centerAnimation, m.panAnimation);
-
-    internal static OrbitState stepPanByTime(MicroTime now, OrbitState m, Animation<V2d> a, Unit unitVar)
+    internal static OrbitState retargetPan(
+        OrbitState model, V2d delta,
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue, Microsoft.FSharp.Core.Unit unitVar)
     {
-        double p = (now - a.start) / (a.end - a.start);
-        if (p >= 1.0) return With(m, m.center, m.phi, m.theta, m.radius, a.to, m.centerAnimation, null);
-        return With(m, m.center, m.phi, m.theta, m.radius, a.from + (a.to - a.from) * Animation.getParameter(a.kind, clamp(0.0, 1.0, p)), m.centerAnimation, m.panAnimation);
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue2 = matchValue;
+        Animation<V3d> animation = matchValue2.Value;
+        MicroTime now = new MicroTime(sw.Elapsed);
+        MicroTime t = animation.end + new MicroTime((long)(120.0 * 1E+06));
+        V3d v = animation.to + (model.view.Forward * -(double)delta.Y * 0.5 * model.sensitivity);
+        AnimationKind animKind = AnimationKind.Exp;
+        MicroTime time = now;
+        MicroTime time2 = animation.end;
+        double num = (time - animation.start) / (time2 - animation.start);
+        V3d center =
+        num < 0.0 ? animation.from :
+        num > 1.0 ? animation.to :
+                    animation.from + ((animation.to - animation.from) * Animation.getParameter(animation.kind, num));
+
+        animation = new Animation<V3d>(animKind, time, t, center, v);
+        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
-    /// <summary>As setTarget: sets the pan offset to zero with its (linear) pan animation and
-    /// animates the center to target over one second.</summary>
-    internal static OrbitState setTargetCenterResettingPan(OrbitState m, V3d target, AnimationKind kind, MicroTime now, Unit unitVar)
+    internal static OrbitState wheelPan(OrbitState model, V2d delta, Microsoft.FSharp.Core.Unit unitVar)
     {
-        var end = now + new MicroTime(1000000000L);
-        return OrbitStateModule.withView(new OrbitState(m.sky, m.center, m.phi, m.theta, m.radius, V2d.Zero,
-            FSharpOption<Animation<V3d>>.Some(new Animation<V3d>(kind, now, end, m.center, target)),
-            FSharpOption<Animation<V2d>>.Some(new Animation<V2d>(AnimationKind.Linear, now, end, m.pan, V2d.Zero)),
-            m.targetPhi, m.targetTheta, m.targetRadius, m.dragging, true, m.pointers, null, m.view, m.radiusRange, m.thetaRange, m.rotateSpeed, m.sensitivity, m.animationRate));
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = model.centerAnimation;
+        {
+            if (matchValue != null)
+            {
+                return OrbitController.retargetPan(model, delta, matchValue, null);
+            }
+            else
+            {
+                MicroTime now = new MicroTime(sw.Elapsed);
+                V3d newCenter = model.center + (model.view.Forward * -(double)delta.Y * 0.5 * model.sensitivity);
+                var animation = new Animation<V3d>(AnimationKind.Exp, now, now + new MicroTime((long)(120.0 * 1E+06)), model.center, newCenter);
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+        }
     }
 
-    /// <summary>Drag with the middle button pans, with the right button zooms (target radius).</summary>
-    internal static OrbitState panOrZoom(OrbitState m, V2i p, int id, V2i start, MouseButtons button, bool midDown, bool rightDown, Unit unitVar)
+
+    internal static OrbitState rotate(OrbitState model, V2i p, int id, V2i start, MouseButtons button, Microsoft.FSharp.Core.Unit unitVar)
     {
-        var d = new V2d(p - start);
-        var pan = midDown ? m.pan + new V2d(-d.X, d.Y) * (0.002 * m.radius) : m.pan;
-        var radius = rightDown ? clamp(m.radiusRange.X, m.radiusRange.Y, m.targetRadius * Math.Pow(1.01, d.Y * m.sensitivity)) : m.targetRadius;
-        return OrbitStateModule.withView(new OrbitState(m.sky, m.center, m.phi, m.theta, m.radius, pan, m.centerAnimation, m.panAnimation, m.targetPhi, m.targetTheta, radius,
-            m.dragging, m.wheelZooms, m.pointers.Add(id, Tuple.Create(p, button)), m.lastUpdate, m.view, m.radiusRange, m.thetaRange, m.rotateSpeed, m.sensitivity, m.animationRate));
+        V2i A_ = p - start;
+        double num = (double)A_.X * -0.01 * (double)model.rotateSpeed * 1.0;
+        double num2 = (double)A_.Y * 0.01 * (double)model.rotateSpeed * 1.0;
+        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.pointers.Add(id, new(p, button));
+        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, (model.targetPhi + num) % 6.283185307179586, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, model.targetTheta + num2), model.targetRadius, model.dragging, model.wheelZooms, queries, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+    }
+
+
+    internal static OrbitState pinch(
+        OrbitState model, V2i p, int id,
+        Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue, Microsoft.FSharp.Core.Unit unitVar)
+    {
+        Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue2 = matchValue;
+        V2i item = matchValue2.Value.Item1;
+        MouseButtons mouseButtons = matchValue2.Value.Item2;
+        global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> tuple = global::Microsoft.FSharp.Collections.SeqModule.Find<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>>(new OtherPointer(id), global::Jallador.Base.MapExtModule.ToSeq<int, global::System.Tuple<V2i, MouseButtons>>(model.pointers));
+        V2i item2 = tuple.Item2.Item1;
+        double num = (double)(p - item2).Length / (double)(item - item2).Length;
+        double newTargetRadius = OrbitController.clamp(model.radiusRange.X, model.radiusRange.Y, model.targetRadius / num);
+        V2i A_ = p - item;
+        V2d V_ = 0.5 * new V2d(A_);
+        double num2 = V_.X * -0.01 * (double)model.rotateSpeed * 1.0;
+        double num3 = V_.Y * 0.01 * (double)model.rotateSpeed * 1.0;
+        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.pointers.Add(id, new global::System.Tuple<V2i, MouseButtons>(p, mouseButtons));
+        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, (model.targetPhi + num2) % 6.283185307179586, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, model.targetTheta + num3), newTargetRadius, model.dragging, model.wheelZooms, queries, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+    }
+
+    internal static OrbitState animate(OrbitState model, Microsoft.FSharp.Core.Unit unitVar)
+    {
+        double num = (model.targetPhi - model.phi) % 6.283185307179586;
+        double phi = (num < -3.141592653589793) ? (6.283185307179586 + num) : ((num > 3.141592653589793) ? (num - 6.283185307179586) : num);
+        num = model.targetTheta - model.theta;
+        double num2 = model.targetRadius - model.radius;
+        MicroTime now = new MicroTime(sw.Elapsed);
+        MicroTime dt;
+        Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = model.lastUpdate;
+        Microsoft.FSharp.Core.FSharpOption<MicroTime> fsharpOption;
+        MicroTime value;
+        if (lastUpdate == null)
+        {
+            dt = new MicroTime(0L);
+        }
+        else
+        {
+            fsharpOption = lastUpdate;
+            value = fsharpOption.Value;
+            dt = now - value;
+        }
+        double t = model.animationRate * ((double)dt.TotalNanoseconds / 1E+09) / 0.05;
+        double t2;
+        value = dt;
+        if ((double)value.TotalNanoseconds / 1E+09 > 0.0)
+        {
+            t2 = OrbitController.clamp(0.0, 1.0, t);
+        }
+        else
+        {
+            t2 = 0.0;
+        }
+        double t3 = t2;
+        OrbitState model2 = new OrbitState(
+            model.sky, model.center,
+            model.phi, model.theta, model.radius,
+            model.pan, model.centerAnimation, model.panAnimation,
+            model.targetPhi, model.targetTheta, model.targetRadius,
+            model.dragging, model.wheelZooms, model.pointers,
+            Microsoft.FSharp.Core.FSharpOption<MicroTime>.Some(now), model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
+        OrbitState model3;
+        if (Math.Abs(phi) > 0.0)
+        {
+            model3 = OrbitController.easePhi(phi, t3, model2, null);
+        }
+        else
+        {
+            model3 = model2;
+        }
+        OrbitState model4;
+        if (Math.Abs(num) > 0.0)
+        {
+            model4 = OrbitController.easeTheta(num, t3, model3, null);
+        }
+        else
+        {
+            model4 = model3;
+        }
+        OrbitState model5;
+        if (Math.Abs(num2) > 0.0)
+        {
+            model5 = OrbitController.easeRadius(num2, t3, model4, null);
+        }
+        else
+        {
+            model5 = model4;
+        }
+        OrbitState orbitState = model5;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = orbitState.centerAnimation;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = orbitState.panAnimation;
+        if (center != null)
+        {
+            if (phi2 == null)
+            {
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = center;
+                Animation<V3d> animation = matchValue.Value;
+                V3d pan = animation.to - orbitState.center;
+                double length = pan.Length;
+                if (animation.kind.Tag == 4)
+                {
+                    model = OrbitController.stepCenterByRate(t3, orbitState, animation, pan, length, null);
+                }
+                else
+                {
+                    if (length > 0.0)
+                    {
+                        model = OrbitController.stepCenterByTime(now, orbitState, animation, null);
+                    }
+                    else
+                    {
+                        model = new OrbitState(orbitState.sky, orbitState.center, orbitState.phi, orbitState.theta, orbitState.radius, orbitState.pan, null, orbitState.panAnimation, orbitState.targetPhi, orbitState.targetTheta, orbitState.targetRadius, orbitState.dragging, orbitState.wheelZooms, orbitState.pointers, orbitState.lastUpdate, orbitState.view, orbitState.radiusRange, orbitState.thetaRange, orbitState.rotateSpeed, orbitState.sensitivity, orbitState.animationRate);
+                    }
+                }
+            }
+            else
+            {
+                Report.Line("pan anim blocked");
+                model = orbitState;
+            }
+        }
+        else
+        {
+            model = orbitState;
+        }
+        OrbitState model6 = model;
+        phi2 = model6.panAnimation;
+        if (phi2 != null)
+        {
+            Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> matchValue = phi2;
+            Animation<V2d> animation2 = matchValue.Value;
+            V2d pan2 = animation2.to - model6.pan;
+            double length2 = pan2.Length;
+            if (animation2.kind.Tag == 4)
+            {
+                return OrbitController.stepPanByRate(t3, model6, animation2, pan2, length2, null);
+            }
+            else
+            {
+                if (length2 > 0.0)
+                {
+                    return OrbitController.stepPanByTime(now, model6, animation2, null);
+                }
+                else
+                {
+                    Report.Line("finished pan animation");
+                    return new OrbitState(model6.sky, model6.center, model6.phi, model6.theta, model6.radius, model6.pan, model6.centerAnimation, null, model6.targetPhi, model6.targetTheta, model6.targetRadius, model6.dragging, model6.wheelZooms, model6.pointers, model6.lastUpdate, model6.view, model6.radiusRange, model6.thetaRange, model6.rotateSpeed, model6.sensitivity, model6.animationRate);
+                }
+            }
+        }
+        return model6;
+    }
+
+    public static OrbitState update(
+        OrbitState model, OrbitMessage msg)
+    {
+        switch (msg.Tag)
+        {
+            case 0:
+            {
+                OrbitMessage.PointerDown _8 = (OrbitMessage.PointerDown)msg;
+                V2i _pos = _8._pos;
+                int _id = _8._id;
+                MouseButtons _button = _8._button;
+                V3d hd = model.sky;
+                V3d he = model.center;
+                double hf = model.phi;
+                double hg = model.theta;
+                double hh = model.radius;
+                V2d hi = model.pan;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj = model.centerAnimation;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk = model.panAnimation;
+                double hl = model.targetPhi;
+                double hm = model.targetTheta;
+                double hn = model.targetRadius;
+                bool ho = true;
+                bool hp = model.wheelZooms;
+                var tuple = new global::System.Tuple<V2i, MouseButtons>(_pos, _button);
+                return new OrbitState(hd, he, hf, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp, model.pointers.Add(_id, tuple), null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
+            }
+            case 1:
+            {
+                OrbitMessage.PointerUp _9 = (OrbitMessage.PointerUp)msg;
+                int id = _9._id;
+                MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries2 = model.pointers.Remove(id);
+                return new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, !global::Jallador.Base.MapExtModule.IsEmpty<int, global::System.Tuple<V2i, MouseButtons>>(queries2), model.wheelZooms, queries2, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
+            }
+            case 2:
+            {
+                OrbitMessage.PointerMove _item4 = (OrbitMessage.PointerMove)msg;
+                V2i pos = _item4.item4;
+                bool isTouch = _item4._isTouch;
+                int id2 = _item4._id;
+                int num3 = model.pointers.Count - 1;
+                switch (num3)
+                {
+                    case 0:
+                        {
+                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
+                            if (matchValue != null)
+                            {
+                                Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue2 = matchValue;
+                                V2i item9 = matchValue2.Value.Item1;
+                                MouseButtons item10 = matchValue2.Value.Item2;
+                                bool leftDown = !(((int)item10 & 1) == 0);
+                                bool midDown = !(((int)item10 & 4) == 0);
+                                bool rightDown = !(((int)item10 & 2) == 0);
+                                if (isTouch || leftDown)
+                                {
+                                    return OrbitController.rotate(model, pos, id2, item9, item10, null);
+                                }
+                                else
+                                {
+                                    return OrbitController.panOrZoom(model, pos, id2, item9, item10, midDown, rightDown, null);
+                                }
+                            }
+                            break;
+                        }
+                    case 1:
+                        {
+                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
+                            if (matchValue != null)
+                            {
+                                return OrbitController.pinch(model, pos, id2, matchValue, null);
+                            }
+                            break;
+                        }
+                }
+                return model;
+            }
+            case 3:
+            {
+                OrbitMessage.Wheel _10 = (OrbitMessage.Wheel)msg;
+                bool shift = _10._shift;
+                V2d delta = _10._delta;
+                if (shift || model.wheelZooms)
+                {
+                    V3d hd2 = model.sky;
+                    V3d he2 = model.center;
+                    double hf2 = model.phi;
+                    double hg2 = model.theta;
+                    double hh2 = model.radius;
+                    V2d hi2 = model.pan;
+                    Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj2 = model.centerAnimation;
+                    Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk2 = model.panAnimation;
+                    double hl2 = model.targetPhi;
+                    double hm2 = model.targetTheta;
+                    double x = model.radiusRange.X;
+                    double y = model.radiusRange.Y;
+                    double hn2 = model.targetRadius;
+                    double y2 = delta.Y;
+                    double sensitivity = model.sensitivity;
+                    double t = y2 * sensitivity;
+                    return OrbitStateModule.withView(new OrbitState(hd2, he2, hf2, hg2, hh2, hi2, hj2, hk2, hl2, hm2, OrbitController.clamp(x, y, hn2 * global::Jallador.Base.Fun.Power(1.1, t)), model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+                }
+                else
+                {
+                    return OrbitController.wheelPan(model, delta, null);
+                }
+            }
+            case 4:
+                return OrbitController.animate(model, null);
+            case 5:
+            {
+                OrbitMessage.SetTargetCenter _7 = (OrbitMessage.SetTargetCenter)msg;
+                V3d item4 = _7.item2;
+                AnimationKind item5 = _7.item1;
+                MicroTime now = new MicroTime(sw.Elapsed);
+                if (model.pan.IsTiny)
+                {
+                    V3d currentCenter = model.center;
+                    AnimationKind item7 = item5;
+                    MicroTime item8 = now;
+                    MicroTime microTime = new MicroTime(1000000000L);
+                    Animation<V3d> center3 = new Animation<V3d>(item7, item8, now + microTime, currentCenter, item4);
+                    return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center3), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, true, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+                }
+                return OrbitController.setTargetCenterResettingPan(model, item4, item5, now, null);
+            }
+            case 6:
+            {
+                OrbitMessage.SetTargetPhi _6 = (OrbitMessage.SetTargetPhi)msg;
+                double targetPhi = _6.item;
+                double targetPhi2 = targetPhi % 6.283185307179586;
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, targetPhi2, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+            case 7:
+            {
+                OrbitMessage.SetTargetTheta _2 = (OrbitMessage.SetTargetTheta)msg;
+                double targetTheta = _2.item;
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, targetTheta), model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+            case 8:
+            {
+                OrbitMessage.SetTargetRadius _item2 = (OrbitMessage.SetTargetRadius)msg;
+                double targetRadius = _item2.item;
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, model.targetTheta, OrbitController.clamp(model.radiusRange.X, model.radiusRange.Y, targetRadius), model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+            case 9:
+            {
+                OrbitMessage.SetPhi _3 = (OrbitMessage.SetPhi)msg;
+                double item = _3.item;
+                double num = item % 6.283185307179586;
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, num, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, num, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+            case 10:
+            {
+                OrbitMessage.SetTheta _4 = (OrbitMessage.SetTheta)msg;
+                double theta = _4.item;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.sky, model.center,
+                    model.phi, theta, model.radius,
+                    model.pan, model.centerAnimation, model.panAnimation,
+                    model.targetPhi, theta, model.targetRadius,
+                    model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+            case 11:
+            {
+                OrbitMessage.SetRadius _5 = (OrbitMessage.SetRadius)msg;
+                double radius = _5.item;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.sky, model.center,
+                    model.phi, model.theta, radius,
+                    model.pan, model.centerAnimation, model.panAnimation,
+                    model.targetPhi, model.targetTheta, radius,
+                    model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+            case 12:
+            {
+                OrbitMessage.SetCenter _item = (OrbitMessage.SetCenter)msg;
+                V3d item2 = _item.item;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.sky, item2,
+                    model.phi, model.theta, model.radius,
+                    model.pan, null, model.panAnimation,
+                    model.targetPhi, model.targetTheta, model.targetRadius,
+                    model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+            case 14:
+                return setTarget(model, msg, null);
+            case 15:
+            {
+                OrbitMessage.UpdateCenter _item3 = (OrbitMessage.UpdateCenter)msg;
+                V3d item3 = _item3.item;
+                V3d location = model.view.Location;
+                V3d V_ = item3 - location;
+                double num2 = V_.Length;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center2 = null;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.sky, item3,
+                    model.phi, model.theta, num2,
+                    V2d.Zero, center2, model.panAnimation,
+                    model.targetPhi, model.targetTheta, num2,
+                    model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+            case 16:
+                return model;
+            default:
+            {
+                OrbitMessage.Set _ = (OrbitMessage.Set)msg;
+                double _theta = _._theta;
+                double _radius = _._radius;
+                double _phi = _._phi;
+                V3d _center = _._center;
+                double phi = _phi % 6.283185307179586;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = null;
+                Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = null;
+                return OrbitStateModule.withView(new OrbitState(
+                    model.sky, _center,
+                    phi, _theta, _radius,
+                    V2d.Zero, center, phi2,
+                    phi, _theta, _radius,
+                    model.dragging, model.wheelZooms, model.pointers, null,
+                    model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+            }
+        }
+    }
+
+    internal static global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, global::System.Collections.Generic.IEnumerable<msg>> renderedMessages<msg>(
+        global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping, Microsoft.FSharp.Collections.FSharpList<string> args)
+    {
+        return new RenderedMessages<msg>(mapping);
+    }
+
+
+    public static global::Jallador.UI.AttributeMap<msg> getAttributes<msg>(AdaptiveOrbitState model, Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+    {
+        var attributes = new List<global::System.Tuple<string, global::FSharp.Data.Adaptive.IAdaptiveValue<global::Microsoft.FSharp.Core.FSharpOption<Jallador.UI.AttributeValue<msg>>>>>();
+
+        var pointerDown = MissingUIThings.onPointerAbs<global::System.Collections.Generic.IEnumerable<msg>, msg>("onpointerdown", MissingUIThings.CaptureOperation.Set, true, new PointerDownEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.always<msg>(pointerDown.Item1, pointerDown.Item2));
+
+        var pointerUp = MissingUIThings.onPointerAbs<global::System.Collections.Generic.IEnumerable<msg>, msg>("onpointerup", MissingUIThings.CaptureOperation.Release, true, new PointerUpEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.always<msg>(pointerUp.Item1, pointerUp.Item2));
+
+        var pointerMove = MissingUIThings.onPointerAbs<global::System.Collections.Generic.IEnumerable<msg>, msg>("onpointermove", MissingUIThings.CaptureOperation.None, false, new PointerMoveEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.onlyWhen<msg>((global::FSharp.Data.Adaptive.IAdaptiveValue<bool>)model._dragging_, pointerMove.Item1, pointerMove.Item2));
+
+        var contextMenu = Jallador.UI.Events.onContextMenu<msg>(new ContextMenuEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.always<msg>(contextMenu.Item1, contextMenu.Item2));
+
+        Microsoft.FSharp.Collections.FSharpList<string> empty = Microsoft.FSharp.Collections.FSharpList<string>.Empty;
+        Jallador.UI.AttributeValue<msg> rendered = Jallador.UI.AttributeValue<msg>.NewEvent(Jallador.UI.EventModule.ofDynamicArgs<msg>(empty, new RenderedEvent<msg>(mapping)));
+        attributes.Add(Jallador.UI.Events.always<msg>("onrendered", rendered));
+
+        var wheel = Jallador.UI.Events.onWheelPrevent<msg>(false, new WheelEvent<msg>(mapping));
+        attributes.Add(Jallador.UI.Events.always<msg>(wheel.Item1, wheel.Item2));
+
+        return Jallador.UI.AttributeMap.ofSeqCond<msg>(global::Microsoft.FSharp.Collections.SeqModule.ToList(attributes));
+    }
+
+    [global::System.Serializable]
+    internal sealed class OtherPointer : global::Microsoft.FSharp.Core.FSharpFunc<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>, bool>
+    {
+        public int id;
+
+        [DebuggerNonUserCode]
+        internal OtherPointer(int id)
+        {
+            this.id = id;
+        }
+
+        public override bool Invoke(global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> tupledArg)
+        {
+            int item = tupledArg.Item1;
+            return !(item == id);
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class PointerDownEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<MouseEvent, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal PointerDownEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
+        {
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerDown(e.pointerId, e.button, false, new V2i(e.pixel))));
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class PointerUpEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<MouseEvent, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal PointerUpEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
+        {
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerUp(e.pointerId, false, new V2i(e.pixel))));
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class PointerMoveEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<MouseEvent, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal PointerMoveEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(MouseEvent e)
+        {
+            return global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.NewPointerMove(e.pointerId, e.button, false, new V2i(e.pixel))));
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class ContextMenuEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, msg>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal ContextMenuEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override msg Invoke(Microsoft.FSharp.Core.Unit unitVar0)
+        {
+            return mapping.Invoke(OrbitMessage.Nothing);
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class RenderedMessages<msg> : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal RenderedMessages(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(Microsoft.FSharp.Core.Unit unitVar1)
+        {
+            global::System.Collections.Generic.IEnumerable<msg> result;
+            try
+            {
+                result = global::Microsoft.FSharp.Collections.SeqModule.Singleton<msg>(mapping.Invoke(OrbitMessage.Rendered));
+            }
+            catch (global::System.Exception)
+            {
+                Report.Warn("[Media] onEvent callback faulted");
+                result = global::Microsoft.FSharp.Collections.SeqModule.Empty<msg>();
+            }
+            return result;
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class RenderedEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<string>, global::System.Collections.Generic.IEnumerable<msg>>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal RenderedEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override global::System.Collections.Generic.IEnumerable<msg> Invoke(Microsoft.FSharp.Collections.FSharpList<string> args)
+        {
+            return global::Microsoft.FSharp.Collections.SeqModule.Delay<msg>(global::Velvilio.Volumes.Api.OrbitController.renderedMessages<msg>(mapping, args));
+        }
+    }
+
+    [global::System.Serializable]
+    internal sealed class WheelEvent<msg> : global::Microsoft.FSharp.Core.FSharpFunc<V2d, msg>
+    {
+        public global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping;
+
+        [DebuggerNonUserCode]
+        internal WheelEvent(global::Microsoft.FSharp.Core.FSharpFunc<OrbitMessage, msg> mapping)
+        {
+            this.mapping = mapping;
+        }
+
+        public override msg Invoke(V2d e)
+        {
+            return mapping.Invoke(OrbitMessage.NewWheel(false, e));
+        }
     }
 }

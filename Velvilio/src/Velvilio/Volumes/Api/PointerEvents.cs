@@ -7,6 +7,7 @@ using Microsoft.FSharp.Core;
 
 namespace Velvilio.Volumes.Api;
 
+/// <summary>UI helpers the UI framework lacks: pointer events with the pixel position inside the element.</summary>
 public static class MissingUIThings
 {
     /// <summary>What happens to the pointer capture of the element when the event fires.</summary>
