@@ -23,32 +23,17 @@ public static partial class OrbitController
         double _radius = _._radius;
         double _phi = _._phi;
         V3d _center = _._center;
-        double phi = _phi % 6.283185307179586;
+        double phi = _phi % Math.Tau;
         MicroTime now = new MicroTime(sw.Elapsed);
-        Animation<V3d> center;
-        AnimationKind item2 = AnimationKind.Exp;
-        V3d currentCenter = model.center;
-        AnimationKind item = item2;
-        MicroTime item3 = now;
-        MicroTime microTime = new MicroTime(1000000000L);
-        center = new Animation<V3d>(item, item3, now + microTime, currentCenter, _center);
-        item2 = AnimationKind.Linear;
-        Animation<V2d> phi2;
-        V2d currentPhi = model.pan;
-        V2d zero = V2d.Zero;
-        AnimationKind item4 = item2;
-        MicroTime item5 = now;
-        microTime = new MicroTime(1000000000L);
-        phi2 = new Animation<V2d>(item4, item5, now + microTime, currentPhi, zero);
-        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center2 = Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center);
-        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi3 = Microsoft.FSharp.Core.FSharpOption<Animation<V2d>>.Some(phi2);
-        Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = null;
+        MicroTime end = now + new MicroTime(1000000000L);
+        Animation<V3d> centerAnimation = new Animation<V3d>(AnimationKind.Exp, now, end, model.center, _center);
+        Animation<V2d> panAnimation = new Animation<V2d>(AnimationKind.Linear, now, end, model.pan, V2d.Zero);
         return OrbitStateModule.withView(new OrbitState(
             model.sky, model.center,
             model.phi, model.theta, model.radius,
-            V2d.Zero, center2, phi3,
+            V2d.Zero, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(centerAnimation), Microsoft.FSharp.Core.FSharpOption<Animation<V2d>>.Some(panAnimation),
             phi, _theta, _radius,
-            model.dragging, model.wheelZooms, model.pointers, lastUpdate,
+            model.dragging, model.wheelZooms, model.pointers, null,
             model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
@@ -56,21 +41,17 @@ public static partial class OrbitController
         OrbitState model, V2d delta,
         Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue, Microsoft.FSharp.Core.Unit unitVar)
     {
-        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue2 = matchValue;
-        Animation<V3d> animation = matchValue2.Value;
+        Animation<V3d> animation = matchValue.Value;
         MicroTime now = new MicroTime(sw.Elapsed);
-        MicroTime t = animation.end + new MicroTime((long)(120.0 * 1E+06));
-        V3d v = animation.to + (model.view.Forward * -(double)delta.Y * 0.5 * model.sensitivity);
-        AnimationKind animKind = AnimationKind.Exp;
-        MicroTime time = now;
-        MicroTime time2 = animation.end;
-        double num = (time - animation.start) / (time2 - animation.start);
+        MicroTime end = animation.end + new MicroTime((long)(120.0 * 1E+06));
+        V3d target = animation.to + (model.view.Forward * -delta.Y * 0.5 * model.sensitivity);
+        double num = (now - animation.start) / (animation.end - animation.start);
         V3d center =
         num < 0.0 ? animation.from :
         num > 1.0 ? animation.to :
                     animation.from + ((animation.to - animation.from) * Animation.getParameter(animation.kind, num));
 
-        animation = new Animation<V3d>(animKind, time, t, center, v);
+        animation = new Animation<V3d>(AnimationKind.Exp, now, end, center, target);
         return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
@@ -85,7 +66,7 @@ public static partial class OrbitController
             else
             {
                 MicroTime now = new MicroTime(sw.Elapsed);
-                V3d newCenter = model.center + (model.view.Forward * -(double)delta.Y * 0.5 * model.sensitivity);
+                V3d newCenter = model.center + (model.view.Forward * -delta.Y * 0.5 * model.sensitivity);
                 var animation = new Animation<V3d>(AnimationKind.Exp, now, now + new MicroTime((long)(120.0 * 1E+06)), model.center, newCenter);
                 return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
@@ -95,11 +76,11 @@ public static partial class OrbitController
 
     internal static OrbitState rotate(OrbitState model, V2i p, int id, V2i start, MouseButtons button, Microsoft.FSharp.Core.Unit unitVar)
     {
-        V2i A_ = p - start;
-        double num = (double)A_.X * -0.01 * (double)model.rotateSpeed * 1.0;
-        double num2 = (double)A_.Y * 0.01 * (double)model.rotateSpeed * 1.0;
-        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.pointers.Add(id, new(p, button));
-        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, (model.targetPhi + num) % 6.283185307179586, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, model.targetTheta + num2), model.targetRadius, model.dragging, model.wheelZooms, queries, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+        V2i d = p - start;
+        double dPhi = d.X * -0.01 * model.rotateSpeed;
+        double dTheta = d.Y * 0.01 * model.rotateSpeed;
+        MapExt<int, global::System.Tuple<V2i, MouseButtons>> pointers = model.pointers.Add(id, new(p, button));
+        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, (model.targetPhi + dPhi) % Math.Tau, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, model.targetTheta + dTheta), model.targetRadius, model.dragging, model.wheelZooms, pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
 
@@ -107,46 +88,39 @@ public static partial class OrbitController
         OrbitState model, V2i p, int id,
         Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue, Microsoft.FSharp.Core.Unit unitVar)
     {
-        Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue2 = matchValue;
-        V2i item = matchValue2.Value.Item1;
-        MouseButtons mouseButtons = matchValue2.Value.Item2;
-        global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> tuple = global::Microsoft.FSharp.Collections.SeqModule.Find<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>>(new OtherPointer(id), global::Jallador.Base.MapExtModule.ToSeq<int, global::System.Tuple<V2i, MouseButtons>>(model.pointers));
-        V2i item2 = tuple.Item2.Item1;
-        double num = (double)(p - item2).Length / (double)(item - item2).Length;
-        double newTargetRadius = OrbitController.clamp(model.radiusRange.X, model.radiusRange.Y, model.targetRadius / num);
-        V2i A_ = p - item;
-        V2d V_ = 0.5 * new V2d(A_);
-        double num2 = V_.X * -0.01 * (double)model.rotateSpeed * 1.0;
-        double num3 = V_.Y * 0.01 * (double)model.rotateSpeed * 1.0;
-        MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries = model.pointers.Add(id, new global::System.Tuple<V2i, MouseButtons>(p, mouseButtons));
-        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, (model.targetPhi + num2) % 6.283185307179586, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, model.targetTheta + num3), newTargetRadius, model.dragging, model.wheelZooms, queries, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+        V2i start = matchValue.Value.Item1;
+        MouseButtons mouseButtons = matchValue.Value.Item2;
+        global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> other = global::Microsoft.FSharp.Collections.SeqModule.Find<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>>(new OtherPointer(id), global::Jallador.Base.MapExtModule.ToSeq<int, global::System.Tuple<V2i, MouseButtons>>(model.pointers));
+        V2i otherPos = other.Item2.Item1;
+        double scale = (p - otherPos).Length / (start - otherPos).Length;
+        double newTargetRadius = OrbitController.clamp(model.radiusRange.X, model.radiusRange.Y, model.targetRadius / scale);
+        V2d d = 0.5 * new V2d(p - start);
+        double dPhi = d.X * -0.01 * model.rotateSpeed;
+        double dTheta = d.Y * 0.01 * model.rotateSpeed;
+        MapExt<int, global::System.Tuple<V2i, MouseButtons>> pointers = model.pointers.Add(id, new global::System.Tuple<V2i, MouseButtons>(p, mouseButtons));
+        return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, (model.targetPhi + dPhi) % Math.Tau, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, model.targetTheta + dTheta), newTargetRadius, model.dragging, model.wheelZooms, pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
     }
 
     internal static OrbitState animate(OrbitState model, Microsoft.FSharp.Core.Unit unitVar)
     {
-        double num = (model.targetPhi - model.phi) % 6.283185307179586;
-        double phi = (num < -3.141592653589793) ? (6.283185307179586 + num) : ((num > 3.141592653589793) ? (num - 6.283185307179586) : num);
-        num = model.targetTheta - model.theta;
-        double num2 = model.targetRadius - model.radius;
+        double num = (model.targetPhi - model.phi) % Math.Tau;
+        double dPhi = (num < -Math.PI) ? (Math.Tau + num) : ((num > Math.PI) ? (num - Math.Tau) : num);
+        double dTheta = model.targetTheta - model.theta;
+        double dRadius = model.targetRadius - model.radius;
         MicroTime now = new MicroTime(sw.Elapsed);
         MicroTime dt;
         Microsoft.FSharp.Core.FSharpOption<MicroTime> lastUpdate = model.lastUpdate;
-        Microsoft.FSharp.Core.FSharpOption<MicroTime> fsharpOption;
-        MicroTime value;
         if (lastUpdate == null)
         {
             dt = new MicroTime(0L);
         }
         else
         {
-            fsharpOption = lastUpdate;
-            value = fsharpOption.Value;
-            dt = now - value;
+            dt = now - lastUpdate.Value;
         }
         double t = model.animationRate * ((double)dt.TotalNanoseconds / 1E+09) / 0.05;
         double t2;
-        value = dt;
-        if ((double)value.TotalNanoseconds / 1E+09 > 0.0)
+        if ((double)dt.TotalNanoseconds / 1E+09 > 0.0)
         {
             t2 = OrbitController.clamp(0.0, 1.0, t);
         }
@@ -154,7 +128,6 @@ public static partial class OrbitController
         {
             t2 = 0.0;
         }
-        double t3 = t2;
         OrbitState model2 = new OrbitState(
             model.sky, model.center,
             model.phi, model.theta, model.radius,
@@ -163,46 +136,45 @@ public static partial class OrbitController
             model.dragging, model.wheelZooms, model.pointers,
             Microsoft.FSharp.Core.FSharpOption<MicroTime>.Some(now), model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
         OrbitState model3;
-        if (Math.Abs(phi) > 0.0)
+        if (Math.Abs(dPhi) > 0.0)
         {
-            model3 = OrbitController.easePhi(phi, t3, model2, null);
+            model3 = OrbitController.easePhi(dPhi, t2, model2, null);
         }
         else
         {
             model3 = model2;
         }
         OrbitState model4;
-        if (Math.Abs(num) > 0.0)
+        if (Math.Abs(dTheta) > 0.0)
         {
-            model4 = OrbitController.easeTheta(num, t3, model3, null);
+            model4 = OrbitController.easeTheta(dTheta, t2, model3, null);
         }
         else
         {
             model4 = model3;
         }
         OrbitState model5;
-        if (Math.Abs(num2) > 0.0)
+        if (Math.Abs(dRadius) > 0.0)
         {
-            model5 = OrbitController.easeRadius(num2, t3, model4, null);
+            model5 = OrbitController.easeRadius(dRadius, t2, model4, null);
         }
         else
         {
             model5 = model4;
         }
         OrbitState orbitState = model5;
-        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = orbitState.centerAnimation;
-        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = orbitState.panAnimation;
-        if (center != null)
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> centerAnimation = orbitState.centerAnimation;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> panAnimation = orbitState.panAnimation;
+        if (centerAnimation != null)
         {
-            if (phi2 == null)
+            if (panAnimation == null)
             {
-                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = center;
-                Animation<V3d> animation = matchValue.Value;
+                Animation<V3d> animation = centerAnimation.Value;
                 V3d pan = animation.to - orbitState.center;
                 double length = pan.Length;
                 if (animation.kind.Tag == 4)
                 {
-                    model = OrbitController.stepCenterByRate(t3, orbitState, animation, pan, length, null);
+                    model = OrbitController.stepCenterByRate(t2, orbitState, animation, pan, length, null);
                 }
                 else
                 {
@@ -227,16 +199,15 @@ public static partial class OrbitController
             model = orbitState;
         }
         OrbitState model6 = model;
-        phi2 = model6.panAnimation;
-        if (phi2 != null)
+        panAnimation = model6.panAnimation;
+        if (panAnimation != null)
         {
-            Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> matchValue = phi2;
-            Animation<V2d> animation2 = matchValue.Value;
+            Animation<V2d> animation2 = panAnimation.Value;
             V2d pan2 = animation2.to - model6.pan;
             double length2 = pan2.Length;
             if (animation2.kind.Tag == 4)
             {
-                return OrbitController.stepPanByRate(t3, model6, animation2, pan2, length2, null);
+                return OrbitController.stepPanByRate(t2, model6, animation2, pan2, length2, null);
             }
             else
             {
@@ -265,28 +236,16 @@ public static partial class OrbitController
                 V2i _pos = _8._pos;
                 int _id = _8._id;
                 MouseButtons _button = _8._button;
-                V3d hd = model.sky;
-                V3d he = model.center;
-                double hf = model.phi;
-                double hg = model.theta;
-                double hh = model.radius;
-                V2d hi = model.pan;
-                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj = model.centerAnimation;
-                Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk = model.panAnimation;
-                double hl = model.targetPhi;
-                double hm = model.targetTheta;
-                double hn = model.targetRadius;
-                bool ho = true;
-                bool hp = model.wheelZooms;
                 var tuple = new global::System.Tuple<V2i, MouseButtons>(_pos, _button);
-                return new OrbitState(hd, he, hf, hg, hh, hi, hj, hk, hl, hm, hn, ho, hp, model.pointers.Add(_id, tuple), null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
+                return new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation,
+                    model.targetPhi, model.targetTheta, model.targetRadius, true, model.wheelZooms, model.pointers.Add(_id, tuple), null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
             }
             case 1:
             {
                 OrbitMessage.PointerUp _9 = (OrbitMessage.PointerUp)msg;
                 int id = _9._id;
-                MapExt<int, global::System.Tuple<V2i, MouseButtons>> queries2 = model.pointers.Remove(id);
-                return new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, !global::Jallador.Base.MapExtModule.IsEmpty<int, global::System.Tuple<V2i, MouseButtons>>(queries2), model.wheelZooms, queries2, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
+                MapExt<int, global::System.Tuple<V2i, MouseButtons>> pointers = model.pointers.Remove(id);
+                return new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, !global::Jallador.Base.MapExtModule.IsEmpty<int, global::System.Tuple<V2i, MouseButtons>>(pointers), model.wheelZooms, pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
             }
             case 2:
             {
@@ -302,19 +261,18 @@ public static partial class OrbitController
                             Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
                             if (matchValue != null)
                             {
-                                Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue2 = matchValue;
-                                V2i item9 = matchValue2.Value.Item1;
-                                MouseButtons item10 = matchValue2.Value.Item2;
-                                bool leftDown = !(((int)item10 & 1) == 0);
-                                bool midDown = !(((int)item10 & 4) == 0);
-                                bool rightDown = !(((int)item10 & 2) == 0);
+                                V2i start = matchValue.Value.Item1;
+                                MouseButtons buttons = matchValue.Value.Item2;
+                                bool leftDown = !(((int)buttons & 1) == 0);
+                                bool midDown = !(((int)buttons & 4) == 0);
+                                bool rightDown = !(((int)buttons & 2) == 0);
                                 if (isTouch || leftDown)
                                 {
-                                    return OrbitController.rotate(model, pos, id2, item9, item10, null);
+                                    return OrbitController.rotate(model, pos, id2, start, buttons, null);
                                 }
                                 else
                                 {
-                                    return OrbitController.panOrZoom(model, pos, id2, item9, item10, midDown, rightDown, null);
+                                    return OrbitController.panOrZoom(model, pos, id2, start, buttons, midDown, rightDown, null);
                                 }
                             }
                             break;
@@ -338,23 +296,9 @@ public static partial class OrbitController
                 V2d delta = _10._delta;
                 if (shift || model.wheelZooms)
                 {
-                    V3d hd2 = model.sky;
-                    V3d he2 = model.center;
-                    double hf2 = model.phi;
-                    double hg2 = model.theta;
-                    double hh2 = model.radius;
-                    V2d hi2 = model.pan;
-                    Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> hj2 = model.centerAnimation;
-                    Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> hk2 = model.panAnimation;
-                    double hl2 = model.targetPhi;
-                    double hm2 = model.targetTheta;
-                    double x = model.radiusRange.X;
-                    double y = model.radiusRange.Y;
-                    double hn2 = model.targetRadius;
-                    double y2 = delta.Y;
-                    double sensitivity = model.sensitivity;
-                    double t = y2 * sensitivity;
-                    return OrbitStateModule.withView(new OrbitState(hd2, he2, hf2, hg2, hh2, hi2, hj2, hk2, hl2, hm2, OrbitController.clamp(x, y, hn2 * global::Jallador.Base.Fun.Power(1.1, t)), model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+                    double t = delta.Y * model.sensitivity;
+                    return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation,
+                        model.targetPhi, model.targetTheta, OrbitController.clamp(model.radiusRange.X, model.radiusRange.Y, model.targetRadius * global::Jallador.Base.Fun.Power(1.1, t)), model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
                 }
                 else
                 {
@@ -366,25 +310,21 @@ public static partial class OrbitController
             case 5:
             {
                 OrbitMessage.SetTargetCenter _7 = (OrbitMessage.SetTargetCenter)msg;
-                V3d item4 = _7.item2;
-                AnimationKind item5 = _7.item1;
+                V3d target = _7.item2;
+                AnimationKind kind = _7.item1;
                 MicroTime now = new MicroTime(sw.Elapsed);
                 if (model.pan.IsTiny)
                 {
-                    V3d currentCenter = model.center;
-                    AnimationKind item7 = item5;
-                    MicroTime item8 = now;
-                    MicroTime microTime = new MicroTime(1000000000L);
-                    Animation<V3d> center3 = new Animation<V3d>(item7, item8, now + microTime, currentCenter, item4);
-                    return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(center3), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, true, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+                    Animation<V3d> animation = new Animation<V3d>(kind, now, now + new MicroTime(1000000000L), model.center, target);
+                    return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, Microsoft.FSharp.Core.FSharpOption<Animation<V3d>>.Some(animation), model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, true, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
                 }
-                return OrbitController.setTargetCenterResettingPan(model, item4, item5, now, null);
+                return OrbitController.setTargetCenterResettingPan(model, target, kind, now, null);
             }
             case 6:
             {
                 OrbitMessage.SetTargetPhi _6 = (OrbitMessage.SetTargetPhi)msg;
                 double targetPhi = _6.item;
-                double targetPhi2 = targetPhi % 6.283185307179586;
+                double targetPhi2 = targetPhi % Math.Tau;
                 return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, targetPhi2, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 7:
@@ -403,7 +343,7 @@ public static partial class OrbitController
             {
                 OrbitMessage.SetPhi _3 = (OrbitMessage.SetPhi)msg;
                 double item = _3.item;
-                double num = item % 6.283185307179586;
+                double num = item % Math.Tau;
                 return OrbitStateModule.withView(new OrbitState(model.sky, model.center, num, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, num, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 10:
@@ -451,11 +391,10 @@ public static partial class OrbitController
                 V3d location = model.view.Location;
                 V3d V_ = item3 - location;
                 double num2 = V_.Length;
-                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center2 = null;
                 return OrbitStateModule.withView(new OrbitState(
                     model.sky, item3,
                     model.phi, model.theta, num2,
-                    V2d.Zero, center2, model.panAnimation,
+                    V2d.Zero, null, model.panAnimation,
                     model.targetPhi, model.targetTheta, num2,
                     model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
                     model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
@@ -469,13 +408,11 @@ public static partial class OrbitController
                 double _radius = _._radius;
                 double _phi = _._phi;
                 V3d _center = _._center;
-                double phi = _phi % 6.283185307179586;
-                Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> center = null;
-                Microsoft.FSharp.Core.FSharpOption<Animation<V2d>> phi2 = null;
+                double phi = _phi % Math.Tau;
                 return OrbitStateModule.withView(new OrbitState(
                     model.sky, _center,
                     phi, _theta, _radius,
-                    V2d.Zero, center, phi2,
+                    V2d.Zero, null, null,
                     phi, _theta, _radius,
                     model.dragging, model.wheelZooms, model.pointers, null,
                     model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
@@ -501,7 +438,7 @@ public static partial class OrbitController
         attributes.Add(Jallador.UI.Events.always<msg>(pointerUp.Item1, pointerUp.Item2));
 
         var pointerMove = MissingUIThings.onPointerAbs<global::System.Collections.Generic.IEnumerable<msg>, msg>("onpointermove", MissingUIThings.CaptureOperation.None, false, new PointerMoveEvent<msg>(mapping));
-        attributes.Add(Jallador.UI.Events.onlyWhen<msg>((global::FSharp.Data.Adaptive.IAdaptiveValue<bool>)model._dragging_, pointerMove.Item1, pointerMove.Item2));
+        attributes.Add(Jallador.UI.Events.onlyWhen<msg>(model._dragging_, pointerMove.Item1, pointerMove.Item2));
 
         var contextMenu = Jallador.UI.Events.onContextMenu<msg>(new ContextMenuEvent<msg>(mapping));
         attributes.Add(Jallador.UI.Events.always<msg>(contextMenu.Item1, contextMenu.Item2));
