@@ -220,7 +220,6 @@ namespace Velvilio.Importer
         {
             internal static Microsoft.FSharp.Core.FSharpOption<int> ParseIntOption(string s)
             {
-                string s2 = s.Trim();
                 bool flag = int.TryParse(s, out var result);
                 if (flag)
                 {

@@ -156,15 +156,15 @@ public sealed class MouseEvent : IEquatable<MouseEvent>, IStructuralEquatable {
     [DebuggerNonUserCode]
     public bool Equals(object obj, IEqualityComparer comp) {
         if ((object)this != null) {
-            var kind_ = obj as MouseEvent;
-            if (kind_ != null) {
-                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, PixelCoords, kind_.PixelCoords)) {
-                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, ViewportSize, kind_.ViewportSize)) {
-                        if (ButtonState == kind_.ButtonState) {
-                            if (PointerIndex == kind_.PointerIndex) {
-                                if (AltDown == kind_.AltDown) {
-                                    if (CtrlDown == kind_.CtrlDown) {
-                                        return ShiftDown == kind_.ShiftDown;
+            var other = obj as MouseEvent;
+            if (other != null) {
+                if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, PixelCoords, other.PixelCoords)) {
+                    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, ViewportSize, other.ViewportSize)) {
+                        if (ButtonState == other.ButtonState) {
+                            if (PointerIndex == other.PointerIndex) {
+                                if (AltDown == other.AltDown) {
+                                    if (CtrlDown == other.CtrlDown) {
+                                        return ShiftDown == other.ShiftDown;
                                     }
                                     return false;
                                 }
@@ -220,9 +220,9 @@ public sealed class MouseEvent : IEquatable<MouseEvent>, IStructuralEquatable {
     /// </summary>
     [DebuggerNonUserCode]
     public sealed override bool Equals(object obj) {
-        var kind_ = obj as MouseEvent;
-        if (kind_ != null) {
-            return Equals(kind_);
+        var other = obj as MouseEvent;
+        if (other != null) {
+            return Equals(other);
         }
         return false;
     }
@@ -359,7 +359,7 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
     public int CompareTo(object obj, IComparer comp) {
         KeyEvent other = (KeyEvent)obj;
         if ((object)this != null) {
-            if ((object)(KeyEvent)obj != null) {
+            if ((object)other != null) {
                 int result;
                 Keys thisKey = KeyCode;
                 Keys otherKey = other.KeyCode;
@@ -381,7 +381,7 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
             }
             return 1;
         }
-        if ((object)(KeyEvent)obj != null) {
+        if ((object)other != null) {
             return -1;
         }
         return 0;
@@ -416,13 +416,13 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
     [DebuggerNonUserCode]
     public bool Equals(object obj, IEqualityComparer comp) {
         if ((object)this != null) {
-            var kind_ = obj as KeyEvent;
-            if (kind_ != null) {
-                if (KeyCode == kind_.KeyCode) {
-                    if (IsRepeat == kind_.IsRepeat) {
-                        if (AltDown == kind_.AltDown) {
-                            if (CtrlDown == kind_.CtrlDown) {
-                                return ShiftDown == kind_.ShiftDown;
+            var other = obj as KeyEvent;
+            if (other != null) {
+                if (KeyCode == other.KeyCode) {
+                    if (IsRepeat == other.IsRepeat) {
+                        if (AltDown == other.AltDown) {
+                            if (CtrlDown == other.CtrlDown) {
+                                return ShiftDown == other.ShiftDown;
                             }
                             return false;
                         }
@@ -468,9 +468,9 @@ public sealed class KeyEvent : IEquatable<KeyEvent>, IStructuralEquatable, IComp
     /// </summary>
     [DebuggerNonUserCode]
     public sealed override bool Equals(object obj) {
-        var kind_ = obj as KeyEvent;
-        if (kind_ != null) {
-            return Equals(kind_);
+        var other = obj as KeyEvent;
+        if (other != null) {
+            return Equals(other);
         }
         return false;
     }

@@ -389,13 +389,12 @@ public static partial class OrbitController
                 OrbitMessage.UpdateCenter _item3 = (OrbitMessage.UpdateCenter)msg;
                 V3d item3 = _item3.item;
                 V3d location = model.view.Location;
-                V3d V_ = item3 - location;
-                double num2 = V_.Length;
+                double radius = (item3 - location).Length;
                 return OrbitStateModule.withView(new OrbitState(
                     model.sky, item3,
-                    model.phi, model.theta, num2,
+                    model.phi, model.theta, radius,
                     V2d.Zero, null, model.panAnimation,
-                    model.targetPhi, model.targetTheta, num2,
+                    model.targetPhi, model.targetTheta, radius,
                     model.dragging, model.wheelZooms, model.pointers, model.lastUpdate,
                     model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
