@@ -18,11 +18,11 @@ public static partial class OrbitController
 
     internal static OrbitState setTarget(OrbitState model, OrbitMessage msg, Microsoft.FSharp.Core.Unit unitVar)
     {
-        OrbitMessage.SetTarget _ = (OrbitMessage.SetTarget)msg;
-        double _theta = _._theta;
-        double _radius = _._radius;
-        double _phi = _._phi;
-        V3d _center = _._center;
+        OrbitMessage.SetTarget setTarget = (OrbitMessage.SetTarget)msg;
+        double _theta = setTarget._theta;
+        double _radius = setTarget._radius;
+        double _phi = setTarget._phi;
+        V3d _center = setTarget._center;
         double phi = _phi % Math.Tau;
         MicroTime now = new MicroTime(sw.Elapsed);
         MicroTime end = now + new MicroTime(1000000000L);
@@ -232,27 +232,27 @@ public static partial class OrbitController
         {
             case 0:
             {
-                OrbitMessage.PointerDown _8 = (OrbitMessage.PointerDown)msg;
-                V2i _pos = _8._pos;
-                int _id = _8._id;
-                MouseButtons _button = _8._button;
+                OrbitMessage.PointerDown pointerDown = (OrbitMessage.PointerDown)msg;
+                V2i _pos = pointerDown._pos;
+                int _id = pointerDown._id;
+                MouseButtons _button = pointerDown._button;
                 var tuple = new global::System.Tuple<V2i, MouseButtons>(_pos, _button);
                 return new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation,
                     model.targetPhi, model.targetTheta, model.targetRadius, true, model.wheelZooms, model.pointers.Add(_id, tuple), null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
             }
             case 1:
             {
-                OrbitMessage.PointerUp _9 = (OrbitMessage.PointerUp)msg;
-                int id = _9._id;
+                OrbitMessage.PointerUp pointerUp = (OrbitMessage.PointerUp)msg;
+                int id = pointerUp._id;
                 MapExt<int, global::System.Tuple<V2i, MouseButtons>> pointers = model.pointers.Remove(id);
                 return new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, model.targetTheta, model.targetRadius, !global::Jallador.Base.MapExtModule.IsEmpty<int, global::System.Tuple<V2i, MouseButtons>>(pointers), model.wheelZooms, pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
             }
             case 2:
             {
-                OrbitMessage.PointerMove _item4 = (OrbitMessage.PointerMove)msg;
-                V2i pos = _item4.item4;
-                bool isTouch = _item4._isTouch;
-                int id2 = _item4._id;
+                OrbitMessage.PointerMove pointerMove = (OrbitMessage.PointerMove)msg;
+                V2i pos = pointerMove.item4;
+                bool isTouch = pointerMove._isTouch;
+                int id2 = pointerMove._id;
                 int num3 = model.pointers.Count - 1;
                 switch (num3)
                 {
@@ -291,9 +291,9 @@ public static partial class OrbitController
             }
             case 3:
             {
-                OrbitMessage.Wheel _10 = (OrbitMessage.Wheel)msg;
-                bool shift = _10._shift;
-                V2d delta = _10._delta;
+                OrbitMessage.Wheel wheel = (OrbitMessage.Wheel)msg;
+                bool shift = wheel._shift;
+                V2d delta = wheel._delta;
                 if (shift || model.wheelZooms)
                 {
                     double t = delta.Y * model.sensitivity;
@@ -309,9 +309,9 @@ public static partial class OrbitController
                 return OrbitController.animate(model, null);
             case 5:
             {
-                OrbitMessage.SetTargetCenter _7 = (OrbitMessage.SetTargetCenter)msg;
-                V3d target = _7.item2;
-                AnimationKind kind = _7.item1;
+                OrbitMessage.SetTargetCenter setTargetCenter = (OrbitMessage.SetTargetCenter)msg;
+                V3d target = setTargetCenter.item2;
+                AnimationKind kind = setTargetCenter.item1;
                 MicroTime now = new MicroTime(sw.Elapsed);
                 if (model.pan.IsTiny)
                 {
@@ -322,34 +322,33 @@ public static partial class OrbitController
             }
             case 6:
             {
-                OrbitMessage.SetTargetPhi _6 = (OrbitMessage.SetTargetPhi)msg;
-                double targetPhi = _6.item;
+                OrbitMessage.SetTargetPhi setTargetPhi = (OrbitMessage.SetTargetPhi)msg;
+                double targetPhi = setTargetPhi.item;
                 double targetPhi2 = targetPhi % Math.Tau;
                 return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, targetPhi2, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 7:
             {
-                OrbitMessage.SetTargetTheta _2 = (OrbitMessage.SetTargetTheta)msg;
-                double targetTheta = _2.item;
+                OrbitMessage.SetTargetTheta setTargetTheta = (OrbitMessage.SetTargetTheta)msg;
+                double targetTheta = setTargetTheta.item;
                 return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, OrbitController.clamp(model.thetaRange.X, model.thetaRange.Y, targetTheta), model.targetRadius, model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 8:
             {
-                OrbitMessage.SetTargetRadius _item2 = (OrbitMessage.SetTargetRadius)msg;
-                double targetRadius = _item2.item;
+                OrbitMessage.SetTargetRadius setTargetRadius = (OrbitMessage.SetTargetRadius)msg;
+                double targetRadius = setTargetRadius.item;
                 return OrbitStateModule.withView(new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, model.targetPhi, model.targetTheta, OrbitController.clamp(model.radiusRange.X, model.radiusRange.Y, targetRadius), model.dragging, model.wheelZooms, model.pointers, null, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 9:
             {
-                OrbitMessage.SetPhi _3 = (OrbitMessage.SetPhi)msg;
-                double item = _3.item;
-                double num = item % Math.Tau;
-                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, num, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, num, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
+                OrbitMessage.SetPhi setPhi = (OrbitMessage.SetPhi)msg;
+                double phi = setPhi.item % Math.Tau;
+                return OrbitStateModule.withView(new OrbitState(model.sky, model.center, phi, model.theta, model.radius, model.pan, model.centerAnimation, model.panAnimation, phi, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate));
             }
             case 10:
             {
-                OrbitMessage.SetTheta _4 = (OrbitMessage.SetTheta)msg;
-                double theta = _4.item;
+                OrbitMessage.SetTheta setTheta = (OrbitMessage.SetTheta)msg;
+                double theta = setTheta.item;
                 return OrbitStateModule.withView(new OrbitState(
                     model.sky, model.center,
                     model.phi, theta, model.radius,
@@ -360,8 +359,8 @@ public static partial class OrbitController
             }
             case 11:
             {
-                OrbitMessage.SetRadius _5 = (OrbitMessage.SetRadius)msg;
-                double radius = _5.item;
+                OrbitMessage.SetRadius setRadius = (OrbitMessage.SetRadius)msg;
+                double radius = setRadius.item;
                 return OrbitStateModule.withView(new OrbitState(
                     model.sky, model.center,
                     model.phi, model.theta, radius,
@@ -372,10 +371,10 @@ public static partial class OrbitController
             }
             case 12:
             {
-                OrbitMessage.SetCenter _item = (OrbitMessage.SetCenter)msg;
-                V3d item2 = _item.item;
+                OrbitMessage.SetCenter setCenter = (OrbitMessage.SetCenter)msg;
+                V3d center = setCenter.item;
                 return OrbitStateModule.withView(new OrbitState(
-                    model.sky, item2,
+                    model.sky, center,
                     model.phi, model.theta, model.radius,
                     model.pan, null, model.panAnimation,
                     model.targetPhi, model.targetTheta, model.targetRadius,
@@ -386,12 +385,12 @@ public static partial class OrbitController
                 return setTarget(model, msg, null);
             case 15:
             {
-                OrbitMessage.UpdateCenter _item3 = (OrbitMessage.UpdateCenter)msg;
-                V3d item3 = _item3.item;
+                OrbitMessage.UpdateCenter updateCenter = (OrbitMessage.UpdateCenter)msg;
+                V3d center = updateCenter.item;
                 V3d location = model.view.Location;
-                double radius = (item3 - location).Length;
+                double radius = (center - location).Length;
                 return OrbitStateModule.withView(new OrbitState(
-                    model.sky, item3,
+                    model.sky, center,
                     model.phi, model.theta, radius,
                     V2d.Zero, null, model.panAnimation,
                     model.targetPhi, model.targetTheta, radius,
@@ -402,11 +401,11 @@ public static partial class OrbitController
                 return model;
             default:
             {
-                OrbitMessage.Set _ = (OrbitMessage.Set)msg;
-                double _theta = _._theta;
-                double _radius = _._radius;
-                double _phi = _._phi;
-                V3d _center = _._center;
+                OrbitMessage.Set set = (OrbitMessage.Set)msg;
+                double _theta = set._theta;
+                double _radius = set._radius;
+                double _phi = set._phi;
+                V3d _center = set._center;
                 double phi = _phi % Math.Tau;
                 return OrbitStateModule.withView(new OrbitState(
                     model.sky, _center,
