@@ -39,9 +39,9 @@ public static partial class OrbitController
 
     internal static OrbitState retargetPan(
         OrbitState model, V2d delta,
-        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue, Microsoft.FSharp.Core.Unit unitVar)
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> centerAnimation, Microsoft.FSharp.Core.Unit unitVar)
     {
-        Animation<V3d> animation = matchValue.Value;
+        Animation<V3d> animation = centerAnimation.Value;
         MicroTime now = new MicroTime(sw.Elapsed);
         MicroTime end = animation.end + new MicroTime((long)(120.0 * 1E+06));
         V3d target = animation.to + (model.view.Forward * -delta.Y * 0.5 * model.sensitivity);
@@ -57,11 +57,11 @@ public static partial class OrbitController
 
     internal static OrbitState wheelPan(OrbitState model, V2d delta, Microsoft.FSharp.Core.Unit unitVar)
     {
-        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> matchValue = model.centerAnimation;
+        Microsoft.FSharp.Core.FSharpOption<Animation<V3d>> centerAnimation = model.centerAnimation;
         {
-            if (matchValue != null)
+            if (centerAnimation != null)
             {
-                return OrbitController.retargetPan(model, delta, matchValue, null);
+                return OrbitController.retargetPan(model, delta, centerAnimation, null);
             }
             else
             {
@@ -86,10 +86,10 @@ public static partial class OrbitController
 
     internal static OrbitState pinch(
         OrbitState model, V2i p, int id,
-        Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue, Microsoft.FSharp.Core.Unit unitVar)
+        Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> pointer, Microsoft.FSharp.Core.Unit unitVar)
     {
-        V2i start = matchValue.Value.Item1;
-        MouseButtons mouseButtons = matchValue.Value.Item2;
+        V2i start = pointer.Value.Item1;
+        MouseButtons mouseButtons = pointer.Value.Item2;
         global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>> other = global::Microsoft.FSharp.Collections.SeqModule.Find<global::System.Tuple<int, global::System.Tuple<V2i, MouseButtons>>>(new OtherPointer(id), global::Jallador.Base.MapExtModule.ToSeq<int, global::System.Tuple<V2i, MouseButtons>>(model.pointers));
         V2i otherPos = other.Item2.Item1;
         double scale = (p - otherPos).Length / (start - otherPos).Length;
@@ -258,11 +258,11 @@ public static partial class OrbitController
                 {
                     case 0:
                         {
-                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
-                            if (matchValue != null)
+                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> pointer = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
+                            if (pointer != null)
                             {
-                                V2i start = matchValue.Value.Item1;
-                                MouseButtons buttons = matchValue.Value.Item2;
+                                V2i start = pointer.Value.Item1;
+                                MouseButtons buttons = pointer.Value.Item2;
                                 bool leftDown = !(((int)buttons & 1) == 0);
                                 bool midDown = !(((int)buttons & 4) == 0);
                                 bool rightDown = !(((int)buttons & 2) == 0);
@@ -279,10 +279,10 @@ public static partial class OrbitController
                         }
                     case 1:
                         {
-                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> matchValue = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
-                            if (matchValue != null)
+                            Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<V2i, MouseButtons>> pointer = global::Jallador.Base.MapExtModule.TryFind<int, global::System.Tuple<V2i, MouseButtons>>(id2, model.pointers);
+                            if (pointer != null)
                             {
-                                return OrbitController.pinch(model, pos, id2, matchValue, null);
+                                return OrbitController.pinch(model, pos, id2, pointer, null);
                             }
                             break;
                         }
