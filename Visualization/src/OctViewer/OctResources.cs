@@ -55,39 +55,39 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.V2i DefaultViewSize;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<double> SliceOpacityRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<double> ThresholdValueRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsSliceVisibleRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> CutVolumeRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> PlaneNormalRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> CutPlaneNormRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static global::Jallador.Base.V3d BaseAxis;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> PlaneTranslationRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> CutPlanePointRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsPlaneAnimatingRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawFluidTransparentRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Incremental.ModRef<global::UI.Model.ShaderType> ActiveShaderTypeRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsTextureFlippedRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawFluidRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsLayerVisibleRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawShadowsRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsFluidVisibleRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawSlicePlaneRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<double> StepSizeRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<double> EnhTransparencyRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsClippingEnabledRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawLayerRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V2i> ViewportSizeRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> ViewDirectionRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> ArbPlaneNormalRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> PlaneOffsetRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> ArbPlaneTransRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<double> ScaleRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<double> ArbPlaneSizeRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<double> BrightnessRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<double> ArbPlaneOpacityRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.SceneGraph.ISg ProjectionSg;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -174,36 +174,36 @@ namespace OctViewer
             DefaultTextureMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.ResultTexture);
             DefaultViewSize = new global::Jallador.Base.V2i(200, 200);
             VolumeSizeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.V2i>(Visualization.OCTVolume.CurrentSize);
-            // The initial slice opacity is 0.16 on a 0 to 1 scale, and the slice starts hidden
+            // The threshold starts at 0.16 on a 0 to 1 scale, and the volume starts uncut
             // (see the next field).
-            SliceOpacityRef = new global::Jallador.Base.Incremental.ModRef<double>(0.16);
-            IsSliceVisibleRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
-            // BaseAxis is the x unit vector and stays mutable. PlaneNormalRef copies its
+            ThresholdValueRef = new global::Jallador.Base.Incremental.ModRef<double>(0.16);
+            CutVolumeRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
+            // BaseAxis is the x unit vector and stays mutable. CutPlaneNormRef copies its
             // normalised value once, so reassigning BaseAxis later does not move the plane.
             BaseAxis = global::Jallador.Base.V3d.IOO;
             // Normalising a unit vector leaves it unchanged, so the initial normal is (1, 0, 0).
-            PlaneNormalRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(BaseAxis.Normalized);
-            PlaneTranslationRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOO);
-            IsPlaneAnimatingRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
+            CutPlaneNormRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(BaseAxis.Normalized);
+            CutPlanePointRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOO);
+            DrawFluidTransparentRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
             ActiveShaderTypeRef = new global::Jallador.Base.Incremental.ModRef<global::UI.Model.ShaderType>(global::UI.Model.ShaderType.BASIC);
-            IsTextureFlippedRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
-            IsLayerVisibleRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
-            // Fluid overlay starts visible, layer overlay hidden, and clipping on. These are the
+            DrawFluidRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
+            DrawShadowsRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
+            // The slice plane and the layer start drawn, fluid and shadows not. These are the
             // start-up defaults shown to the user.
-            IsFluidVisibleRef = new global::Jallador.Base.Incremental.ModRef<bool>(true);
-            // A step of 0.025 takes 40 steps per unit of distance. Halving it doubles the number
-            // of steps.
-            StepSizeRef = new global::Jallador.Base.Incremental.ModRef<double>(0.025);
-            IsClippingEnabledRef = new global::Jallador.Base.Incremental.ModRef<bool>(true);
+            DrawSlicePlaneRef = new global::Jallador.Base.Incremental.ModRef<bool>(true);
+            // The enhancement transparency starts at 0.025 on a 0 to 1 scale; keys 1 and 2 move
+            // it by 0.001.
+            EnhTransparencyRef = new global::Jallador.Base.Incremental.ModRef<double>(0.025);
+            DrawLayerRef = new global::Jallador.Base.Incremental.ModRef<bool>(true);
             // The viewport starts at 512x512. This is separate from DefaultViewSize, which is
             // 200x200.
             ViewportSizeRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V2i>(new global::Jallador.Base.V2i(512, 512));
-            // The view direction starts along +z, which is perpendicular to the initial plane
-            // normal along +x.
-            ViewDirectionRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOI);
-            PlaneOffsetRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOO);
-            ScaleRef = new global::Jallador.Base.Incremental.ModRef<double>(1d);
-            BrightnessRef = new global::Jallador.Base.Incremental.ModRef<double>(1d);
+            // The slice-plane normal starts along +z, which is perpendicular to the initial
+            // cut-plane normal along +x.
+            ArbPlaneNormalRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOI);
+            ArbPlaneTransRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOO);
+            ArbPlaneSizeRef = new global::Jallador.Base.Incremental.ModRef<double>(1d);
+            ArbPlaneOpacityRef = new global::Jallador.Base.Incremental.ModRef<double>(1d);
             // Effects are composed in list order: the pass-through vertex stage first, then the
             // colour stage, which produces the final V4d colour. The effect is applied to a
             // full-screen quad.

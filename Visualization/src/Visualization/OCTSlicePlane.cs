@@ -15,13 +15,13 @@ namespace Visualization
     /// </summary>
     public static class OCTSlicePlane
     {
-        public static ModRef<V3d> arbPlaneNormal => OctResources.ViewDirectionRef;
+        public static ModRef<V3d> arbPlaneNormal => OctResources.ArbPlaneNormalRef;
 
-        public static ModRef<V3d> arbPlaneTrans => OctResources.PlaneOffsetRef;
+        public static ModRef<V3d> arbPlaneTrans => OctResources.ArbPlaneTransRef;
 
-        public static ModRef<double> arbPlaneSize => OctResources.ScaleRef;
+        public static ModRef<double> arbPlaneSize => OctResources.ArbPlaneSizeRef;
 
-        public static ModRef<double> arbPlaneOpacity => OctResources.BrightnessRef;
+        public static ModRef<double> arbPlaneOpacity => OctResources.ArbPlaneOpacityRef;
 
         internal static ISg ShadedQuad => OctResources.EffectSg;
 

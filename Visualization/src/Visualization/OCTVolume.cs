@@ -34,20 +34,20 @@ namespace Visualization
 
         public static ModRef<double> thresholdValue
         {
-            get { return OctViewer.OctResources.SliceOpacityRef; }
+            get { return OctViewer.OctResources.ThresholdValueRef; }
         }
 
         public static ModRef<bool> cutVolume
         {
-            get { return OctViewer.OctResources.IsSliceVisibleRef; }
+            get { return OctViewer.OctResources.CutVolumeRef; }
         }
 
         public static ModRef<V3d> cutPlaneNorm
         {
-            get { return OctViewer.OctResources.PlaneNormalRef; }
+            get { return OctViewer.OctResources.CutPlaneNormRef; }
         }
 
-        internal static V3d SliceNormal
+        internal static V3d CutPlaneAxis
         {
             get { return OctViewer.OctResources.BaseAxis; }
             // The setter writes straight through to the shared base axis.
@@ -56,12 +56,12 @@ namespace Visualization
 
         public static ModRef<V3d> cutPlanePoint
         {
-            get { return OctViewer.OctResources.PlaneTranslationRef; }
+            get { return OctViewer.OctResources.CutPlanePointRef; }
         }
 
         public static ModRef<bool> drawFluidTransparent
         {
-            get { return OctViewer.OctResources.IsPlaneAnimatingRef; }
+            get { return OctViewer.OctResources.DrawFluidTransparentRef; }
         }
 
         public static ModRef<UI.Model.ShaderType> shaderType
@@ -71,27 +71,27 @@ namespace Visualization
 
         public static ModRef<bool> drawFluid
         {
-            get { return OctViewer.OctResources.IsTextureFlippedRef; }
+            get { return OctViewer.OctResources.DrawFluidRef; }
         }
 
         public static ModRef<bool> drawShadows
         {
-            get { return OctViewer.OctResources.IsLayerVisibleRef; }
+            get { return OctViewer.OctResources.DrawShadowsRef; }
         }
 
         public static ModRef<bool> drawSlicePlane
         {
-            get { return OctViewer.OctResources.IsFluidVisibleRef; }
+            get { return OctViewer.OctResources.DrawSlicePlaneRef; }
         }
 
         public static ModRef<double> enhTransparency
         {
-            get { return OctViewer.OctResources.StepSizeRef; }
+            get { return OctViewer.OctResources.EnhTransparencyRef; }
         }
 
         public static ModRef<bool> drawLayer
         {
-            get { return OctViewer.OctResources.IsClippingEnabledRef; }
+            get { return OctViewer.OctResources.DrawLayerRef; }
         }
 
         /// <summary>
