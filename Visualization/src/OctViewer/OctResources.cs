@@ -21,7 +21,7 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::System.Tuple<global::Jallador.Base.ITexture, string> Gauss7Entry;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.ITexture> VolumeMod;
+        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.ITexture> FluidMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.ITexture FluidTexture;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -37,7 +37,7 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::System.Tuple<global::Jallador.Base.ITexture, string> CurrentVolumeEntry;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.ITexture> DefaultTextureMod;
+        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.ITexture> TransferFunctionMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly string[] TransferFunctionLines;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -47,9 +47,9 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Matrix<byte, global::Jallador.Base.C4b> ColorMappedMatrix;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static global::Jallador.Base.Matrix<byte, global::Jallador.Base.C4b> SliceMatrix;
+        internal static global::Jallador.Base.Matrix<byte, global::Jallador.Base.C4b> TransferFunctionMatrix;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.ITexture SliceTexture;
+        internal static readonly global::Jallador.Base.ITexture TransferFunctionTexture;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.V2i> VolumeSizeMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -138,9 +138,9 @@ namespace OctViewer
             Gauss5Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3_gauss5"), "Gauss 5");
             Gauss7Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3_gauss7"), "Gauss 7");
             FluidTexture = Visualization.OCTTexture.loadVolume("data/volRetouch3_fluid");
-            VolumeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.OverlayTexture);
+            FluidMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.FluidVolume);
             LayerTexture = Visualization.OCTTexture.loadVolume("data/volRetouch3_layer");
-            LayerMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.BackdropTexture);
+            LayerMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.LayerVolume);
             SelectedIndex = 0;
             // Cons prepends, so the list reads head first: volume3DTexture, then gauss 1, 3, 5 and
             // 7. Positions 0 to 4 follow that order, and any index used to select from it must
@@ -160,18 +160,18 @@ namespace OctViewer
             // Int32.Parse throws on an empty or non-numeric first entry, and indexing 0 throws if
             // ColorEntries is empty. Either failure aborts the whole static initialisation.
             TransferFunctionSize = global::System.Int32.Parse(Visualization.OCTTexture.ColorEntries[0]);
-            // One row of RGBA pixels, FrameCount wide and 1 high, so each column holds one colour
-            // entry. For example, a FrameCount of 256 gives a 256x1 image.
-            TransferFunctionImage = new global::Jallador.Base.PixImage<byte>(global::Jallador.Base.Col.Format.RGBA, new global::Jallador.Base.V2i(Visualization.OCTTexture.FrameCount, 1));
-            // SliceMatrix is typed as C4b, so the source image is viewed as four byte channels per
+            // One row of RGBA pixels, TransferFunctionSize wide and 1 high, so each column holds
+            // one colour entry. For example, a size of 256 gives a 256x1 image.
+            TransferFunctionImage = new global::Jallador.Base.PixImage<byte>(global::Jallador.Base.Col.Format.RGBA, new global::Jallador.Base.V2i(Visualization.OCTTexture.TransferFunctionSize, 1));
+            // The matrix is typed as C4b, so the image is viewed as four byte channels per
             // pixel.
-            SliceMatrix = Visualization.OCTTexture.SourceImage.GetMatrix<global::Jallador.Base.C4b>();
-            // The colour lookup is applied per element index of SliceMatrix, and the returned
+            TransferFunctionMatrix = Visualization.OCTTexture.TransferFunctionImage.GetMatrix<global::Jallador.Base.C4b>();
+            // The colour lookup is applied per element index of the matrix, and the returned
             // matrix is stored separately as ColorMappedMatrix.
-            ColorMappedMatrix = SliceMatrix.SetByIndex(new global::Visualization.OCTTexture.ColorLookup().Invoke);
+            ColorMappedMatrix = TransferFunctionMatrix.SetByIndex(new global::Visualization.OCTTexture.ColorLookup().Invoke);
             // A mip-map built from a single level while the mipmapped parameters are requested.
-            SliceTexture = new global::Jallador.Base.PixTexture2d(new global::Jallador.Base.PixImageMipMap(new global::Jallador.Base.PixImage[] { Visualization.OCTTexture.SourceImage }), global::Jallador.Base.TextureParamsModule.mipmapped);
-            DefaultTextureMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.ResultTexture);
+            TransferFunctionTexture = new global::Jallador.Base.PixTexture2d(new global::Jallador.Base.PixImageMipMap(new global::Jallador.Base.PixImage[] { Visualization.OCTTexture.TransferFunctionImage }), global::Jallador.Base.TextureParamsModule.mipmapped);
+            TransferFunctionMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.TransferFunctionTexture);
             DefaultViewSize = new global::Jallador.Base.V2i(200, 200);
             VolumeSizeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.V2i>(Visualization.OCTVolume.CurrentSize);
             // The threshold starts at 0.16 on a 0 to 1 scale, and the volume starts uncut

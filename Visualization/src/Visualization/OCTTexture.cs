@@ -49,13 +49,13 @@ namespace Visualization
 
         public static Tuple<ITexture, string> gaussTex7 => OctResources.Gauss7Entry;
 
-        public static IMod<ITexture> fluidTexture => OctResources.VolumeMod;
+        public static IMod<ITexture> fluidTexture => OctResources.FluidMod;
 
-        internal static ITexture OverlayTexture => OctResources.FluidTexture;
+        internal static ITexture FluidVolume => OctResources.FluidTexture;
 
         public static IMod<ITexture> layerTexture => OctResources.LayerMod;
 
-        internal static ITexture BackdropTexture => OctResources.LayerTexture;
+        internal static ITexture LayerVolume => OctResources.LayerTexture;
 
         public static int currentTexIndex
         {
@@ -75,13 +75,13 @@ namespace Visualization
 
         internal static Tuple<ITexture, string> SelectedVolume => OctResources.CurrentVolumeEntry;
 
-        public static IMod<ITexture> tfTex => OctResources.DefaultTextureMod;
+        public static IMod<ITexture> tfTex => OctResources.TransferFunctionMod;
 
         internal static string[] ColorEntries => OctResources.TransferFunctionLines;
 
-        internal static int FrameCount => OctResources.TransferFunctionSize;
+        internal static int TransferFunctionSize => OctResources.TransferFunctionSize;
 
-        internal static PixImage<byte> SourceImage => OctResources.TransferFunctionImage;
+        internal static PixImage<byte> TransferFunctionImage => OctResources.TransferFunctionImage;
 
         internal static Matrix<byte, C4b> ColorMatrix => OctResources.ColorMappedMatrix;
 
@@ -89,15 +89,15 @@ namespace Visualization
         {
             get
             {
-                return OctResources.SliceMatrix;
+                return OctResources.TransferFunctionMatrix;
             }
             set
             {
-                OctResources.SliceMatrix = value;
+                OctResources.TransferFunctionMatrix = value;
             }
         }
 
-        internal static ITexture ResultTexture => OctResources.SliceTexture;
+        internal static ITexture TransferFunctionTexture => OctResources.TransferFunctionTexture;
 
         public static void keyCallbacks(IRenderWindow win)
             => CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.F).Values, FSharpFunc<Unit, Unit>.FromConverter(pressed => {
