@@ -40,7 +40,6 @@ namespace UI
             Marking.transact(new View.SyncShaderType());
             Marking.transact(new View.SyncEnhTransparency());
             Marking.transact(new View.SyncDrawLayer());
-            return;
         }
 
         /// <summary>
@@ -49,12 +48,11 @@ namespace UI
         /// </summary>
         public static void keyCallBacks(IRenderWindow win)
         {
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D6).Values, new View.ResetView());
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D7).Values, new View.ApplyEnhancedPreset());
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D8).Values, new View.ApplyFullPreset());
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D9).Values, new View.ApplyEnhancedFullPreset());
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D0).Values, new View.ApplyFirstPreset());
-            return;
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D6).Values, new View.ResetView());
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D7).Values, new View.ApplyEnhancedPreset());
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D8).Values, new View.ApplyFullPreset());
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D9).Values, new View.ApplyEnhancedFullPreset());
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D0).Values, new View.ApplyFirstPreset());
         }
 
 
@@ -100,8 +98,7 @@ namespace UI
                 Visualization.OCTTexture.currentTexIndex = Model.state.currentTexIndex;
                 // The index goes into volumeTextures unchecked, so a currentTexIndex outside that
                 // collection throws here. Item1 is the texture; the string beside it is not used.
-                global::System.Tuple<ITexture, string> val = Visualization.OCTTexture.volumeTextures[Model.state.currentTexIndex];
-                Visualization.OCTTexture.currentVolumeTex.Value = val.Item1;
+                Visualization.OCTTexture.currentVolumeTex.Value = Visualization.OCTTexture.volumeTextures[Model.state.currentTexIndex].Item1;
                 return null;
             }
         }

@@ -109,9 +109,9 @@ namespace Visualization
                     {
                         currentTexIndex = 0;
                     }
-                    var item2 = volumeTextures[currentTexIndex];
-                    var tex = item2.Item1;
-                    var s = item2.Item2;
+                    var entry = volumeTextures[currentTexIndex];
+                    var tex = entry.Item1;
+                    var s = entry.Item2;
                     // Setting the ModRef inside the transaction lets dependent render state see
                     // the new texture on the next evaluation.
                     currentVolumeTex.Value = tex;

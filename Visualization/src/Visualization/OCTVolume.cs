@@ -281,12 +281,11 @@ namespace Visualization
         {
             // The list always starts with the transform stage, so the mode stages and optional
             // stages are composed after it.
-            FSharpRef<FSharpList<FSharpFunc<Vertex, FSharpExpr<Vertex>>>> shaders = new FSharpRef<FSharpList<FSharpFunc<Vertex, FSharpExpr<Vertex>>>>(ListModule.OfArray(new FSharpFunc<Vertex, FSharpExpr<Vertex>>[]
+            FSharpRef<FSharpList<FSharpFunc<Vertex, FSharpExpr<Vertex>>>> volumeShaders = new FSharpRef<FSharpList<FSharpFunc<Vertex, FSharpExpr<Vertex>>>>(ListModule.OfArray(new FSharpFunc<Vertex, FSharpExpr<Vertex>>[]
                 {
                     DefaultSurfaces.trafo
                 })
             );
-            FSharpRef<FSharpList<FSharpFunc<Vertex, FSharpExpr<Vertex>>>> volumeShaders = shaders;
 
             // The tag picks the stages. 0 is basic, 1 is first gradient, 3 is the full
             // step-by-step enhancement chain, and 4 is the single combined enhanced pipeline. Tag
@@ -496,10 +495,9 @@ namespace Visualization
                     // 0.01 per press or repeat. Other keys add a zero vector but still open a
                     // transaction.
                     double cutplaneMove = (k == Keys.K) ? 1.0 : (k == Keys.L ? -1.0 : 0.0);
-                    V3d nC;
                     // The normal is normalized before scaling, so the step length does not depend
                     // on the normal's stored length.
-                    V3d no = cutPlaneNorm.Value; nC = no.Normalized * 0.01 * cutplaneMove; cutPlanePoint.Value = cutPlanePoint.Value + nC;
+                    cutPlanePoint.Value = cutPlanePoint.Value + cutPlaneNorm.Value.Normalized * 0.01 * cutplaneMove;
                     return null;
                 }));
             }));
