@@ -120,8 +120,8 @@ namespace Visualization
                 }));
                 // The state is rebuilt outside the transaction with only the texture index
                 // changed; all other fields are copied from the current state.
-                var s1 = UI.Model.state;
-                UI.Model.state = new UI.Model.State(s1.drawFluidTransparent, s1.cutVolume, s1.thresholdValue, OCTTexture.currentTexIndex, s1.arbPlaneNormalX, s1.arbPlaneNormalY, s1.arbPlaneNormalZ, s1.arbPlaneTransX, s1.arbPlaneTransY, s1.arbPlaneTransZ, s1.cutPlaneNormX, s1.cutPlaneNormY, s1.cutPlaneNormZ, s1.arbPlaneSize, s1.arbPlaneOpacity, s1.shaderType, s1.drawFluid, s1.drawShadows, s1.drawSlicePlane, s1.currentLayer, s1.enhTransparency, s1.drawLayer);
+                var st = UI.Model.state;
+                UI.Model.state = new UI.Model.State(st.drawFluidTransparent, st.cutVolume, st.thresholdValue, OCTTexture.currentTexIndex, st.arbPlaneNormalX, st.arbPlaneNormalY, st.arbPlaneNormalZ, st.arbPlaneTransX, st.arbPlaneTransY, st.arbPlaneTransZ, st.cutPlaneNormX, st.cutPlaneNormY, st.cutPlaneNormZ, st.arbPlaneSize, st.arbPlaneOpacity, st.shaderType, st.drawFluid, st.drawShadows, st.drawSlicePlane, st.currentLayer, st.enhTransparency, st.drawLayer);
                 return null;
             }));
 

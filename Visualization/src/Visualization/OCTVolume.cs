@@ -379,14 +379,14 @@ namespace Visualization
         {
             // The unit cube is rendered twice, once culling front faces and once culling back
             // faces. The color output of each pass is bound below as CubeFront and CubeBack.
-            FSharpMap<Symbol, IOutputMod<ITexture>> images = RenderCubeImages(conf, CullMode.Front);
-            FSharpMap<Symbol, IOutputMod<ITexture>> imagesB = RenderCubeImages(conf, CullMode.Back);
+            FSharpMap<Symbol, IOutputMod<ITexture>> frontImages = RenderCubeImages(conf, CullMode.Front);
+            FSharpMap<Symbol, IOutputMod<ITexture>> backImages = RenderCubeImages(conf, CullMode.Back);
 
             // With shadows on, the light is moved from the camera by the normalized sum of back,
             // down and right. For forward (0,0,-1), up (0,1,0) and right (1,0,0), the offset is
             // (1,-1,1), which normalizes to about (0.577,-0.577,0.577) and is added to the camera
             // location. With shadows off, the light sits at the camera.
-            IMod<V3d> look = ModModule.map2<bool, CameraView, V3d>(FSharpFunc<bool, FSharpFunc<CameraView, V3d>>.FromConverter(s => FSharpFunc<CameraView, V3d>.FromConverter(v =>
+            IMod<V3d> light = ModModule.map2<bool, CameraView, V3d>(FSharpFunc<bool, FSharpFunc<CameraView, V3d>>.FromConverter(s => FSharpFunc<CameraView, V3d>.FromConverter(v =>
             {
                 V4d cc = new V4d(v.Location, 1.0);
                 if (s)
@@ -406,11 +406,11 @@ namespace Visualization
             // Every uniform is nested around one box, so all of them apply only to this geometry.
             // The box spans 0 to 1 on each axis, which makes its positions usable directly as
             // volume texture coordinates.
-            ISg vol_1 = FShadeSceneGraph.Sg.effect<FSharpList<FShade.Effect>>(effects_,
+            ISg volume = FShadeSceneGraph.Sg.effect<FSharpList<FShade.Effect>>(effects_,
                                 SgFSharp.Sg.uniform("DrawLayer", drawLayer,
                                 SgFSharp.Sg.uniform("EnhTransparency", enhTransparency,
                                 SgFSharp.Sg.uniform("DrawFluidTransparent", drawFluidTransparent,
-                                SgFSharp.Sg.uniform("LightPos", look,
+                                SgFSharp.Sg.uniform("LightPos", light,
                                 SgFSharp.Sg.uniform("CutPlanePoint", cutPlanePoint,
                                 SgFSharp.Sg.uniform("CutPlaneNorm", cutPlaneNorm,
                                 SgFSharp.Sg.uniform("CutVolume", cutVolume,
@@ -421,8 +421,8 @@ namespace Visualization
                                 SgFSharp.Sg.uniform("SliceRotation", conf.sliceRotation,
                                 SgFSharp.Sg.uniform("SliceNorm", conf.sliceNorm,
                                 SgFSharp.Sg.uniform("ThresholdValue", thresholdValue,
-                                SgFSharp.Sg.uniform("CubeBack", MapModule.Find<Symbol, IOutputMod<ITexture>>(DefaultSemantic.Colors, imagesB),
-                                SgFSharp.Sg.uniform("CubeFront", MapModule.Find<Symbol, IOutputMod<ITexture>>(DefaultSemantic.Colors, images),
+                                SgFSharp.Sg.uniform("CubeBack", MapModule.Find<Symbol, IOutputMod<ITexture>>(DefaultSemantic.Colors, backImages),
+                                SgFSharp.Sg.uniform("CubeFront", MapModule.Find<Symbol, IOutputMod<ITexture>>(DefaultSemantic.Colors, frontImages),
                                 SgFSharp.Sg.uniform("TFTex", OCTTexture.tfTex,
                                 SgFSharp.Sg.uniform("LayerTexture", OCTTexture.layerTexture,
                                 SgFSharp.Sg.uniform("FluidTexture", OCTTexture.fluidTexture,
@@ -432,7 +432,7 @@ namespace Visualization
 
             // The extra scene is swapped in and out through a dynamic node, so toggling the slice
             // plane does not rebuild the volume node.
-            IMod<ISg> modSg_1 = ModModule.map<bool, ISg>(FSharpFunc<bool, ISg>.FromConverter(dp =>
+            IMod<ISg> extraSg = ModModule.map<bool, ISg>(FSharpFunc<bool, ISg>.FromConverter(dp =>
             {
                 if (dp)
                 {
@@ -443,7 +443,7 @@ namespace Visualization
 
             // The extra scene and the volume are drawn side by side. Neither is a parent of the
             // other.
-            return SgFSharp.Sg.andAlso(new Jallador.SceneGraph.Sg.DynamicNode(modSg_1), vol_1);
+            return SgFSharp.Sg.andAlso(new Jallador.SceneGraph.Sg.DynamicNode(extraSg), volume);
         }
 
         /// <summary>
@@ -456,10 +456,10 @@ namespace Visualization
             {
                 Marking.transact<Unit>(FSharpFunc<Unit, Unit>.FromConverter(unit =>
                 {
-                    double num_threshold_dn = (k == Keys.I) ? 0.001 : (k == Keys.U ? -0.001 : 0.0);
-                    if (thresholdValue.Value + num_threshold_dn <= 1.0 && thresholdValue.Value + num_threshold_dn >= 0.0)
+                    double thresholdStep = (k == Keys.I) ? 0.001 : (k == Keys.U ? -0.001 : 0.0);
+                    if (thresholdValue.Value + thresholdStep <= 1.0 && thresholdValue.Value + thresholdStep >= 0.0)
                     {
-                        thresholdValue.Value = thresholdValue.Value + num_threshold_dn;
+                        thresholdValue.Value = thresholdValue.Value + thresholdStep;
                         PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<double, Unit>>(Console.Out, new PrintfFormat<FSharpFunc<double, Unit>, TextWriter, Unit, Unit, double>("Threshold: %A")).Invoke(thresholdValue.Value);
                     }
                     return null;
