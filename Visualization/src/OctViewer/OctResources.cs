@@ -51,7 +51,7 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.ITexture TransferFunctionTexture;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.V2i> VolumeSizeMod;
+        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.V2i> ViewSizeMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.V2i DefaultViewSize;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -115,11 +115,11 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Incremental.IMod<double> PlaneSizeMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.Trafo3d> ModelTrafoMod;
-        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Trafo3d ModelIdentityTrafo;
+        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.Trafo3d> ViewTrafoMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Trafo3d ViewIdentityTrafo;
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly global::Jallador.Base.Trafo3d ProjectionIdentityTrafo;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static int LoadedCount;
         /// <summary>
@@ -173,7 +173,7 @@ namespace OctViewer
             TransferFunctionTexture = new global::Jallador.Base.PixTexture2d(new global::Jallador.Base.PixImageMipMap(new global::Jallador.Base.PixImage[] { Visualization.OCTTexture.TransferFunctionImage }), global::Jallador.Base.TextureParamsModule.mipmapped);
             TransferFunctionMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.TransferFunctionTexture);
             DefaultViewSize = new global::Jallador.Base.V2i(200, 200);
-            VolumeSizeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.V2i>(Visualization.OCTVolume.CurrentSize);
+            ViewSizeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.V2i>(Visualization.OCTVolume.CurrentSize);
             // The threshold starts at 0.16 on a 0 to 1 scale, and the volume starts uncut
             // (see the next field).
             ThresholdValueRef = new global::Jallador.Base.Incremental.ModRef<double>(0.16);
@@ -225,15 +225,15 @@ namespace OctViewer
             PlaneTranslationSg = new global::Jallador.SceneGraph.Sg.UniformApplicator("PlaneTranslation", Visualization.OCTSlicePlane.PlaneTranslation, Visualization.OCTSlicePlane.RotatedQuad);
             PlaneSizeMod = Visualization.OCTSlicePlane.arbPlaneSize;
             PlaneSizeSg = new global::Jallador.SceneGraph.Sg.UniformApplicator("PlaneSize", Visualization.OCTSlicePlane.PlaneSize, Visualization.OCTSlicePlane.TranslatedQuad);
-            ModelIdentityTrafo = global::Jallador.Base.Trafo3d.Identity;
-            ModelTrafoMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.Trafo3d>(Visualization.OCTSlicePlane.ModelIdentity);
+            ViewIdentityTrafo = global::Jallador.Base.Trafo3d.Identity;
+            ViewTrafoMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.Trafo3d>(Visualization.OCTSlicePlane.ViewIdentity);
             // View and projection transforms are both applied to quads from OCTSlicePlane. The
             // projection below is wrapped in a constant, so it never changes after start-up.
             ViewTrafoSg = new global::Jallador.SceneGraph.Sg.ViewTrafoApplicator(Visualization.OCTSlicePlane.ViewTrafo, Visualization.OCTSlicePlane.ScaledQuad);
-            ViewIdentityTrafo = global::Jallador.Base.Trafo3d.Identity;
+            ProjectionIdentityTrafo = global::Jallador.Base.Trafo3d.Identity;
             // A ConstantMod never signals a change, so replacing this projection later requires a
             // new applicator rather than an assignment.
-            global::Jallador.Base.Incremental.IMod<global::Jallador.Base.Trafo3d> projectionTrafo = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.Trafo3d>(Visualization.OCTSlicePlane.ViewIdentity);
+            global::Jallador.Base.Incremental.IMod<global::Jallador.Base.Trafo3d> projectionTrafo = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.Trafo3d>(Visualization.OCTSlicePlane.ProjectionIdentity);
             ProjectionSg = new global::Jallador.SceneGraph.Sg.ProjectionTrafoApplicator(projectionTrafo, Visualization.OCTSlicePlane.ViewedQuad);
         }
 

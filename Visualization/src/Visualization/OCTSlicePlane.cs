@@ -45,11 +45,11 @@ namespace Visualization
 
         internal static ISg ScaledQuad => OctResources.PlaneSizeSg;
 
-        internal static Trafo3d ModelIdentity => OctResources.ModelIdentityTrafo;
-
-        internal static IMod<Trafo3d> ViewTrafo => OctResources.ModelTrafoMod;
-
         internal static Trafo3d ViewIdentity => OctResources.ViewIdentityTrafo;
+
+        internal static IMod<Trafo3d> ViewTrafo => OctResources.ViewTrafoMod;
+
+        internal static Trafo3d ProjectionIdentity => OctResources.ProjectionIdentityTrafo;
 
         internal static ISg ViewedQuad => OctResources.ViewTrafoSg;
 

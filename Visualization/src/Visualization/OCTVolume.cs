@@ -24,7 +24,7 @@ namespace Visualization
         /// </summary>
         public static IMod<V2i> sizes
         {
-            get { return OctViewer.OctResources.VolumeSizeMod; }
+            get { return OctViewer.OctResources.ViewSizeMod; }
         }
 
         internal static V2i CurrentSize
