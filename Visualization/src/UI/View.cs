@@ -315,8 +315,9 @@ namespace UI
         {
             public override Unit Invoke(Unit _arg8)
             {
-                // These values differ from the enhanced preset only in the fourth argument (0
-                // instead of 2), the shader type and the flag after it. The cut is deeper here.
+                // These values differ from the enhanced preset only in the threshold (0.15 instead of
+                // 0.16), the fourth argument (0 instead of 2), the shader type and the flag after it.
+                // The cut is deeper here.
                 Model.state = new Model.State(true, true, 0.15, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 1, 1, Model.ShaderType.ENHANCED_FULL, false, false, false, Model.state.currentLayer, 0.1, true);
                 Marking.transact(new View.ApplyDeepCut());
                 View.update();
