@@ -6,7 +6,7 @@ namespace Visualization
 {
     /// <summary>
     /// The ray-casting stages that volShaders composes. Each is a named stage: the quotation names
-    /// the stage and carries the vertex, since the renderer is a stand-in that runs no GPU code.
+    /// the stage and carries the vertex; no GPU code is written for them.
     /// </summary>
     public static partial class VolumeShaders
     {
