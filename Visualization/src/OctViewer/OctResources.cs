@@ -21,7 +21,7 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::System.Tuple<global::Jallador.Base.ITexture, string> Gauss7Entry;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.ITexture> VolumeMod;
+        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.ITexture> FluidMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.ITexture FluidTexture;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -37,7 +37,7 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::System.Tuple<global::Jallador.Base.ITexture, string> CurrentVolumeEntry;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.ITexture> DefaultTextureMod;
+        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.ITexture> TransferFunctionMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly string[] TransferFunctionLines;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -47,47 +47,47 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Matrix<byte, global::Jallador.Base.C4b> ColorMappedMatrix;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static global::Jallador.Base.Matrix<byte, global::Jallador.Base.C4b> SliceMatrix;
+        internal static global::Jallador.Base.Matrix<byte, global::Jallador.Base.C4b> TransferFunctionMatrix;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.ITexture SliceTexture;
+        internal static readonly global::Jallador.Base.ITexture TransferFunctionTexture;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.V2i> VolumeSizeMod;
+        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.V2i> ViewSizeMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.V2i DefaultViewSize;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<double> SliceOpacityRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<double> ThresholdValueRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsSliceVisibleRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> CutVolumeRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> PlaneNormalRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> CutPlaneNormRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static global::Jallador.Base.V3d BaseAxis;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> PlaneTranslationRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> CutPlanePointRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsPlaneAnimatingRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawFluidTransparentRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Incremental.ModRef<global::UI.Model.ShaderType> ActiveShaderTypeRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsTextureFlippedRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawFluidRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsLayerVisibleRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawShadowsRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsFluidVisibleRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawSlicePlaneRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<double> StepSizeRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<double> EnhTransparencyRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> IsClippingEnabledRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<bool> DrawLayerRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V2i> ViewportSizeRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> ViewDirectionRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> ArbPlaneNormalRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> PlaneOffsetRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d> ArbPlaneTransRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<double> ScaleRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<double> ArbPlaneSizeRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.ModRef<double> BrightnessRef;
+        internal static readonly global::Jallador.Base.Incremental.ModRef<double> ArbPlaneOpacityRef;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.SceneGraph.ISg ProjectionSg;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -115,11 +115,11 @@ namespace OctViewer
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Incremental.IMod<double> PlaneSizeMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.Trafo3d> ModelTrafoMod;
-        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly global::Jallador.Base.Trafo3d ModelIdentityTrafo;
+        internal static readonly global::Jallador.Base.Incremental.IMod<global::Jallador.Base.Trafo3d> ViewTrafoMod;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly global::Jallador.Base.Trafo3d ViewIdentityTrafo;
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly global::Jallador.Base.Trafo3d ProjectionIdentityTrafo;
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static int LoadedCount;
         /// <summary>
@@ -138,9 +138,9 @@ namespace OctViewer
             Gauss5Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3_gauss5"), "Gauss 5");
             Gauss7Entry = new global::System.Tuple<global::Jallador.Base.ITexture, string>(Visualization.OCTTexture.loadVolume("data/volRetouch3_gauss7"), "Gauss 7");
             FluidTexture = Visualization.OCTTexture.loadVolume("data/volRetouch3_fluid");
-            VolumeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.OverlayTexture);
+            FluidMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.FluidVolume);
             LayerTexture = Visualization.OCTTexture.loadVolume("data/volRetouch3_layer");
-            LayerMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.BackdropTexture);
+            LayerMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.LayerVolume);
             SelectedIndex = 0;
             // Cons prepends, so the list reads head first: volume3DTexture, then gauss 1, 3, 5 and
             // 7. Positions 0 to 4 follow that order, and any index used to select from it must
@@ -160,50 +160,50 @@ namespace OctViewer
             // Int32.Parse throws on an empty or non-numeric first entry, and indexing 0 throws if
             // ColorEntries is empty. Either failure aborts the whole static initialisation.
             TransferFunctionSize = global::System.Int32.Parse(Visualization.OCTTexture.ColorEntries[0]);
-            // One row of RGBA pixels, FrameCount wide and 1 high, so each column holds one colour
-            // entry. For example, a FrameCount of 256 gives a 256x1 image.
-            TransferFunctionImage = new global::Jallador.Base.PixImage<byte>(global::Jallador.Base.Col.Format.RGBA, new global::Jallador.Base.V2i(Visualization.OCTTexture.FrameCount, 1));
-            // SliceMatrix is typed as C4b, so the source image is viewed as four byte channels per
+            // One row of RGBA pixels, TransferFunctionSize wide and 1 high, so each column holds
+            // one colour entry. For example, a size of 256 gives a 256x1 image.
+            TransferFunctionImage = new global::Jallador.Base.PixImage<byte>(global::Jallador.Base.Col.Format.RGBA, new global::Jallador.Base.V2i(Visualization.OCTTexture.TransferFunctionSize, 1));
+            // The matrix is typed as C4b, so the image is viewed as four byte channels per
             // pixel.
-            SliceMatrix = Visualization.OCTTexture.SourceImage.GetMatrix<global::Jallador.Base.C4b>();
-            // The colour lookup is applied per element index of SliceMatrix, and the returned
+            TransferFunctionMatrix = Visualization.OCTTexture.TransferFunctionImage.GetMatrix<global::Jallador.Base.C4b>();
+            // The colour lookup is applied per element index of the matrix, and the returned
             // matrix is stored separately as ColorMappedMatrix.
-            ColorMappedMatrix = SliceMatrix.SetByIndex(new global::Visualization.OCTTexture.ColorLookup().Invoke);
+            ColorMappedMatrix = TransferFunctionMatrix.SetByIndex(new global::Visualization.OCTTexture.ColorLookup().Invoke);
             // A mip-map built from a single level while the mipmapped parameters are requested.
-            SliceTexture = new global::Jallador.Base.PixTexture2d(new global::Jallador.Base.PixImageMipMap(new global::Jallador.Base.PixImage[] { Visualization.OCTTexture.SourceImage }), global::Jallador.Base.TextureParamsModule.mipmapped);
-            DefaultTextureMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.ResultTexture);
+            TransferFunctionTexture = new global::Jallador.Base.PixTexture2d(new global::Jallador.Base.PixImageMipMap(new global::Jallador.Base.PixImage[] { Visualization.OCTTexture.TransferFunctionImage }), global::Jallador.Base.TextureParamsModule.mipmapped);
+            TransferFunctionMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.ITexture>(Visualization.OCTTexture.TransferFunctionTexture);
             DefaultViewSize = new global::Jallador.Base.V2i(200, 200);
-            VolumeSizeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.V2i>(Visualization.OCTVolume.CurrentSize);
-            // The initial slice opacity is 0.16 on a 0 to 1 scale, and the slice starts hidden
+            ViewSizeMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.V2i>(Visualization.OCTVolume.CurrentSize);
+            // The threshold starts at 0.16 on a 0 to 1 scale, and the volume starts uncut
             // (see the next field).
-            SliceOpacityRef = new global::Jallador.Base.Incremental.ModRef<double>(0.16);
-            IsSliceVisibleRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
-            // BaseAxis is the x unit vector and stays mutable. PlaneNormalRef copies its
+            ThresholdValueRef = new global::Jallador.Base.Incremental.ModRef<double>(0.16);
+            CutVolumeRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
+            // BaseAxis is the x unit vector and stays mutable. CutPlaneNormRef copies its
             // normalised value once, so reassigning BaseAxis later does not move the plane.
             BaseAxis = global::Jallador.Base.V3d.IOO;
             // Normalising a unit vector leaves it unchanged, so the initial normal is (1, 0, 0).
-            PlaneNormalRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(BaseAxis.Normalized);
-            PlaneTranslationRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOO);
-            IsPlaneAnimatingRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
+            CutPlaneNormRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(BaseAxis.Normalized);
+            CutPlanePointRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOO);
+            DrawFluidTransparentRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
             ActiveShaderTypeRef = new global::Jallador.Base.Incremental.ModRef<global::UI.Model.ShaderType>(global::UI.Model.ShaderType.BASIC);
-            IsTextureFlippedRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
-            IsLayerVisibleRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
-            // Fluid overlay starts visible, layer overlay hidden, and clipping on. These are the
+            DrawFluidRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
+            DrawShadowsRef = new global::Jallador.Base.Incremental.ModRef<bool>(false);
+            // The slice plane and the layer start drawn, fluid and shadows not. These are the
             // start-up defaults shown to the user.
-            IsFluidVisibleRef = new global::Jallador.Base.Incremental.ModRef<bool>(true);
-            // A step of 0.025 takes 40 steps per unit of distance. Halving it doubles the number
-            // of steps.
-            StepSizeRef = new global::Jallador.Base.Incremental.ModRef<double>(0.025);
-            IsClippingEnabledRef = new global::Jallador.Base.Incremental.ModRef<bool>(true);
+            DrawSlicePlaneRef = new global::Jallador.Base.Incremental.ModRef<bool>(true);
+            // The enhancement transparency starts at 0.025 on a 0 to 1 scale; keys 1 and 2 move
+            // it by 0.001.
+            EnhTransparencyRef = new global::Jallador.Base.Incremental.ModRef<double>(0.025);
+            DrawLayerRef = new global::Jallador.Base.Incremental.ModRef<bool>(true);
             // The viewport starts at 512x512. This is separate from DefaultViewSize, which is
             // 200x200.
             ViewportSizeRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V2i>(new global::Jallador.Base.V2i(512, 512));
-            // The view direction starts along +z, which is perpendicular to the initial plane
-            // normal along +x.
-            ViewDirectionRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOI);
-            PlaneOffsetRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOO);
-            ScaleRef = new global::Jallador.Base.Incremental.ModRef<double>(1d);
-            BrightnessRef = new global::Jallador.Base.Incremental.ModRef<double>(1d);
+            // The slice-plane normal starts along +z, which is perpendicular to the initial
+            // cut-plane normal along +x.
+            ArbPlaneNormalRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOI);
+            ArbPlaneTransRef = new global::Jallador.Base.Incremental.ModRef<global::Jallador.Base.V3d>(global::Jallador.Base.V3d.OOO);
+            ArbPlaneSizeRef = new global::Jallador.Base.Incremental.ModRef<double>(1d);
+            ArbPlaneOpacityRef = new global::Jallador.Base.Incremental.ModRef<double>(1d);
             // Effects are composed in list order: the pass-through vertex stage first, then the
             // colour stage, which produces the final V4d colour. The effect is applied to a
             // full-screen quad.
@@ -225,15 +225,15 @@ namespace OctViewer
             PlaneTranslationSg = new global::Jallador.SceneGraph.Sg.UniformApplicator("PlaneTranslation", Visualization.OCTSlicePlane.PlaneTranslation, Visualization.OCTSlicePlane.RotatedQuad);
             PlaneSizeMod = Visualization.OCTSlicePlane.arbPlaneSize;
             PlaneSizeSg = new global::Jallador.SceneGraph.Sg.UniformApplicator("PlaneSize", Visualization.OCTSlicePlane.PlaneSize, Visualization.OCTSlicePlane.TranslatedQuad);
-            ModelIdentityTrafo = global::Jallador.Base.Trafo3d.Identity;
-            ModelTrafoMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.Trafo3d>(Visualization.OCTSlicePlane.ModelIdentity);
+            ViewIdentityTrafo = global::Jallador.Base.Trafo3d.Identity;
+            ViewTrafoMod = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.Trafo3d>(Visualization.OCTSlicePlane.ViewIdentity);
             // View and projection transforms are both applied to quads from OCTSlicePlane. The
             // projection below is wrapped in a constant, so it never changes after start-up.
             ViewTrafoSg = new global::Jallador.SceneGraph.Sg.ViewTrafoApplicator(Visualization.OCTSlicePlane.ViewTrafo, Visualization.OCTSlicePlane.ScaledQuad);
-            ViewIdentityTrafo = global::Jallador.Base.Trafo3d.Identity;
+            ProjectionIdentityTrafo = global::Jallador.Base.Trafo3d.Identity;
             // A ConstantMod never signals a change, so replacing this projection later requires a
             // new applicator rather than an assignment.
-            global::Jallador.Base.Incremental.IMod<global::Jallador.Base.Trafo3d> projectionTrafo = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.Trafo3d>(Visualization.OCTSlicePlane.ViewIdentity);
+            global::Jallador.Base.Incremental.IMod<global::Jallador.Base.Trafo3d> projectionTrafo = new global::Jallador.Base.Incremental.ConstantMod<global::Jallador.Base.Trafo3d>(Visualization.OCTSlicePlane.ProjectionIdentity);
             ProjectionSg = new global::Jallador.SceneGraph.Sg.ProjectionTrafoApplicator(projectionTrafo, Visualization.OCTSlicePlane.ViewedQuad);
         }
 

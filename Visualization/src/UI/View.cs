@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading;
 using Jallador.Base;
 using Jallador.Application;
 using Jallador.Base.Incremental;
@@ -41,7 +40,6 @@ namespace UI
             Marking.transact(new View.SyncShaderType());
             Marking.transact(new View.SyncEnhTransparency());
             Marking.transact(new View.SyncDrawLayer());
-            return;
         }
 
         /// <summary>
@@ -50,12 +48,11 @@ namespace UI
         /// </summary>
         public static void keyCallBacks(IRenderWindow win)
         {
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D6).Values, new View.ResetView());
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D7).Values, new View.ApplyEnhancedPreset());
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D8).Values, new View.ApplyFullPreset());
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D9).Values, new View.ApplyEnhancedFullPreset());
-            CommonExtensions.AddToObservable(((IRenderControl)win).Keyboard.KeyDown(Keys.D0).Values, new View.ApplyFirstPreset());
-            return;
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D6).Values, new View.ResetView());
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D7).Values, new View.ApplyEnhancedPreset());
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D8).Values, new View.ApplyFullPreset());
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D9).Values, new View.ApplyEnhancedFullPreset());
+            CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.D0).Values, new View.ApplyFirstPreset());
         }
 
 
@@ -101,8 +98,7 @@ namespace UI
                 Visualization.OCTTexture.currentTexIndex = Model.state.currentTexIndex;
                 // The index goes into volumeTextures unchecked, so a currentTexIndex outside that
                 // collection throws here. Item1 is the texture; the string beside it is not used.
-                global::System.Tuple<ITexture, string> val = Visualization.OCTTexture.volumeTextures[Model.state.currentTexIndex];
-                Visualization.OCTTexture.currentVolumeTex.Value = val.Item1;
+                Visualization.OCTTexture.currentVolumeTex.Value = Visualization.OCTTexture.volumeTextures[Model.state.currentTexIndex].Item1;
                 return null;
             }
         }
@@ -319,8 +315,9 @@ namespace UI
         {
             public override Unit Invoke(Unit _arg8)
             {
-                // These values differ from the enhanced preset only in the fourth argument (0
-                // instead of 2), the shader type and the flag after it. The cut is deeper here.
+                // These values differ from the enhanced preset only in the threshold (0.15 instead of
+                // 0.16), the fourth argument (0 instead of 2), the shader type and the flag after it.
+                // The cut is deeper here.
                 Model.state = new Model.State(true, true, 0.15, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 1, 1, Model.ShaderType.ENHANCED_FULL, false, false, false, Model.state.currentLayer, 0.1, true);
                 Marking.transact(new View.ApplyDeepCut());
                 View.update();
@@ -351,26 +348,6 @@ namespace UI
                 View.update();
                 return null;
             }
-        }
-    }
-}
-
-namespace OctViewer
-{
-    internal static class HtmlAssets
-    {
-        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly string IndexHtml;
-        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly CancellationTokenSource CancelSource;
-
-        static HtmlAssets()
-        {
-            // The relative path resolves against the working directory, not the program folder. If
-            // the file is missing, the static constructor throws, and later use of HtmlAssets
-            // fails with TypeInitializationException.
-            HtmlAssets.IndexHtml = System.IO.File.ReadAllText("html/index.html");
-            HtmlAssets.CancelSource = new CancellationTokenSource();
         }
     }
 }

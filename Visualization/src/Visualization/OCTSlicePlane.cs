@@ -15,13 +15,13 @@ namespace Visualization
     /// </summary>
     public static class OCTSlicePlane
     {
-        public static ModRef<V3d> arbPlaneNormal => OctResources.ViewDirectionRef;
+        public static ModRef<V3d> arbPlaneNormal => OctResources.ArbPlaneNormalRef;
 
-        public static ModRef<V3d> arbPlaneTrans => OctResources.PlaneOffsetRef;
+        public static ModRef<V3d> arbPlaneTrans => OctResources.ArbPlaneTransRef;
 
-        public static ModRef<double> arbPlaneSize => OctResources.ScaleRef;
+        public static ModRef<double> arbPlaneSize => OctResources.ArbPlaneSizeRef;
 
-        public static ModRef<double> arbPlaneOpacity => OctResources.BrightnessRef;
+        public static ModRef<double> arbPlaneOpacity => OctResources.ArbPlaneOpacityRef;
 
         internal static ISg ShadedQuad => OctResources.EffectSg;
 
@@ -45,11 +45,11 @@ namespace Visualization
 
         internal static ISg ScaledQuad => OctResources.PlaneSizeSg;
 
-        internal static Trafo3d ModelIdentity => OctResources.ModelIdentityTrafo;
-
-        internal static IMod<Trafo3d> ViewTrafo => OctResources.ModelTrafoMod;
-
         internal static Trafo3d ViewIdentity => OctResources.ViewIdentityTrafo;
+
+        internal static IMod<Trafo3d> ViewTrafo => OctResources.ViewTrafoMod;
+
+        internal static Trafo3d ProjectionIdentity => OctResources.ProjectionIdentityTrafo;
 
         internal static ISg ViewedQuad => OctResources.ViewTrafoSg;
 

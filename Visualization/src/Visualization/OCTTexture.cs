@@ -49,13 +49,13 @@ namespace Visualization
 
         public static Tuple<ITexture, string> gaussTex7 => OctResources.Gauss7Entry;
 
-        public static IMod<ITexture> fluidTexture => OctResources.VolumeMod;
+        public static IMod<ITexture> fluidTexture => OctResources.FluidMod;
 
-        internal static ITexture OverlayTexture => OctResources.FluidTexture;
+        internal static ITexture FluidVolume => OctResources.FluidTexture;
 
         public static IMod<ITexture> layerTexture => OctResources.LayerMod;
 
-        internal static ITexture BackdropTexture => OctResources.LayerTexture;
+        internal static ITexture LayerVolume => OctResources.LayerTexture;
 
         public static int currentTexIndex
         {
@@ -75,13 +75,13 @@ namespace Visualization
 
         internal static Tuple<ITexture, string> SelectedVolume => OctResources.CurrentVolumeEntry;
 
-        public static IMod<ITexture> tfTex => OctResources.DefaultTextureMod;
+        public static IMod<ITexture> tfTex => OctResources.TransferFunctionMod;
 
         internal static string[] ColorEntries => OctResources.TransferFunctionLines;
 
-        internal static int FrameCount => OctResources.TransferFunctionSize;
+        internal static int TransferFunctionSize => OctResources.TransferFunctionSize;
 
-        internal static PixImage<byte> SourceImage => OctResources.TransferFunctionImage;
+        internal static PixImage<byte> TransferFunctionImage => OctResources.TransferFunctionImage;
 
         internal static Matrix<byte, C4b> ColorMatrix => OctResources.ColorMappedMatrix;
 
@@ -89,15 +89,15 @@ namespace Visualization
         {
             get
             {
-                return OctResources.SliceMatrix;
+                return OctResources.TransferFunctionMatrix;
             }
             set
             {
-                OctResources.SliceMatrix = value;
+                OctResources.TransferFunctionMatrix = value;
             }
         }
 
-        internal static ITexture ResultTexture => OctResources.SliceTexture;
+        internal static ITexture TransferFunctionTexture => OctResources.TransferFunctionTexture;
 
         public static void keyCallbacks(IRenderWindow win)
             => CommonExtensions.AddToObservable(win.Keyboard.KeyDown(Keys.F).Values, FSharpFunc<Unit, Unit>.FromConverter(pressed => {
@@ -109,9 +109,9 @@ namespace Visualization
                     {
                         currentTexIndex = 0;
                     }
-                    var item2 = volumeTextures[currentTexIndex];
-                    var tex = item2.Item1;
-                    var s = item2.Item2;
+                    var entry = volumeTextures[currentTexIndex];
+                    var tex = entry.Item1;
+                    var s = entry.Item2;
                     // Setting the ModRef inside the transaction lets dependent render state see
                     // the new texture on the next evaluation.
                     currentVolumeTex.Value = tex;
@@ -120,8 +120,8 @@ namespace Visualization
                 }));
                 // The state is rebuilt outside the transaction with only the texture index
                 // changed; all other fields are copied from the current state.
-                var s1 = UI.Model.state;
-                UI.Model.state = new UI.Model.State(s1.drawFluidTransparent, s1.cutVolume, s1.thresholdValue, OCTTexture.currentTexIndex, s1.arbPlaneNormalX, s1.arbPlaneNormalY, s1.arbPlaneNormalZ, s1.arbPlaneTransX, s1.arbPlaneTransY, s1.arbPlaneTransZ, s1.cutPlaneNormX, s1.cutPlaneNormY, s1.cutPlaneNormZ, s1.arbPlaneSize, s1.arbPlaneOpacity, s1.shaderType, s1.drawFluid, s1.drawShadows, s1.drawSlicePlane, s1.currentLayer, s1.enhTransparency, s1.drawLayer);
+                var st = UI.Model.state;
+                UI.Model.state = new UI.Model.State(st.drawFluidTransparent, st.cutVolume, st.thresholdValue, OCTTexture.currentTexIndex, st.arbPlaneNormalX, st.arbPlaneNormalY, st.arbPlaneNormalZ, st.arbPlaneTransX, st.arbPlaneTransY, st.arbPlaneTransZ, st.cutPlaneNormX, st.cutPlaneNormY, st.cutPlaneNormZ, st.arbPlaneSize, st.arbPlaneOpacity, st.shaderType, st.drawFluid, st.drawShadows, st.drawSlicePlane, st.currentLayer, st.enhTransparency, st.drawLayer);
                 return null;
             }));
 
