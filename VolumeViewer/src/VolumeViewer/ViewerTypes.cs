@@ -2,12 +2,6 @@ using System;
 using System.Collections;
 using Jallador.Base;
 
-namespace Jallador.Volumes
-{
-    /// <summary>How the volume is drawn: with the transfer function, or as the iso surface at the threshold.</summary>
-    public enum VolumeRenderMode { Plain, Iso }
-}
-
 namespace VolumeViewer
 {
     /// <summary>Marks the viewer's assembly for the web server's embedded-resource part.</summary>
