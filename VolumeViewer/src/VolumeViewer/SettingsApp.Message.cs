@@ -1,12 +1,8 @@
-using Jallador.UI;
 using Jallador.UI.Primitives;
 using Jallador.Base;
 using Jallador.Volumes;
-using Jallador.Rendering;
 using System;
 using Microsoft.FSharp.Core;
-using Suave;
-using Suave.Http;
 using FSharp.Data.Adaptive;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,9 +10,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
-using Microsoft.FSharp.Control;
 using Index = FSharp.Data.Adaptive.Index;
-using static App.Rendering.Adaptive.Bindings.AdaptiveConverters;
 
 namespace VolumeViewer
 {
@@ -190,33 +184,6 @@ namespace VolumeViewer
             internal static readonly Message _unique_Save = new Message(21);
 
             internal static readonly Message _unique_Nop = new Message(22);
-        }
-
-        /// <summary>
-        /// The initial model is built from dir. Unpersist pairs the conversion into the adaptive
-        /// model with the updater that applies later model changes to it.
-        /// </summary>
-        public static Jallador.UI.App<Model, AdaptiveModel, Message> CreateApp(string dir)
-        {
-            return new Jallador.UI.App<Model, AdaptiveModel, Message>(new Adaptify.Unpersist<Model, AdaptiveModel>(ModelToAdaptive.Instance, UpdateAdaptiveModel.Instance), initial(dir), ThreadPoolProvider.Instance, ModelUpdater.Instance, ViewBuilder.Instance);
-        }
-
-        public static Tuple<AdaptiveModel, IDisposable, FSharpFunc<Message, Unit>> serve(IRuntime runtime, string dir) {
-            // Gives the adaptive model as it stands at start-up, which is the first item returned,
-            // and the running app whose update function is used below.
-            var (initial, app) = (CreateApp(dir).startAndGetState());
-            // Web parts are tried in list order on localhost port 4322. The three
-            // embedded-resource parts come before the app, so a matching resource path is answered
-            // before the app part sees the request.
-            IDisposable server = Suave.WebPart.startServerLocalhost(
-                            4322,
-                            FSharpList<FSharpFunc<HttpContext, FSharpAsync<FSharpOption<HttpContext>>>>.Cons(Suave.Reflection.assemblyWebPart(typeof(global::Velvilio.Volumes.Api.EmbeddedResources).Assembly), FSharpList<FSharpFunc<HttpContext, FSharpAsync<FSharpOption<HttpContext>>>>.Cons(Suave.Reflection.assemblyWebPart(typeof(Jallador.UI.Primitives.EmbeddedResources).Assembly), FSharpList<FSharpFunc<HttpContext, FSharpAsync<FSharpOption<HttpContext>>>>.Cons(Suave.Reflection.assemblyWebPart(typeof(AssemblyResources).Assembly), FSharpList<FSharpFunc<HttpContext, FSharpAsync<FSharpOption<HttpContext>>>>.Cons(MutableApp.toWebPart(runtime, false, app), FSharpList<FSharpFunc<HttpContext, FSharpAsync<FSharpOption<HttpContext>>>>.Empty)))));
-            // Update takes a Guid and a batch of messages; Guid.Empty is passed here, and every
-            // message from the returned sender goes through this one function.
-            FSharpFunc<IEnumerable<Message>, Unit> update = app.update.Invoke(Guid.Empty);
-            // The caller owns the server handle and disposes it to stop serving. The sender
-            // accepts a single Message rather than a batch.
-            return new Tuple<AdaptiveModel, IDisposable, FSharpFunc<Message, Unit>>(initial, server, new MessageDispatcher(update));
         }
     }
 }
