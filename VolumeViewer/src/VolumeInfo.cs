@@ -14,7 +14,7 @@ public sealed record VolumeDescription(FSharpOption<string> DataInfo, DataRanges
 /// text of NAME.txt beside it if there is one.
 /// </summary>
 [Serializable]
-public sealed record VolumeInfo(string name, string path, VolumeDescription aji)
+public sealed record VolumeInfo(string name, string path, VolumeDescription description)
 {
     public static VolumeInfo Load(string path)
     {

@@ -40,10 +40,10 @@ namespace VolumeViewer {
 
         [Serializable]
         internal sealed class MessageDispatcher : FSharpFunc<SettingsApp.Message, Unit> {
-            public FSharpFunc<IEnumerable<SettingsApp.Message>, Unit> func2;
+            public FSharpFunc<IEnumerable<SettingsApp.Message>, Unit> handleBatch;
             
-            internal MessageDispatcher(FSharpFunc<IEnumerable<SettingsApp.Message>, Unit> func2) {
-                this.func2 = func2;
+            internal MessageDispatcher(FSharpFunc<IEnumerable<SettingsApp.Message>, Unit> handleBatch) {
+                this.handleBatch = handleBatch;
             }
             
             /// <summary>
@@ -51,7 +51,7 @@ namespace VolumeViewer {
             /// handler that takes batches.
             /// </summary>
             public override Unit Invoke(SettingsApp.Message x) {
-                return func2.Invoke(SeqModule.Singleton<SettingsApp.Message>(x));
+                return handleBatch.Invoke(SeqModule.Singleton<SettingsApp.Message>(x));
             }
         }
     }

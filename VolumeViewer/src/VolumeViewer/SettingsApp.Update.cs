@@ -32,7 +32,7 @@ public static partial class SettingsApp
         var transferFiles = Directory.GetFiles(dir, "*.tf").OrderBy(f => f, StringComparer.Ordinal).ToArray();
         var transfers = transferFiles.Select(ReadTransfer).ToArray();
         var data = datasets.Length > 0 ? FSharpOption<VolumeInfo>.Some(datasets[0]) : null;
-        var ranges = data == null ? noRanges : data.Value.aji.Ranges;
+        var ranges = data == null ? noRanges : data.Value.description.Ranges;
         var transfer = transfers.Length > 0 ? transfers[0] : FSharpList<Coord>.Empty;
         return new Model(OrbitController.initial, datasets, Names(datasets.Select(d => d.name)), 0, data,
             transfers, Names(transferFiles.Select(Path.GetFileNameWithoutExtension)), transfers.Length > 0 ? FSharpOption<int>.Some(0) : null,
@@ -113,7 +113,7 @@ public static partial class SettingsApp
                     if (model.lastRenderMode != null) { c.mode = model.lastRenderMode.Value; c.lastRenderMode = null; }
                     break;
                 case Message.SetDataset m:
-                    var ranges = model.datasets[m._index].aji.Ranges;
+                    var ranges = model.datasets[m._index].description.Ranges;
                     c.dataIndex = m._index;
                     c.data = FSharpOption<VolumeInfo>.Some(model.datasets[m._index]);
                     c.dataRanges = new RefEqual<DataRanges>(ranges);
@@ -237,40 +237,40 @@ public static partial class SettingsApp
         slider(0.1, 1.0, 0.05, m.subsampling, Message.NewSetSubsampling)
     };
 
-    internal sealed class RangeValuesSelector : FSharpFunc<RefEqual<DataRanges>, FSharpOption<double[]>>
+    internal sealed class HistogramSelector : FSharpFunc<RefEqual<DataRanges>, FSharpOption<double[]>>
     {
-        internal static readonly RangeValuesSelector anu = new RangeValuesSelector();
+        internal static readonly HistogramSelector Instance = new HistogramSelector();
         public override FSharpOption<double[]> Invoke(RefEqual<DataRanges> r) => r.Value.histogram;
     }
 
-    internal sealed class ThresholdSelector : FSharpFunc<RefEqual<DataRanges>, double>
+    internal sealed class DefaultThresholdSelector : FSharpFunc<RefEqual<DataRanges>, double>
     {
-        internal static readonly ThresholdSelector anv = new ThresholdSelector();
+        internal static readonly DefaultThresholdSelector Instance = new DefaultThresholdSelector();
         public override double Invoke(RefEqual<DataRanges> r) => r.Value.defaultThreshold;
     }
 
-    internal sealed class RangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1d>
+    internal sealed class ValueRangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1d>
     {
-        internal static readonly RangeSelector anw = new RangeSelector();
+        internal static readonly ValueRangeSelector Instance = new ValueRangeSelector();
         public override Range1d Invoke(RefEqual<DataRanges> r) => r.Value.valueRange;
     }
 
-    internal sealed class IntRangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1i>
+    internal sealed class BinsSelector : FSharpFunc<RefEqual<DataRanges>, Range1i>
     {
-        internal static readonly IntRangeSelector anx = new IntRangeSelector();
+        internal static readonly BinsSelector Instance = new BinsSelector();
         public override Range1i Invoke(RefEqual<DataRanges> r) => r.Value.bins;
     }
 
-    internal sealed class AltRangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1d>
+    internal sealed class DataRangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1d>
     {
-        internal static readonly AltRangeSelector any = new AltRangeSelector();
+        internal static readonly DataRangeSelector Instance = new DataRangeSelector();
         public override Range1d Invoke(RefEqual<DataRanges> r) => r.Value.dataRange;
     }
 
     /// <summary>The transfer function in data values (its densities 0..1 span the value range), none for an empty range.</summary>
-    internal sealed class TransferFilter : OptimizedClosures.FSharpFunc<FSharpList<Coord>, Range1d, FSharpOption<FSharpList<Coord>>>
+    internal sealed class TransferScaler : OptimizedClosures.FSharpFunc<FSharpList<Coord>, Range1d, FSharpOption<FSharpList<Coord>>>
     {
-        internal static readonly TransferFilter anz = new TransferFilter();
+        internal static readonly TransferScaler Instance = new TransferScaler();
         public override FSharpOption<FSharpList<Coord>> Invoke(FSharpList<Coord> transfer, Range1d range) =>
             range.Size <= 0 ? null : FSharpOption<FSharpList<Coord>>.Some(ListModule.Map(
                 FSharpFunc<Coord, Coord>.FromConverter(c => new Coord(range.Min + c.density * range.Size, c.color, c.opacity)), transfer));
@@ -314,9 +314,9 @@ public static partial class SettingsApp
     }
 
     /// <summary>The sidebar's trash icon throws the edits away.</summary>
-    internal sealed class DismissMapper : FSharpFunc<Unit, Message>
+    internal sealed class ResetTransferFunctionMapper : FSharpFunc<Unit, Message>
     {
-        internal static readonly DismissMapper ant = new DismissMapper();
+        internal static readonly ResetTransferFunctionMapper Instance = new ResetTransferFunctionMapper();
         public override Message Invoke(Unit unit) => Message.ResetTransferFunction;
     }
 }

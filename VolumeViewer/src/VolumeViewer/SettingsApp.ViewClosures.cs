@@ -24,7 +24,7 @@ public static partial class SettingsApp
     }
 
     /// <summary>
-    /// Hand-written F# sequence that yields exactly one node, the transfer-function editor, and
+    /// An F# sequence that yields exactly one node, the transfer-function editor, and
     /// then ends. State 0 means not started, 1 means the node has been yielded, and 2 means
     /// finished.
     /// </summary>
@@ -52,18 +52,18 @@ public static partial class SettingsApp
             {
                 // Each value below is derived from the same _dataRanges_ cell, so all of them
                 // update together when the loaded data changes.
-                IAdaptiveValue<FSharpOption<double[]>> rangeValues =
-                    AValModule.map<RefEqual<DataRanges>, FSharpOption<double[]>>(RangeValuesSelector.anu, Model._dataRanges_);
+                IAdaptiveValue<FSharpOption<double[]>> histogram =
+                    AValModule.map<RefEqual<DataRanges>, FSharpOption<double[]>>(HistogramSelector.Instance, Model._dataRanges_);
                 IAdaptiveValue<double> defaultThreshold =
-                    AValModule.map<RefEqual<DataRanges>, double>(ThresholdSelector.anv, Model._dataRanges_);
+                    AValModule.map<RefEqual<DataRanges>, double>(DefaultThresholdSelector.Instance, Model._dataRanges_);
                 IAdaptiveValue<Range1d> range =
-                    AValModule.map<RefEqual<DataRanges>, Range1d>(RangeSelector.anw, Model._dataRanges_);
-                IAdaptiveValue<Range1i> intRange =
-                    AValModule.map<RefEqual<DataRanges>, Range1i>(IntRangeSelector.anx, Model._dataRanges_);
-                IAdaptiveValue<Range1d> altRange =
-                    AValModule.map<RefEqual<DataRanges>, Range1d>(AltRangeSelector.any, Model._dataRanges_);
+                    AValModule.map<RefEqual<DataRanges>, Range1d>(ValueRangeSelector.Instance, Model._dataRanges_);
+                IAdaptiveValue<Range1i> bins =
+                    AValModule.map<RefEqual<DataRanges>, Range1i>(BinsSelector.Instance, Model._dataRanges_);
+                IAdaptiveValue<Range1d> dataRange =
+                    AValModule.map<RefEqual<DataRanges>, Range1d>(DataRangeSelector.Instance, Model._dataRanges_);
                 IAdaptiveValue<FSharpOption<FSharpList<Coord>>> transfer =
-                    AValModule.map2<FSharpList<Coord>, Range1d, FSharpOption<FSharpList<Coord>>>(TransferFilter.anz, Model._transfer_, range);
+                    AValModule.map2<FSharpList<Coord>, Range1d, FSharpOption<FSharpList<Coord>>>(TransferScaler.Instance, Model._transfer_, range);
 
                 // Both change mappers receive the adaptive range, so edits coming back from the
                 // editor are read against the range that is current at that moment.
@@ -91,12 +91,12 @@ public static partial class SettingsApp
                     onThresholdChanged,
                     NopProvider.NopInstance,
                     transfer,
-                    rangeValues,
-                    intRange,
+                    histogram,
+                    bins,
                     scaledRange,
                     threshold,
                     defaultThreshold,
-                    altRange);
+                    dataRange);
                 return 1;
             }
 
@@ -186,7 +186,7 @@ public static partial class SettingsApp
                         new[]
                         {
                             Tuple.Create("class", AttributeValue<Message>.NewString("ui inverted white small times trash icon")),
-                            Jallador.UI.Events.onClick<Message>(DismissMapper.ant)
+                            Jallador.UI.Events.onClick<Message>(ResetTransferFunctionMapper.Instance)
                         });
                     return 1;
 
@@ -336,7 +336,7 @@ public static partial class SettingsApp
                 return AListModule.empty<DomNode<Message>>();
             }
 
-            FSharpOption<string> dataInfo = volume.Value.aji.DataInfo;
+            FSharpOption<string> dataInfo = volume.Value.description.DataInfo;
             // When a volume is loaded but has no DataInfo, a fixed fallback text is shown instead.
             string text = dataInfo is null ? "No Info available." : dataInfo.Value;
 
