@@ -152,7 +152,7 @@ namespace FSharp.Data.Adaptive
     public static class TransactionModule
     {
         /// <summary>Marks a value outdated; with recompute on read there is nothing to mark.</summary>
-        public static void __n2b6c13ff636130203004546a<T>(IAdaptiveValue<T> value) { }
+        public static void MarkOutdated<T>(IAdaptiveValue<T> value) { }
     }
 }
 

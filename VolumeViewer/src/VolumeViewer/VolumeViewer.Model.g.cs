@@ -35,18 +35,16 @@ namespace VolumeViewer
 
         public static AdaptiveModel Create(Model value)
         {
-            {
-                return new AdaptiveModel(value);
-            }
+            return new AdaptiveModel(value);
         }
 
         public static global::Adaptify.Unpersist<Model, AdaptiveModel> Unpersist =>
             new global::Adaptify.Unpersist<Model, AdaptiveModel>(
-                global::Microsoft.FSharp.Core.FSharpFunc<Model, AdaptiveModel>.FromConverter(v0 => AdaptiveModel.Create(v0)),
-                global::Microsoft.FSharp.Core.FSharpFunc<AdaptiveModel, global::Microsoft.FSharp.Core.FSharpFunc<Model, global::Microsoft.FSharp.Core.Unit>>.FromConverter(v1 =>
-                    global::Microsoft.FSharp.Core.FSharpFunc<Model, global::Microsoft.FSharp.Core.Unit>.FromConverter(v11 =>
+                global::Microsoft.FSharp.Core.FSharpFunc<Model, AdaptiveModel>.FromConverter(value => AdaptiveModel.Create(value)),
+                global::Microsoft.FSharp.Core.FSharpFunc<AdaptiveModel, global::Microsoft.FSharp.Core.FSharpFunc<Model, global::Microsoft.FSharp.Core.Unit>>.FromConverter(adaptive =>
+                    global::Microsoft.FSharp.Core.FSharpFunc<Model, global::Microsoft.FSharp.Core.Unit>.FromConverter(value =>
                     {
-                        v1.Update(v11);
+                        adaptive.Update(value);
                         return null;
                     })));
 
@@ -56,46 +54,35 @@ namespace VolumeViewer
             {
                 return;
             }
-            {
-                this.__value = value;
-                {
-                    global::FSharp.Data.Adaptive.TransactionModule.__n2b6c13ff636130203004546a(this.__adaptive);
-                }
+            this.__value = value;
+            global::FSharp.Data.Adaptive.TransactionModule.MarkOutdated(this.__adaptive);
 
-                ((global::Velvilio.Volumes.Api.AdaptiveOrbitState) this._camera_).Update(value.camera);
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::VolumeInfo[]>) this._datasets_).Value = value.datasets;
-                ((global::FSharp.Data.Adaptive.ChangeableHashMap<int, string>) this._datasetNames_).Value = value.datasetNames;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<int>) this._dataIndex_).Value = value.dataIndex;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Core.FSharpOption<global::VolumeInfo>>) this._data_).Value = value.data;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>[]>) this._transfers_).Value =
-                value.transfers;
-                ((global::FSharp.Data.Adaptive.ChangeableHashMap<int, string>) this._transferNames_).Value = value.transferNames;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Core.FSharpOption<int>>) this._transferIndex_).Value = value.transferIndex;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>>) this._transfer_).Value = value.transfer;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>>) this._currentTranfer_).Value =
-                value.currentTranfer;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Velvilio.Volumes.Api.RefEqual<global::Velvilio.Volumes.Api.DataRanges>>) this._dataRanges_).Value =
-                value.dataRanges;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<double>) this._threshold_).Value = value.threshold;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Jallador.Volumes.VolumeRenderMode>) this._mode_).Value = value.mode;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Core.FSharpOption<global::Jallador.Volumes.VolumeRenderMode>>) this._lastRenderMode_)
-                .Value = value.lastRenderMode;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<double>) this._eyeSeparation_).Value = value.eyeSeparation;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<double>) this._cameraSpeed_).Value = value.cameraSpeed;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<double>) this._subsampling_).Value = value.subsampling;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::VolumeViewer.CameraMode>) this._cameraMode_).Value = value.cameraMode;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Core.FSharpOption<global::VolumeViewer.Position>>) this._cursor_).Value = value.cursor;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<bool>) this._secondHit_).Value = value.secondHit;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Core.FSharpOption<global::VolumeViewer.Measurement>>)
-                 this._currentMeasurement_).Value = value.currentMeasurement;
-                ( (global::FSharp.Data.Traceable.ChangeableModelList<global::VolumeBrowser.Annotation, global::VolumeBrowser.AdaptiveAnnotation,
-                      global::VolumeBrowser.AdaptiveAnnotation>) this._annotations_).Update(value.annotations);
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Core.FSharpOption<global::FSharp.Data.Adaptive.Index>>) this._selectedAnnotation_).Value =
-                value.selectedAnnotation;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::VolumeViewer.Clipping>) this._clipping_).Value = value.clipping;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<double>) this._clipDistance_).Value = value.clipDistance;
-                ((global::FSharp.Data.Adaptive.ChangeableValue<global::Velvilio.Volumes.Api.Interaction>) this._interaction_).Value = value.interaction;
-            }
+            this._camera_.Update(value.camera);
+            this._datasets_.Value = value.datasets;
+            this._datasetNames_.Value = value.datasetNames;
+            this._dataIndex_.Value = value.dataIndex;
+            this._data_.Value = value.data;
+            this._transfers_.Value = value.transfers;
+            this._transferNames_.Value = value.transferNames;
+            this._transferIndex_.Value = value.transferIndex;
+            this._transfer_.Value = value.transfer;
+            this._currentTranfer_.Value = value.currentTranfer;
+            this._dataRanges_.Value = value.dataRanges;
+            this._threshold_.Value = value.threshold;
+            this._mode_.Value = value.mode;
+            this._lastRenderMode_.Value = value.lastRenderMode;
+            this._eyeSeparation_.Value = value.eyeSeparation;
+            this._cameraSpeed_.Value = value.cameraSpeed;
+            this._subsampling_.Value = value.subsampling;
+            this._cameraMode_.Value = value.cameraMode;
+            this._cursor_.Value = value.cursor;
+            this._secondHit_.Value = value.secondHit;
+            this._currentMeasurement_.Value = value.currentMeasurement;
+            this._annotations_.Update(value.annotations);
+            this._selectedAnnotation_.Value = value.selectedAnnotation;
+            this._clipping_.Value = value.clipping;
+            this._clipDistance_.Value = value.clipDistance;
+            this._interaction_.Value = value.interaction;
         }
 
         public global::FSharp.Data.Adaptive.IAdaptiveValue<global::VolumeViewer.Model> Current => this.__adaptive;
