@@ -129,9 +129,9 @@ public class VolumeViewerTests : IDisposable
         var edited = Current.transfer.ToArray();
         Assert.Equal(100, edited.Length);
         Assert.InRange(edited[50].opacity, 0.5, 0.51);
-        Assert.Equal(Current.currentTranfer.First().color, edited[0].color);
+        Assert.Equal(Current.currentTransfer.First().color, edited[0].color);
         Event("<div class=\"item\" style=\"position: relative");
-        Assert.Equal(Current.currentTranfer, Current.transfer);
+        Assert.Equal(Current.currentTransfer, Current.transfer);
     }
 
     [Fact]

@@ -25,7 +25,7 @@ namespace VolumeViewer
             _transferNames_ = new ChangeableHashMap<int, string>(value.transferNames);
             _transferIndex_ = new ChangeableValue<FSharpOption<int>>(value.transferIndex);
             _transfer_ = new ChangeableValue<FSharpList<Coord>>(value.transfer);
-            _currentTranfer_ = new ChangeableValue<FSharpList<Coord>>(value.currentTranfer);
+            _currentTransfer_ = new ChangeableValue<FSharpList<Coord>>(value.currentTransfer);
             _dataRanges_ = new ChangeableValue<RefEqual<DataRanges>>(value.dataRanges);
             _threshold_ = new ChangeableValue<double>(value.threshold);
             _mode_ = new ChangeableValue<VolumeRenderMode>(value.mode);

@@ -54,7 +54,7 @@ public sealed class Model : System.IEquatable<Model>, IStructuralEquatable
         public FSharpHashMap<int,string> transferNames => transferNameMap;
         public FSharpOption<int> transferIndex => selectedTransferIndex;
         public FSharpList<Coord> transfer => transferCoords;
-        public FSharpList<Coord> currentTranfer => currentTransferCoords;
+        public FSharpList<Coord> currentTransfer => currentTransferCoords;
         public RefEqual<DataRanges> dataRanges => dataRangeRef;
         public double threshold => thresholdValue;
         public VolumeRenderMode mode => renderMode;
@@ -72,7 +72,7 @@ public sealed class Model : System.IEquatable<Model>, IStructuralEquatable
         public double clipDistance => clipDist;
         public Interaction interaction => interactionState;
 
-        public Model(OrbitState camera, VolumeInfo[] datasets, FSharpHashMap<int,string> datasetNames, int dataIndex, FSharpOption<VolumeInfo> data, FSharpList<Coord>[] transfers, FSharpHashMap<int,string> transferNames, FSharpOption<int> transferIndex, FSharpList<Coord> transfer, FSharpList<Coord> currentTranfer, RefEqual<DataRanges> dataRanges, double threshold, VolumeRenderMode mode, FSharpOption<VolumeRenderMode> lastRenderMode, double eyeSeparation, double cameraSpeed, double subsampling, CameraMode cameraMode, FSharpOption<Position> cursor, bool secondHit, FSharpOption<Measurement> currentMeasurement, IndexList<VolumeBrowser.Annotation> annotations, FSharpOption<FSharp.Data.Adaptive.Index> selectedAnnotation, Clipping clipping, double clipDistance, Interaction interaction)
+        public Model(OrbitState camera, VolumeInfo[] datasets, FSharpHashMap<int,string> datasetNames, int dataIndex, FSharpOption<VolumeInfo> data, FSharpList<Coord>[] transfers, FSharpHashMap<int,string> transferNames, FSharpOption<int> transferIndex, FSharpList<Coord> transfer, FSharpList<Coord> currentTransfer, RefEqual<DataRanges> dataRanges, double threshold, VolumeRenderMode mode, FSharpOption<VolumeRenderMode> lastRenderMode, double eyeSeparation, double cameraSpeed, double subsampling, CameraMode cameraMode, FSharpOption<Position> cursor, bool secondHit, FSharpOption<Measurement> currentMeasurement, IndexList<VolumeBrowser.Annotation> annotations, FSharpOption<FSharp.Data.Adaptive.Index> selectedAnnotation, Clipping clipping, double clipDistance, Interaction interaction)
         {
                 orbitState = camera;
                 datasetItems = datasets;
@@ -83,7 +83,7 @@ public sealed class Model : System.IEquatable<Model>, IStructuralEquatable
                 transferNameMap = transferNames;
                 selectedTransferIndex = transferIndex;
                 transferCoords = transfer;
-                currentTransferCoords = currentTranfer;
+                currentTransferCoords = currentTransfer;
                 dataRangeRef = dataRanges;
                 thresholdValue = threshold;
                 renderMode = mode;

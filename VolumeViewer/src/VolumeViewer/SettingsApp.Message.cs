@@ -132,9 +132,7 @@ namespace VolumeViewer
                     {
                         // Tags are compared first: messages of different cases are never equal,
                         // and the per-case comparison runs only when both share a tag.
-                        int num = this._tag;
-                        int tag = that._tag;
-                        if (num == tag)
+                        if (this._tag == that._tag)
                         {
                             return SettingsApp.MessageEqualsWithComparer(this, that, comp, null);
                         }
@@ -152,9 +150,7 @@ namespace VolumeViewer
                 {
                     if (obj != null)
                     {
-                        int num = this._tag;
-                        int tag = obj._tag;
-                        if (num == tag)
+                        if (this._tag == obj._tag)
                         {
                             return SettingsApp.MessageEquals(this, obj, null);
                         }

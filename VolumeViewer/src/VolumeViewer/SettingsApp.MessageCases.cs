@@ -17,18 +17,18 @@ public static partial class SettingsApp
         public sealed class SetThreshold(double item1, bool temporarilySwitchMode) : Message(1)
         {
             internal readonly double item1 = item1;
-            internal readonly bool _temporarilySwitchMode = temporarilySwitchMode;
-            internal override object[] Fields() => new object[] { item1, _temporarilySwitchMode };
+            internal readonly bool temporarilySwitchMode = temporarilySwitchMode;
+            internal override object[] Fields() => new object[] { item1, temporarilySwitchMode };
         }
         public sealed class SetDataset(int index) : Message(3)
         {
-            internal readonly int _index = index;
-            internal override object[] Fields() => new object[] { _index };
+            internal readonly int index = index;
+            internal override object[] Fields() => new object[] { index };
         }
         public sealed class SetTransfer(FSharpOption<int> index) : Message(4)
         {
-            internal readonly FSharpOption<int> _index = index;
-            internal override object[] Fields() => new object[] { _index };
+            internal readonly FSharpOption<int> index = index;
+            internal override object[] Fields() => new object[] { index };
         }
         public sealed class SetEyeSeparation(double item) : Message(5)
         {

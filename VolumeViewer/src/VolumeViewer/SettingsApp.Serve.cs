@@ -23,7 +23,7 @@ namespace VolumeViewer {
         public static Tuple<AdaptiveModel, IDisposable, FSharpFunc<Message, Unit>> serve(IRuntime runtime, string dir) {
             // Gives the adaptive model as it stands at start-up, which is the first item returned,
             // and the running app whose update function is used below.
-            var (initial, app) = (CreateApp(dir).startAndGetState());
+            var (initial, app) = CreateApp(dir).startAndGetState();
             // Web parts are tried in list order on localhost port 4322. The three
             // embedded-resource parts come before the app, so a matching resource path is answered
             // before the app part sees the request.

@@ -73,7 +73,7 @@ public static partial class SettingsApp
     sealed class Change(Model m)
     {
         public OrbitState camera = m.camera; public int dataIndex = m.dataIndex; public FSharpOption<VolumeInfo> data = m.data;
-        public FSharpOption<int> transferIndex = m.transferIndex; public FSharpList<Coord> transfer = m.transfer, currentTranfer = m.currentTranfer;
+        public FSharpOption<int> transferIndex = m.transferIndex; public FSharpList<Coord> transfer = m.transfer, currentTransfer = m.currentTransfer;
         public RefEqual<DataRanges> dataRanges = m.dataRanges; public double threshold = m.threshold; public VolumeRenderMode mode = m.mode;
         public FSharpOption<VolumeRenderMode> lastRenderMode = m.lastRenderMode;
         public double eyeSeparation = m.eyeSeparation, cameraSpeed = m.cameraSpeed, subsampling = m.subsampling;
@@ -82,7 +82,7 @@ public static partial class SettingsApp
         public Clipping clipping = m.clipping; public double clipDistance = m.clipDistance; public Interaction interaction = m.interaction;
 
         public Model Build() => new Model(camera, m.datasets, m.datasetNames, dataIndex, data, m.transfers, m.transferNames, transferIndex,
-            transfer, currentTranfer, dataRanges, threshold, mode, lastRenderMode, eyeSeparation, cameraSpeed, subsampling, m.cameraMode,
+            transfer, currentTransfer, dataRanges, threshold, mode, lastRenderMode, eyeSeparation, cameraSpeed, subsampling, m.cameraMode,
             cursor, secondHit, currentMeasurement, annotations, selectedAnnotation, clipping, clipDistance, interaction);
     }
 
@@ -103,7 +103,7 @@ public static partial class SettingsApp
                 case Message.SetThreshold m:
                     c.threshold = m.item1;
                     // While the threshold is dragged the iso surface is shown; IsoDone goes back.
-                    if (m._temporarilySwitchMode && model.mode != VolumeRenderMode.Iso && model.lastRenderMode == null)
+                    if (m.temporarilySwitchMode && model.mode != VolumeRenderMode.Iso && model.lastRenderMode == null)
                     {
                         c.lastRenderMode = FSharpOption<VolumeRenderMode>.Some(model.mode);
                         c.mode = VolumeRenderMode.Iso;
@@ -113,16 +113,16 @@ public static partial class SettingsApp
                     if (model.lastRenderMode != null) { c.mode = model.lastRenderMode.Value; c.lastRenderMode = null; }
                     break;
                 case Message.SetDataset m:
-                    var ranges = model.datasets[m._index].description.Ranges;
-                    c.dataIndex = m._index;
-                    c.data = FSharpOption<VolumeInfo>.Some(model.datasets[m._index]);
+                    var ranges = model.datasets[m.index].description.Ranges;
+                    c.dataIndex = m.index;
+                    c.data = FSharpOption<VolumeInfo>.Some(model.datasets[m.index]);
                     c.dataRanges = new RefEqual<DataRanges>(ranges);
                     c.threshold = Normalized(ranges, ranges.defaultThreshold);
                     break;
                 case Message.SetTransfer m:
-                    c.transferIndex = m._index;
-                    if (m._index != null)
-                        c.transfer = c.currentTranfer = model.transfers[m._index.Value];
+                    c.transferIndex = m.index;
+                    if (m.index != null)
+                        c.transfer = c.currentTransfer = model.transfers[m.index.Value];
                     break;
                 case Message.SetEyeSeparation m: c.eyeSeparation = m.item; break;
                 case Message.SetCameraSpeed m: c.cameraSpeed = m.item; break;
@@ -154,10 +154,10 @@ public static partial class SettingsApp
                     break;
                 case { IsCancelMeasurement: true }: c.currentMeasurement = null; break;
                 case Message.SetInteraction m: c.interaction = m.item; break;
-                case { IsResetTransferFunction: true }: c.transfer = model.currentTranfer; break;
+                case { IsResetTransferFunction: true }: c.transfer = model.currentTransfer; break;
                 case Message.SetTransferFunction m:
                     // The edited points give the opacity; the colours stay those of the chosen transfer function.
-                    c.transfer = TransferUtil.resample(FSharpFunc<double, C3f>.FromConverter(d => colorAt(model.currentTranfer, d)),
+                    c.transfer = TransferUtil.resample(FSharpFunc<double, C3f>.FromConverter(d => colorAt(model.currentTransfer, d)),
                         ListModule.SortWith(FSharpFunc<Coord, FSharpFunc<Coord, int>>.FromConverter(a => FSharpFunc<Coord, int>.FromConverter(b => a.density.CompareTo(b.density))), m.item));
                     break;
                 case Message.SetClipping m: c.clipping = m.item; break;

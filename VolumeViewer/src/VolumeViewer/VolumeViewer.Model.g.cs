@@ -13,7 +13,7 @@ namespace VolumeViewer
         internal global::FSharp.Data.Adaptive.ChangeableHashMap<int, string> _transferNames_;
         internal global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Core.FSharpOption<int>> _transferIndex_;
         internal global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>> _transfer_;
-        internal global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>> _currentTranfer_;
+        internal global::FSharp.Data.Adaptive.ChangeableValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>> _currentTransfer_;
         internal global::FSharp.Data.Adaptive.ChangeableValue<global::Velvilio.Volumes.Api.RefEqual<global::Velvilio.Volumes.Api.DataRanges>> _dataRanges_;
         internal global::FSharp.Data.Adaptive.ChangeableValue<double> _threshold_;
         internal global::FSharp.Data.Adaptive.ChangeableValue<global::Jallador.Volumes.VolumeRenderMode> _mode_;
@@ -66,7 +66,7 @@ namespace VolumeViewer
             this._transferNames_.Value = value.transferNames;
             this._transferIndex_.Value = value.transferIndex;
             this._transfer_.Value = value.transfer;
-            this._currentTranfer_.Value = value.currentTranfer;
+            this._currentTransfer_.Value = value.currentTransfer;
             this._dataRanges_.Value = value.dataRanges;
             this._threshold_.Value = value.threshold;
             this._mode_.Value = value.mode;
@@ -105,7 +105,7 @@ namespace VolumeViewer
 
         public global::FSharp.Data.Adaptive.IAdaptiveValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>> transfer => this._transfer_;
 
-        public global::FSharp.Data.Adaptive.IAdaptiveValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>> currentTranfer => this._currentTranfer_;
+        public global::FSharp.Data.Adaptive.IAdaptiveValue<global::Microsoft.FSharp.Collections.FSharpList<global::Jallador.Volumes.Coord>> currentTransfer => this._currentTransfer_;
 
         public global::FSharp.Data.Adaptive.IAdaptiveValue<global::Velvilio.Volumes.Api.RefEqual<global::Velvilio.Volumes.Api.DataRanges>> dataRanges => this._dataRanges_;
 
