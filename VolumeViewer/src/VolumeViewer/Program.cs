@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using FSharp.Data.Adaptive;
 using Jallador.Base;
 
 namespace VolumeViewer;
@@ -11,7 +12,7 @@ public static class Program
     {
         var dir = args.Length > 0 ? args[0] : ".";
         var (model, server, send) = SettingsApp.serve(new Runtime(), dir);
-        Console.WriteLine($"{model.datasets.GetValue(FSharp.Data.Adaptive.AdaptiveToken.Top).Length} datasets, {model.transfers.GetValue(FSharp.Data.Adaptive.AdaptiveToken.Top).Length} transfer functions in {dir}");
+        Console.WriteLine($"{model.datasets.GetValue(AdaptiveToken.Top).Length} datasets, {model.transfers.GetValue(AdaptiveToken.Top).Length} transfer functions in {dir}");
         Console.WriteLine("Settings page on http://localhost:4322/ (Ctrl+C stops)");
         Thread.Sleep(Timeout.Infinite);
     }

@@ -109,13 +109,7 @@ namespace VolumeViewer
             [DebuggerNonUserCode]
             public int GetHashCode(IEqualityComparer comp)
             {
-                // The null branch returns 0 so a null receiver still hashes consistently with
-                // Equals below.
-                if (this != null)
-                {
-                    return SettingsApp.HashMessage(comp, this, null);
-                }
-                return 0;
+                return SettingsApp.HashMessage(comp, this, null);
             }
             [DebuggerNonUserCode]
             public sealed override int GetHashCode()
@@ -125,40 +119,31 @@ namespace VolumeViewer
             [DebuggerNonUserCode]
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                if (this != null)
+                Message that = obj as Message;
+                if (that != null)
                 {
-                    Message that = obj as Message;
-                    if (that != null)
+                    // Tags are compared first: messages of different cases are never equal,
+                    // and the per-case comparison runs only when both share a tag.
+                    if (this._tag == that._tag)
                     {
-                        // Tags are compared first: messages of different cases are never equal,
-                        // and the per-case comparison runs only when both share a tag.
-                        if (this._tag == that._tag)
-                        {
-                            return SettingsApp.MessageEqualsWithComparer(this, that, comp, null);
-                        }
-                        return false;
+                        return SettingsApp.MessageEqualsWithComparer(this, that, comp, null);
                     }
                     return false;
                 }
-                // Equality still holds when both sides are null.
-                return obj == null;
+                return false;
             }
             [DebuggerNonUserCode]
             public bool Equals(Message obj)
             {
-                if (this != null)
+                if (obj != null)
                 {
-                    if (obj != null)
+                    if (this._tag == obj._tag)
                     {
-                        if (this._tag == obj._tag)
-                        {
-                            return SettingsApp.MessageEquals(this, obj, null);
-                        }
-                        return false;
+                        return SettingsApp.MessageEquals(this, obj, null);
                     }
                     return false;
                 }
-                return obj == null;
+                return false;
             }
 
             /// <summary>

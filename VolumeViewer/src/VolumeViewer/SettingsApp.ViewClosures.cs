@@ -13,7 +13,7 @@ using Microsoft.FSharp.Core;
 
 public static partial class SettingsApp
 {
-    internal sealed partial class NopProvider : FSharpFunc<Unit, Message>
+    internal sealed class NopProvider : FSharpFunc<Unit, Message>
     {
         public override Message Invoke(Unit unit)
         {
