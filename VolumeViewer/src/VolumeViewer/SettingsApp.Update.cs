@@ -32,7 +32,7 @@ public static partial class SettingsApp
         var transferFiles = Directory.GetFiles(dir, "*.tf").OrderBy(f => f, StringComparer.Ordinal).ToArray();
         var transfers = transferFiles.Select(ReadTransfer).ToArray();
         var data = datasets.Length > 0 ? FSharpOption<VolumeInfo>.Some(datasets[0]) : null;
-        var ranges = data == null ? noRanges : data.Value.aji.Ranges;
+        var ranges = data == null ? noRanges : data.Value.description.Ranges;
         var transfer = transfers.Length > 0 ? transfers[0] : FSharpList<Coord>.Empty;
         return new Model(OrbitController.initial, datasets, Names(datasets.Select(d => d.name)), 0, data,
             transfers, Names(transferFiles.Select(Path.GetFileNameWithoutExtension)), transfers.Length > 0 ? FSharpOption<int>.Some(0) : null,
@@ -73,7 +73,7 @@ public static partial class SettingsApp
     sealed class Change(Model m)
     {
         public OrbitState camera = m.camera; public int dataIndex = m.dataIndex; public FSharpOption<VolumeInfo> data = m.data;
-        public FSharpOption<int> transferIndex = m.transferIndex; public FSharpList<Coord> transfer = m.transfer, currentTranfer = m.currentTranfer;
+        public FSharpOption<int> transferIndex = m.transferIndex; public FSharpList<Coord> transfer = m.transfer, currentTransfer = m.currentTransfer;
         public RefEqual<DataRanges> dataRanges = m.dataRanges; public double threshold = m.threshold; public VolumeRenderMode mode = m.mode;
         public FSharpOption<VolumeRenderMode> lastRenderMode = m.lastRenderMode;
         public double eyeSeparation = m.eyeSeparation, cameraSpeed = m.cameraSpeed, subsampling = m.subsampling;
@@ -82,7 +82,7 @@ public static partial class SettingsApp
         public Clipping clipping = m.clipping; public double clipDistance = m.clipDistance; public Interaction interaction = m.interaction;
 
         public Model Build() => new Model(camera, m.datasets, m.datasetNames, dataIndex, data, m.transfers, m.transferNames, transferIndex,
-            transfer, currentTranfer, dataRanges, threshold, mode, lastRenderMode, eyeSeparation, cameraSpeed, subsampling, m.cameraMode,
+            transfer, currentTransfer, dataRanges, threshold, mode, lastRenderMode, eyeSeparation, cameraSpeed, subsampling, m.cameraMode,
             cursor, secondHit, currentMeasurement, annotations, selectedAnnotation, clipping, clipDistance, interaction);
     }
 
@@ -103,7 +103,7 @@ public static partial class SettingsApp
                 case Message.SetThreshold m:
                     c.threshold = m.item1;
                     // While the threshold is dragged the iso surface is shown; IsoDone goes back.
-                    if (m._temporarilySwitchMode && model.mode != VolumeRenderMode.Iso && model.lastRenderMode == null)
+                    if (m.temporarilySwitchMode && model.mode != VolumeRenderMode.Iso && model.lastRenderMode == null)
                     {
                         c.lastRenderMode = FSharpOption<VolumeRenderMode>.Some(model.mode);
                         c.mode = VolumeRenderMode.Iso;
@@ -113,16 +113,16 @@ public static partial class SettingsApp
                     if (model.lastRenderMode != null) { c.mode = model.lastRenderMode.Value; c.lastRenderMode = null; }
                     break;
                 case Message.SetDataset m:
-                    var ranges = model.datasets[m._index].aji.Ranges;
-                    c.dataIndex = m._index;
-                    c.data = FSharpOption<VolumeInfo>.Some(model.datasets[m._index]);
+                    var ranges = model.datasets[m.index].description.Ranges;
+                    c.dataIndex = m.index;
+                    c.data = FSharpOption<VolumeInfo>.Some(model.datasets[m.index]);
                     c.dataRanges = new RefEqual<DataRanges>(ranges);
                     c.threshold = Normalized(ranges, ranges.defaultThreshold);
                     break;
                 case Message.SetTransfer m:
-                    c.transferIndex = m._index;
-                    if (m._index != null)
-                        c.transfer = c.currentTranfer = model.transfers[m._index.Value];
+                    c.transferIndex = m.index;
+                    if (m.index != null)
+                        c.transfer = c.currentTransfer = model.transfers[m.index.Value];
                     break;
                 case Message.SetEyeSeparation m: c.eyeSeparation = m.item; break;
                 case Message.SetCameraSpeed m: c.cameraSpeed = m.item; break;
@@ -154,10 +154,10 @@ public static partial class SettingsApp
                     break;
                 case { IsCancelMeasurement: true }: c.currentMeasurement = null; break;
                 case Message.SetInteraction m: c.interaction = m.item; break;
-                case { IsResetTransferFunction: true }: c.transfer = model.currentTranfer; break;
+                case { IsResetTransferFunction: true }: c.transfer = model.currentTransfer; break;
                 case Message.SetTransferFunction m:
                     // The edited points give the opacity; the colours stay those of the chosen transfer function.
-                    c.transfer = TransferUtil.resample(FSharpFunc<double, C3f>.FromConverter(d => colorAt(model.currentTranfer, d)),
+                    c.transfer = TransferUtil.resample(FSharpFunc<double, C3f>.FromConverter(d => colorAt(model.currentTransfer, d)),
                         ListModule.SortWith(FSharpFunc<Coord, FSharpFunc<Coord, int>>.FromConverter(a => FSharpFunc<Coord, int>.FromConverter(b => a.density.CompareTo(b.density))), m.item));
                     break;
                 case Message.SetClipping m: c.clipping = m.item; break;
@@ -237,40 +237,40 @@ public static partial class SettingsApp
         slider(0.1, 1.0, 0.05, m.subsampling, Message.NewSetSubsampling)
     };
 
-    internal sealed class RangeValuesSelector : FSharpFunc<RefEqual<DataRanges>, FSharpOption<double[]>>
+    internal sealed class HistogramSelector : FSharpFunc<RefEqual<DataRanges>, FSharpOption<double[]>>
     {
-        internal static readonly RangeValuesSelector anu = new RangeValuesSelector();
+        internal static readonly HistogramSelector Instance = new HistogramSelector();
         public override FSharpOption<double[]> Invoke(RefEqual<DataRanges> r) => r.Value.histogram;
     }
 
-    internal sealed class ThresholdSelector : FSharpFunc<RefEqual<DataRanges>, double>
+    internal sealed class DefaultThresholdSelector : FSharpFunc<RefEqual<DataRanges>, double>
     {
-        internal static readonly ThresholdSelector anv = new ThresholdSelector();
+        internal static readonly DefaultThresholdSelector Instance = new DefaultThresholdSelector();
         public override double Invoke(RefEqual<DataRanges> r) => r.Value.defaultThreshold;
     }
 
-    internal sealed class RangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1d>
+    internal sealed class ValueRangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1d>
     {
-        internal static readonly RangeSelector anw = new RangeSelector();
+        internal static readonly ValueRangeSelector Instance = new ValueRangeSelector();
         public override Range1d Invoke(RefEqual<DataRanges> r) => r.Value.valueRange;
     }
 
-    internal sealed class IntRangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1i>
+    internal sealed class BinsSelector : FSharpFunc<RefEqual<DataRanges>, Range1i>
     {
-        internal static readonly IntRangeSelector anx = new IntRangeSelector();
+        internal static readonly BinsSelector Instance = new BinsSelector();
         public override Range1i Invoke(RefEqual<DataRanges> r) => r.Value.bins;
     }
 
-    internal sealed class AltRangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1d>
+    internal sealed class DataRangeSelector : FSharpFunc<RefEqual<DataRanges>, Range1d>
     {
-        internal static readonly AltRangeSelector any = new AltRangeSelector();
+        internal static readonly DataRangeSelector Instance = new DataRangeSelector();
         public override Range1d Invoke(RefEqual<DataRanges> r) => r.Value.dataRange;
     }
 
     /// <summary>The transfer function in data values (its densities 0..1 span the value range), none for an empty range.</summary>
-    internal sealed class TransferFilter : OptimizedClosures.FSharpFunc<FSharpList<Coord>, Range1d, FSharpOption<FSharpList<Coord>>>
+    internal sealed class TransferScaler : OptimizedClosures.FSharpFunc<FSharpList<Coord>, Range1d, FSharpOption<FSharpList<Coord>>>
     {
-        internal static readonly TransferFilter anz = new TransferFilter();
+        internal static readonly TransferScaler Instance = new TransferScaler();
         public override FSharpOption<FSharpList<Coord>> Invoke(FSharpList<Coord> transfer, Range1d range) =>
             range.Size <= 0 ? null : FSharpOption<FSharpList<Coord>>.Some(ListModule.Map(
                 FSharpFunc<Coord, Coord>.FromConverter(c => new Coord(range.Min + c.density * range.Size, c.color, c.opacity)), transfer));
@@ -314,9 +314,9 @@ public static partial class SettingsApp
     }
 
     /// <summary>The sidebar's trash icon throws the edits away.</summary>
-    internal sealed class DismissMapper : FSharpFunc<Unit, Message>
+    internal sealed class ResetTransferFunctionMapper : FSharpFunc<Unit, Message>
     {
-        internal static readonly DismissMapper ant = new DismissMapper();
+        internal static readonly ResetTransferFunctionMapper Instance = new ResetTransferFunctionMapper();
         public override Message Invoke(Unit unit) => Message.ResetTransferFunction;
     }
 }
