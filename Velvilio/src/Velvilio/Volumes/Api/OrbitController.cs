@@ -118,9 +118,9 @@ public static partial class OrbitController
         {
             dt = now - lastUpdate.Value;
         }
-        double t = model.animationRate * ((double)dt.TotalNanoseconds / 1E+09) / 0.05;
+        double t = model.animationRate * (dt.TotalNanoseconds / 1E+09) / 0.05;
         double t2;
-        if ((double)dt.TotalNanoseconds / 1E+09 > 0.0)
+        if (dt.TotalNanoseconds / 1E+09 > 0.0)
         {
             t2 = OrbitController.clamp(0.0, 1.0, t);
         }
@@ -198,31 +198,30 @@ public static partial class OrbitController
         {
             model = orbitState;
         }
-        OrbitState model6 = model;
-        panAnimation = model6.panAnimation;
+        panAnimation = model.panAnimation;
         if (panAnimation != null)
         {
             Animation<V2d> animation2 = panAnimation.Value;
-            V2d pan2 = animation2.to - model6.pan;
+            V2d pan2 = animation2.to - model.pan;
             double length2 = pan2.Length;
             if (animation2.kind.Tag == 4)
             {
-                return OrbitController.stepPanByRate(t2, model6, animation2, pan2, length2, null);
+                return OrbitController.stepPanByRate(t2, model, animation2, pan2, length2, null);
             }
             else
             {
                 if (length2 > 0.0)
                 {
-                    return OrbitController.stepPanByTime(now, model6, animation2, null);
+                    return OrbitController.stepPanByTime(now, model, animation2, null);
                 }
                 else
                 {
                     Report.Line("finished pan animation");
-                    return new OrbitState(model6.sky, model6.center, model6.phi, model6.theta, model6.radius, model6.pan, model6.centerAnimation, null, model6.targetPhi, model6.targetTheta, model6.targetRadius, model6.dragging, model6.wheelZooms, model6.pointers, model6.lastUpdate, model6.view, model6.radiusRange, model6.thetaRange, model6.rotateSpeed, model6.sensitivity, model6.animationRate);
+                    return new OrbitState(model.sky, model.center, model.phi, model.theta, model.radius, model.pan, model.centerAnimation, null, model.targetPhi, model.targetTheta, model.targetRadius, model.dragging, model.wheelZooms, model.pointers, model.lastUpdate, model.view, model.radiusRange, model.thetaRange, model.rotateSpeed, model.sensitivity, model.animationRate);
                 }
             }
         }
-        return model6;
+        return model;
     }
 
     public static OrbitState update(
